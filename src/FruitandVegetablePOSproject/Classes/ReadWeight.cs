@@ -1,0 +1,147 @@
+using System;
+using System.IO.Ports;
+
+
+namespace FruitandVegetablePOSproject.Classes
+{
+    /// <summary>
+    /// Loads the scale's port settings once when constructed, then streams readings into the
+    /// checkout form until that form raises its stop flag.
+    /// </summary>
+    public class ReadWeight
+    {
+        int i, j;
+        string[] str = new string[10]; int x;
+        System.IO.Ports.SerialPort comSerial = new System.IO.Ports.SerialPort();
+        string s1, wstr;
+        string Cport, prt, stpbts, hand;
+        float tmp;
+        int brate, databit, digits, consread;
+        bool first;
+
+
+        public ReadWeight()
+        {
+            try
+            {
+                // Only the first settings row is used. An empty column leaves its field at the
+                // default (null text, zero number), and null text falls back to the enum defaults
+                // below.
+                System.Data.DataTable dt = DatabaseProvider.Select("select * from settings");
+                if (dt != null && dt.Rows.Count > 0)
+                {
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["comport"].ToString()))
+                    {
+                        Cport = dt.Rows[0]["comport"].ToString();
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["baudrate"].ToString()))
+                    {
+                        brate = Convert.ToInt32(dt.Rows[0]["baudrate"].ToString());
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["parity"].ToString()))
+                    {
+                        prt = dt.Rows[0]["parity"].ToString();
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["databits"].ToString()))
+                    {
+                        databit = Convert.ToInt32(dt.Rows[0]["databits"].ToString());
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["stopbits"].ToString()))
+                    {
+                        stpbts = dt.Rows[0]["stopbits"].ToString();
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["handshake"].ToString()))
+                    {
+                        hand = dt.Rows[0]["handshake"].ToString();
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["consread"].ToString()))
+                    {
+                        consread = Convert.ToInt32(dt.Rows[0]["consread"].ToString());
+                    }
+                    if (!string.IsNullOrEmpty(dt.Rows[0]["digits"].ToString()))
+                    {
+                        digits = Convert.ToInt32(dt.Rows[0]["digits"].ToString());
+                    }
+                }
+                first = true;
+
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+
+        public void ReadScaleData()
+        {
+            try
+            {
+                comSerial = new SerialPort
+                {
+                    PortName = Cport,
+                    BaudRate = brate,
+                    Parity = GetParity(prt),
+                    DataBits = databit,
+                    StopBits = GetStopBits(stpbts),
+                    Handshake = GetHandshake(hand),
+                    DtrEnable = true,
+                    RtsEnable = true,
+                    NewLine = "\r"
+                };
+
+                comSerial.Open();
+
+                s1 = "";
+                i = 0;
+
+                while (true)
+                {
+                    try
+                    {
+                        s1 = comSerial.ReadLine();
+                        // The scale's value is divided by 1000 to give kilograms, so "1250"
+                        // becomes 1.25.
+                        tmp = (float)(Convert.ToDouble(s1) / 1000);
+
+                        Global.f.AutoWeight = tmp;
+
+                        // The stop flag is checked only after a reading parses and is stored, so
+                        // the loop ends on the next good reading after the flag is set.
+                        if (Global.f.RFlag == true)
+                        {
+                            comSerial.Close(); return;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+
+                    }
+
+                }
+            }
+            catch (Exception ex)
+            {
+                // Close has its own try, so a second failure while closing does not escape this
+                // method.
+                try { comSerial.Close(); } catch { }
+            }
+        }
+
+        private Parity GetParity(string parity)
+        {
+            // Enum.TryParse takes a member name or a number, and any other text gives None.
+            return Enum.TryParse(parity, out Parity parr) ? parr : Parity.None;
+        }
+
+        private StopBits GetStopBits(string stopBits)
+        {
+            return Enum.TryParse(stopBits, out StopBits stopBitsResult) ? stopBitsResult : StopBits.One;
+        }
+
+        private Handshake GetHandshake(string handshake)
+        {
+            return Enum.TryParse(handshake, out Handshake handshakeResult) ? handshakeResult : Handshake.None;
+        }
+    }
+}

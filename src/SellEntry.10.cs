@@ -1,0 +1,274 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SQLite;
+
+
+using ExcelDataReader;
+using MiniExcelLibs;
+using CrystalDecisions.CrystalReports.Engine;
+using System.Runtime.InteropServices;
+
+using Newtonsoft.Json;
+using System.Net;
+using System.Net.Sockets;
+using System.Drawing.Printing;
+using System.Resources;
+using System.Drawing.Imaging;
+
+using System.Web;
+
+
+namespace FruitandVegetablePOSproject.Forms
+{
+    public partial class SellEntry : Form
+    {
+        private void cmdpanelbhimpg_Click(object sender, EventArgs e)
+        {
+            try
+            {
+
+                Timer2.Enabled = false;
+
+
+                string mydata = "";
+                string msg = "";
+
+                if (Global.f.GPayType == "local")
+                {
+
+                    WebRequest wr = HttpWebRequest.Create("http://localhost:8052/pgstatus?txid=" + this.bhimsaleid);
+                    wr.Timeout = 50000;
+
+                    StreamReader reader = new StreamReader(wr.GetResponse().GetResponseStream());
+                    mydata = reader.ReadToEnd();
+                    reader.Close();
+                    mydata = mydata.Trim();
+
+
+                    dynamic config = JsonConvert.DeserializeObject(mydata);
+
+                    string respnsemessage = config.ResponseMsg.ToString();
+
+                    if (respnsemessage.Contains("success"))
+                    {
+                        try
+                        {
+                            string saleid = bhimsaleid.Split('_')[0].ToString();
+                            ShowSuccess(saleid, "", config.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                        }
+                        catch { }
+
+                        msg = "BHIM UPI";
+                        msg += "\r\nOrderID:";
+                        msg += config.OrderId;
+                        msg += "\r\nBankRRN:";
+                        msg += config.BankRRN;
+                        msg += "\r\nPayerMobNo:";
+                        msg += config.PayerMobileNumber;
+                        msg += "\r\nPayerVPA:";
+                        msg += config.PayerVPA;
+                        msg += "\r\nPayerName:";
+                        msg += config.PayerName;
+                        msg += "\r\nPayerEmail:";
+                        msg += config.PayerEmail;
+                        msg += "\r\nTransactionDate:";
+                        msg += config.TransactionComDate;
+
+                        lblreply.Text = "Payment Received";
+                        this.Panelbhimupi.Hide();
+                        SaveInvoice();
+                        CreatePDFClearInfo();
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.cmdp6viewpdf.Visible = true;
+                        Panel6.Show();
+                    }
+
+                    else if (respnsemessage.Contains("failed"))
+                    {
+                        try
+                        {
+                            string saleid = bhimsaleid.Split('_')[0].ToString();
+                            ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                        }
+                        catch { }
+
+
+                        lblreply.Text = "Payment Failed";
+                        this.Panelbhimupi.Hide();
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.cmdp6viewpdf.Visible = false;
+                        Panel6.Show();
+                    }
+
+
+                }
+
+                else if (Global.f.GPayType == "brasatix")
+                {
+                    WebRequest wr = HttpWebRequest.Create((Global.f.GApiURL + "PG_statuscheck?api_key=<apikey>&merchant_id=<merchantid>&pos_id=<posid>&order_id=<orderid>&from_bank=0").Replace("<apikey>", Global.f.GApiKey).Replace("<merchantid>", Global.f.GMerId).Replace("<posid>", Global.f.GPOSId).Replace("<orderid>", bhimsaleid));
+                    wr.Timeout = 30000;
+
+                    StreamReader reader = new StreamReader(wr.GetResponse().GetResponseStream());
+                    mydata = reader.ReadToEnd();
+                    reader.Close();
+                    mydata = mydata.Trim();
+
+                    dynamic config = JsonConvert.DeserializeObject(mydata);
+
+                    var Transdata = config.transaction_data.ToString();
+                    dynamic transaction = JsonConvert.DeserializeObject(Transdata);
+
+                    var respnsecode = transaction.transaction_status.ToString();
+
+                    if (respnsecode.Contains("success"))
+                    {
+                        try
+                        {
+                            string saleid = bhimsaleid.Split('_')[0].ToString();
+
+
+                            ShowSuccess(saleid, "", transaction.bank_ref_id.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                        }
+                        catch { }
+
+                        msg = "BHIM UPI";
+                        msg += "\r\nOrderID:";
+                        msg += transaction.order_id;
+                        msg += "\r\nBankRRN:";
+                        msg += transaction.bank_ref_id;
+                        msg += "\r\nPayerMobNo:";
+                        msg += transaction.customer_mobile;
+                        msg += "\r\nPayerVPA:";
+                        msg += transaction.customer_vpa;
+                        msg += "\r\nPayerName:";
+                        msg += transaction.customer_name;
+                        msg += "\r\nAmount:";
+                        msg += transaction.amount;
+                        msg += "\r\nTransactionDate:";
+                        msg += transaction.payment_date;
+
+                        lblreply.Text = "Payment Received";
+                        SaveInvoice();
+                        CreatePDFClearInfo();
+                        this.Panelbhimupi.Hide();
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.cmdp6viewpdf.Visible = true;
+                        Panel6.Show();
+                    }
+
+                    else if (respnsecode.Contains("failed"))
+                    {
+                        try
+                        {
+                            string saleid = bhimsaleid.Split('_')[0].ToString();
+                            ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                        }
+                        catch { }
+
+
+                        lblreply.Text = "Payment Failed";
+                        this.Panelbhimupi.Hide();
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.cmdp6viewpdf.Visible = false;
+                        Panel6.Show();
+                    }
+                }
+
+                else if (Global.f.GPayType == "bonrixkiosk")
+                {
+
+                    WebRequest request = HttpWebRequest.Create((Global.f.GKioskurl + "statuscheck/usertxid?apikey=<apikey>&apiusername=<apiUsername>&txid=<txid>&fromLiveStatus=false&posname=<posname>").Replace("<apikey>", Global.f.GKioskkey).Replace("<apiUsername>", Global.f.GKioskUname).Replace("<posname>", Global.f.GKioskPosname).Replace("<txid>", bhimsaleid));
+
+                    request.Timeout = 30000;
+                    StreamReader response = new StreamReader(request.GetResponse().GetResponseStream());
+                    mydata = response.ReadToEnd();
+                    response.Close();
+
+                    mydata = mydata.Trim();
+                    dynamic jsonDe = JsonConvert.DeserializeObject(mydata);
+                    var isres = jsonDe.isresponse.ToString();
+                    var data = JsonConvert.DeserializeObject(jsonDe.data.ToString());
+                    var success = data;
+                    if (isres.Contains("true"))
+                    {
+                        dynamic chkstatch = success;
+                        var txnstatus = chkstatch.txnstatus.ToString();
+                        if (txnstatus.Contains("success"))
+                        {
+                            try
+                            {
+                                string saleid = bhimsaleid.Split('_')[0].ToString();
+                                ShowSuccess(saleid, "", chkstatch.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                            }
+                            catch { }
+
+                            msg = "BHIM UPI";
+                            msg += "\r\nTransactionID:";
+                            msg += chkstatch.transactionid;
+                            msg += "\r\nBankRRN:";
+                            msg += chkstatch.bankrrn;
+                            msg += "\r\nPayerMobNo:";
+                            msg += chkstatch.payermobilenumber;
+                            msg += "\r\nPayerVPA:";
+                            msg += chkstatch.payervpa;
+                            msg += "\r\nPayerName:";
+                            msg += chkstatch.payername;
+                            msg += "\r\nAmount:";
+                            msg += jsonDe.amount;
+                            msg += "\r\nCreatedDate:";
+                            msg += chkstatch.createddate;
+
+                            lblreply.Text = "Payment Received";
+                            SaveInvoice();
+                            CreatePDFClearInfo();
+                            this.Panelbhimupi.Hide();
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                            this.cmdp6viewpdf.Visible = true;
+                            Panel6.Show();
+                        }
+                        else if (txnstatus.Contains("fail"))
+                        {
+                            try
+                            {
+                                string saleid = bhimsaleid.Split('_')[0].ToString();
+                                ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                            }
+                            catch { }
+
+
+                            lblreply.Text = "Payment Failed";
+                            this.Panelbhimupi.Hide();
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                            this.cmdp6viewpdf.Visible = false;
+                            Panel6.Show();
+                        }
+
+                    }
+                    else if (isres.Contains("false"))
+                    {
+                        try
+                        {
+                            string saleid = bhimsaleid.Split('_')[0].ToString();
+                            ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                        }
+                        catch { }
+
+
+                        lblreply.Text = "Payment Failed";
+                        this.Panelbhimupi.Hide();
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.cmdp6viewpdf.Visible = false;
+                        Panel6.Show();
+                    }
+                }
+            }
+            catch (Exception MyError)
+            {
+                MessageBox.Show(MyError.Message + MyError.Source, "Error in Manual Status Check", MessageBoxButtons.OK);
+            }
+        }
+    }
+}
