@@ -134,10 +134,10 @@ namespace FruitandVegetablePOSproject.Forms
                 CreatePDF();
                 
                 string text = "";
-                PdfReader reader = new PdfReader(fname);
+                using (UglyToad.PdfPig.PdfDocument reader = UglyToad.PdfPig.PdfDocument.Open(fname))
                 for (int i = 1; i <= reader.NumberOfPages; i++)
                 {
-                    text = text + iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, i);
+                    text = text + reader.GetPage(i).Text;
                 }
                 Clipboard.SetDataObject(text);
                 

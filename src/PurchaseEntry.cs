@@ -762,7 +762,7 @@ namespace FruitandVegetablePOSproject.Forms
                     barcode.BarHeight = 16f;
                     barcode.Size = 8f;
                     barcode.TextAlignment = Element.ALIGN_CENTER;
-                    doc.Add(barcode.CreateImageWithBarcode(cb, BaseColor.BLACK, BaseColor.BLACK));
+                    doc.Add(barcode.CreateImageWithBarcode(cb, BaseColor.Black, BaseColor.Black));
                     p1 = new Paragraph(dtl.Rows[0]["prdretailprice"].ToString(), new iTextSharp.text.Font(bf, 8f))
                     {
                         Alignment = Element.ALIGN_CENTER

@@ -9,8 +9,6 @@ using iTextSharp.text.pdf;
 using iTextSharp.text;
 using System.Globalization;
 
-using FruitandVegetablePOSproject.Modules;
-using iTextSharp.text.pdf.parser;
 using System.Diagnostics;
 
 namespace FruitandVegetablePOSproject.Forms
@@ -118,12 +116,12 @@ namespace FruitandVegetablePOSproject.Forms
                 // CreatePDF sets fname to the full path of the file it wrote. Its using block has
                 // already closed the document, so the file is finished before it is read back
                 // here.
-                using (PdfReader pdfReader = new PdfReader(fname))
+                using (UglyToad.PdfPig.PdfDocument pdfReader = UglyToad.PdfPig.PdfDocument.Open(fname))
                 {
                     string text = "";
                     for (int page = 1; page <= pdfReader.NumberOfPages; page++)
                     {                        
-                        text+= PdfTextExtractor.GetTextFromPage(pdfReader, page);
+                        text+= pdfReader.GetPage(page).Text;
                     }
 
                     DataTable mydt = DatabaseProvider.Select("SELECT * FROM customer WHERE id = " + custid);
@@ -360,7 +358,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 // The page width is PrintPaperSize times 72 points per inch, so a value of 3 gives
                 // 216 points. The height is fixed at 250 points, with 5-point margins.
-                using (Document pdfDoc = new Document(new Rectangle(Global.f.PrintPaperSize*72, 250), 5, 5, 5, 5))
+                using (Document pdfDoc = new Document(new iTextSharp.text.Rectangle(Global.f.PrintPaperSize*72, 250), 5, 5, 5, 5))
                 {
                     Paragraph lgap, emgap,noline;
                     PdfWriter.GetInstance(pdfDoc, new FileStream(fname, FileMode.Create));
@@ -458,12 +456,12 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void AddCell(PdfPTable table, string label, string value, BaseFont bf)
         {
-            PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(label, new Font(bf, 10)));
+            PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(label, new iTextSharp.text.Font(bf, 10)));
             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
             cell.Border = 0;
             table.AddCell(cell);
 
-            PdfPCell cell1 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(value, new Font(bf, 10)));
+            PdfPCell cell1 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(value, new iTextSharp.text.Font(bf, 10)));
             cell1.HorizontalAlignment = Element.ALIGN_LEFT;
             cell1.Border = 0;
             table.AddCell(cell1);

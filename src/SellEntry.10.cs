@@ -57,7 +57,7 @@ namespace FruitandVegetablePOSproject.Forms
                         try
                         {
                             string saleid = bhimsaleid.Split('_')[0].ToString();
-                            ShowSuccess(saleid, "", config.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                            ShowSuccess(saleid, config.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                         }
                         catch { }
 
@@ -130,7 +130,7 @@ namespace FruitandVegetablePOSproject.Forms
                             string saleid = bhimsaleid.Split('_')[0].ToString();
 
 
-                            ShowSuccess(saleid, "", transaction.bank_ref_id.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                            ShowSuccess(saleid, transaction.bank_ref_id.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
                         }
                         catch { }
 
@@ -201,7 +201,7 @@ namespace FruitandVegetablePOSproject.Forms
                             try
                             {
                                 string saleid = bhimsaleid.Split('_')[0].ToString();
-                                ShowSuccess(saleid, "", chkstatch.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                                ShowSuccess(saleid, chkstatch.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                             }
                             catch { }
 

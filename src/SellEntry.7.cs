@@ -9,10 +9,8 @@ using System.Net;
 using System.IO;
 using System.Web;
 using Newtonsoft.Json;
-using FruitandVegetablePOSproject.DBManager;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using FruitandVegetablePOSproject.Common;
 using System.Threading;
 using Image = System.Drawing.Image;
 

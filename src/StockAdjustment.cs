@@ -194,19 +194,19 @@ namespace FruitandVegetablePOSproject.Forms
                         // through to Minus.
                         if (rbcredit.Checked == true)
                         {
-                            DatabaseProvider.CreateLedgerEntry(tblProduct1_bproductID: itm_code, pname: itm_name, qty: float.Parse(txtpqty.Text.ToString()),
-                                etype: "Adjust", punit: unitid, docno: "", ctype: "Plus");
+                            DatabaseProvider.CreateLedgerEntry(prdid: itm_code, prdname: itm_name, prdqty: float.Parse(txtpqty.Text.ToString()),
+                                ladgertype: "Adjust", unitid: unitid, salepurno: "", plmin: "Plus");
                         }
                         else
                         {
-                            DatabaseProvider.CreateLedgerEntry(tblProduct1_bproductID: itm_code, pname: itm_name, qty: float.Parse(txtpqty.Text.ToString()),
-                                etype: "Adjust", punit: unitid, docno: "", ctype: "Minus");
+                            DatabaseProvider.CreateLedgerEntry(prdid: itm_code, prdname: itm_name, prdqty: float.Parse(txtpqty.Text.ToString()),
+                                ladgertype: "Adjust", unitid: unitid, salepurno: "", plmin: "Minus");
                         }
                     }
                     else if (entrytype == "Wastage")
                     {
-                        DatabaseProvider.CreateLedgerEntry(tblProduct1_bproductID: itm_code, pname: itm_name, qty: float.Parse(txtpqty.Text.ToString()),
-                             etype: "Wastage", punit: unitid, docno: "", ctype: "Minus");
+                        DatabaseProvider.CreateLedgerEntry(prdid: itm_code, prdname: itm_name, prdqty: float.Parse(txtpqty.Text.ToString()),
+                             ladgertype: "Wastage", unitid: unitid, salepurno: "", plmin: "Minus");
                     }
 
                     Panel1.Hide();

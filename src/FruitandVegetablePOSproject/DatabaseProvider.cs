@@ -18,7 +18,7 @@ namespace FruitandVegetablePOSproject
         /// datetimeformat=CurrentCulture makes date values read and written follow the machine's
         /// regional settings. Changing it affects how existing date text is parsed.
         /// </summary>
-        public static string connectionString = "Data Source=" + Application.StartupPath + "\\Data\\VegFruitPOS.db;Version=3;datetimeformat=CurrentCulture;";
+        public static string connectionString = "Data Source=" + System.IO.Path.Combine(Application.StartupPath, "Data", "VegFruitPOS.db") + ";Version=3;datetimeformat=CurrentCulture;";
 
 
         /// <summary>
@@ -27,14 +27,24 @@ namespace FruitandVegetablePOSproject
         public static string file = Application.StartupPath + "\\Log\\";
 
         /// <summary>
-        /// Creates an empty database file only when none exists. The Data folder must already
-        /// exist, because CreateFile does not create directories.
+        /// Creates the Data folder and the database file when none exists, and applies
+        /// schema.sql (beside the program) when its tables are missing.
         /// </summary>
         public static void CreateDatabase()
         {
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Data");
             if (!System.IO.File.Exists(Application.StartupPath + "\\Data\\VegFruitPOS.db"))
             {
                 SQLiteConnection.CreateFile(Application.StartupPath + "\\Data\\VegFruitPOS.db");
+            }
+            if (!CheckTableIsExist("settings"))
+            {
+                using (SQLiteConnection conn = new SQLiteConnection(connectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand(System.IO.File.ReadAllText(System.IO.Path.Combine(Application.StartupPath, "schema.sql")), conn))
+                {
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
 
@@ -968,7 +978,7 @@ namespace FruitandVegetablePOSproject
         /// Despite its name, this runs a non-query and returns the number of affected rows. It
         /// returns 0 when the statement fails, and the failure is only logged.
         /// </summary>
-        public static int ExecuteReader(string query, Dictionary<string, object> parameters)
+        public static int ExecuteReader(string query, Dictionary<string, object> parameters = null)
         {
             int n = 0;
 

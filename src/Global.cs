@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Classes;
+using FruitandVegetablePOSproject.Forms;
+
+namespace FruitandVegetablePOSproject
+{
+    /// <summary>
+    /// State shared by every screen. The forms are fields, because MDIMain.ShowForm takes them by
+    /// ref and keeps one instance of each.
+    /// </summary>
+    public static class Global
+    {
+        public static GlobalFunctions f = new GlobalFunctions();
+
+        public static bool isRegisteredUser;
+        public static ReadWeight objReadWeight;
+
+        public static PincodeMaster MPincode;
+        public static CategoryMaster MCategory;
+        public static VendorMaster MVendor;
+        public static CustomerMaster MCustomer;
+        public static ProductMaster MProduct;
+        public static BaseUnitMaster MbaseUnit;
+        public static OpeningStock OpenStock;
+        public static StockAdjustment StockManage;
+        public static PurchaseDisplay MPurDisplay;
+        public static TodaySaleByCat RTodaySalesCategory;
+        public static TodaySaleByProd RTodaySalesProduct;
+        public static Receipt CustReceipt;
+        public static CustBalanceLedger CustBalance;
+        public static Sell_Entry_Edit MSellEdit;
+    }
+}
