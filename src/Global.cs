@@ -8,7 +8,7 @@ namespace FruitandVegetablePOSproject
     /// State shared by every screen. The forms are fields, because MDIMain.ShowForm takes them by
     /// ref and keeps one instance of each.
     /// </summary>
-    public static class Global
+    public static partial class Global
     {
         public static GlobalFunctions f = new GlobalFunctions();
 
