@@ -18,13 +18,22 @@ namespace FruitandVegetablePOSproject
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(Start());
+        }
+
+        /// <summary>
+        /// Everything the start does before the main window runs: folders, database, shared
+        /// state, the main window and the licence dialogs.
+        /// </summary>
+        internal static MDIMain Start()
+        {
             MakeFolders();
             DatabaseProvider.CreateDatabase();
             Global.f = new GlobalFunctions();
             Global.mainform = new MDIMain();
             Global.Dia1 = new Register();
             Global.Dia2 = new UnRegister();
-            Application.Run(Global.mainform);
+            return Global.mainform;
         }
 
         /// <summary>

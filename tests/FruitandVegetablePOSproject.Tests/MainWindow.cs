@@ -6,7 +6,7 @@ using FruitandVegetablePOSproject.Forms;
 namespace FruitandVegetablePOSproject.Tests
 {
     /// <summary>
-    /// Opens the main window on a fresh database as the start does, and opens screens from its
+    /// Opens the main window on a fresh database through the start's own steps, and opens screens from its
     /// menus, so that tests drive each screen the way a user reaches it.
     /// </summary>
     public static class MainWindow
@@ -14,8 +14,7 @@ namespace FruitandVegetablePOSproject.Tests
         public static MDIMain Open()
         {
             TestSupport.FreshDatabase();
-            Global.mainform = new MDIMain();
-            Global.mainform.Show();
+            Program.Start().Show();
             Application.DoEvents();
             return Global.mainform;
         }
