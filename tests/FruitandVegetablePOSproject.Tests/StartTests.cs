@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Forms;
+using Xunit;
+
+namespace FruitandVegetablePOSproject.Tests
+{
+    /// <summary>The start, the main window's menus and styles, and Exit.</summary>
+    public class StartTests
+    {
+        [Fact]
+        public void StartOpensTheTillAndLoadsSettings()
+        {
+            TestSupport.FreshDatabase();
+            DatabaseProvider.ExecuteReader("update settings set rstyleid=2, lstyleid=2, receiptsize=4");
+            DatabaseProvider.ExecuteReader("insert into payment values ('local','http://127.0.0.1:1/','key','mer','pos','http://127.0.0.1:2/','kkey','user','till')");
+            var main = Program.Start();
+            try
+            {
+                // Xvfb has no window manager to report the state once shown.
+                Assert.Equal(FormWindowState.Maximized, main.WindowState);
+                main.Show();
+                Application.DoEvents();
+                Assert.True(main.IsMdiContainer);
+                Assert.Contains(Global.MSellEntry, main.MdiChildren);
+                Assert.Equal(2, Global.f.MyRStyleId);
+                Assert.Equal(2, Global.f.MyLStyleId);
+                Assert.Equal(4, Global.f.PrintPaperSize);
+                Assert.Equal("local", Global.f.GPayType);
+                Assert.Equal("till", Global.f.GKioskPosname);
+                Assert.NotNull(Global.f.thrWeight);
+                Assert.IsType<Register>(Global.Dia1);
+                Assert.IsType<UnRegister>(Global.Dia2);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void EveryMenuItemOpensItsScreenOnce()
+        {
+            var screens = new (string item, Type screen)[]
+            {
+                ("mnucategory", typeof(CategoryMaster)), ("mnuproduct", typeof(ProductMaster)),
+                ("mnucustomer", typeof(CustomerMaster)), ("mnuvendor", typeof(VendorMaster)),
+                ("mnubaseunit", typeof(BaseUnitMaster)), ("mnuarea", typeof(AreaMaster)),
+                ("mnupincode", typeof(PincodeMaster)), ("mnuappsetting", typeof(ApplicationSetting)),
+                ("mnuprintcom", typeof(PrintComSetting)), ("mnudatabasesetting", typeof(ManageDatabase)),
+                ("mnudeletedata", typeof(DeleteData)), ("displaySettingToolStripMenuItem", typeof(TraySetting)),
+                ("mnupayment", typeof(PaymentGateway)), ("mnusellentry", typeof(SellEntry)),
+                ("mnueditprice", typeof(EditPrice)), ("mnuitemseq", typeof(ItemSequence)),
+                ("mnupurchaseentry", typeof(PurchaseEntry)), ("mnuopeningstock", typeof(OpeningStock)),
+                ("mnustockadjust", typeof(StockAdjustment)), ("mnureceipt", typeof(Receipt)),
+                ("mnusellreport", typeof(SellDisplay)), ("mnupurchasedisplay", typeof(PurchaseDisplay)),
+                ("mnuladgerreport", typeof(LadgerReport)), ("mnucustbal", typeof(CustBalanceLedger)),
+                ("mnusalessummary", typeof(SalesSummary)), ("mnusalesbydate", typeof(SalesByDate)),
+                ("mnutodatcatsale", typeof(TodaySaleByCat)), ("mnutodayprodsale", typeof(TodaySaleByProd)),
+                ("mnusalebycat", typeof(SalesByCategories)), ("mnusalebyprod", typeof(SalesByProducts)),
+                ("mnusalebycust", typeof(SaleByCust)),
+            };
+            var main = MainWindow.Open();
+            try
+            {
+                using (new MessageBoxes())
+                {
+                    foreach (var (item, screen) in screens)
+                    {
+                        var menu = TestSupport.Get<ToolStripMenuItem>(main, item);
+                        menu.PerformClick();
+                        Application.DoEvents();
+                        var opened = main.MdiChildren.Where(f => f.GetType() == screen && !f.IsDisposed).ToList();
+                        Assert.True(opened.Count == 1, item);
+                        menu.PerformClick();
+                        Application.DoEvents();
+                        Assert.Equal(opened, main.MdiChildren.Where(f => f.GetType() == screen && !f.IsDisposed).ToList());
+                    }
+                }
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void ExitEndsTheScaleReaderAndClosesTheProgram()
+        {
+            var main = MainWindow.Open();
+            try
+            {
+                TestSupport.Get<ToolStripMenuItem>(main, "ExitToolStripMenuItem").PerformClick();
+                Application.DoEvents();
+                Assert.True(Global.f.RFlag);
+                Assert.True(main.IsDisposed);
+                Assert.True(Global.f.thrWeight.Join(5000));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+    }
+}
