@@ -29,5 +29,11 @@ namespace FruitandVegetablePOSproject
         public static Receipt CustReceipt;
         public static CustBalanceLedger CustBalance;
         public static Sell_Entry_Edit MSellEdit;
+        public static LadgerReport RLadger;
+        public static SalesSummary RSalesSummary;
+        public static SalesByDate RSalesByDate;
+        public static SalesByCategories RSalesCategory;
+        public static SalesByProducts RSalesProduct;
+        public static SaleByCust RSalesCustomer;
     }
 }
