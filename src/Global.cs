@@ -29,5 +29,11 @@ namespace FruitandVegetablePOSproject
         public static Receipt CustReceipt;
         public static CustBalanceLedger CustBalance;
         public static Sell_Entry_Edit MSellEdit;
+        public static AreaMaster MArea;
+        public static ApplicationSetting SApplication;
+        public static EditPrice EditProductPrice;
+        public static ItemSequence MItemSequence;
+        public static ManageDatabase DatabaseSetting;
+        public static DeleteData DeleteRecords;
     }
 }
