@@ -39,8 +39,13 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // gridCellStyle
             // 
+            gridCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            gridCellStyle.BackColor = System.Drawing.SystemColors.Window;
             gridCellStyle.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            gridCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             gridCellStyle.SelectionBackColor = System.Drawing.Color.RoyalBlue;
+            gridCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            gridCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             // 
             // Label3
             // 
