@@ -35,5 +35,11 @@ namespace FruitandVegetablePOSproject
         public static SalesByCategories RSalesCategory;
         public static SalesByProducts RSalesProduct;
         public static SaleByCust RSalesCustomer;
+        public static AreaMaster MArea;
+        public static ApplicationSetting SApplication;
+        public static EditPrice EditProductPrice;
+        public static ItemSequence MItemSequence;
+        public static ManageDatabase DatabaseSetting;
+        public static DeleteData DeleteRecords;
     }
 }
