@@ -29,5 +29,6 @@ namespace FruitandVegetablePOSproject
         public static Receipt CustReceipt;
         public static CustBalanceLedger CustBalance;
         public static Sell_Entry_Edit MSellEdit;
+        public static PrintComSetting PrintCom;
     }
 }
