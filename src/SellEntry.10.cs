@@ -81,7 +81,7 @@ namespace FruitandVegetablePOSproject.Forms
                         this.Panelbhimupi.Hide();
                         SaveInvoice();
                         CreatePDFClearInfo();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -98,7 +98,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -154,7 +154,7 @@ namespace FruitandVegetablePOSproject.Forms
                         SaveInvoice();
                         CreatePDFClearInfo();
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -171,7 +171,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -225,7 +225,7 @@ namespace FruitandVegetablePOSproject.Forms
                             SaveInvoice();
                             CreatePDFClearInfo();
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                             this.cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
@@ -241,7 +241,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                             lblreply.Text = "Payment Failed";
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                             this.cmdp6viewpdf.Visible = false;
                             Panel6.Show();
                         }
@@ -259,7 +259,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }

@@ -578,6 +578,12 @@ namespace FruitandVegetablePOSproject.Forms
             }
         }
 
+        private void cmdpanelpaycancel_Click(object sender, EventArgs e)
+        {
+            panelpay.Hide();
+            cmdpay.Enabled = true;
+        }
+
         /// <summary>
         /// Adds a customer when no match exists, searching by name first and by mobile only if the
         /// name is blank. An existing match is left untouched and mycustid is not changed.
@@ -692,6 +698,12 @@ namespace FruitandVegetablePOSproject.Forms
             ClearCustDetails();
         }
 
+        private void cmdlastbill_Click(object sender, EventArgs e)
+        {
+            myid = DatabaseProvider.FindNextNo("sale") - 1;
+            CreatePDF();
+        }
+
 
         /// <summary>
         /// Event handler for the Leave event of the customer name textbox.
@@ -792,6 +804,13 @@ namespace FruitandVegetablePOSproject.Forms
         {
             Global.MPincode = new PincodeMaster();
             Global.MPincode.Show();
+        }
+
+        private void cmdaddres_Click(object sender, EventArgs e)
+        {
+            Global.f.GCustMob = txtcustmobile.Text.ToString();
+            Global.MCustomer = new CustomerMaster();
+            Global.MCustomer.Show();
         }
 
 
@@ -955,7 +974,7 @@ namespace FruitandVegetablePOSproject.Forms
                         custompic.BorderStyle = BorderStyle.FixedSingle;
 
                         // assigning image to the PictureBox
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\'));
+                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
                         Image imgsrc;
                         try
                         {
@@ -965,7 +984,7 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             // A missing or unreadable image falls back to the shared placeholder;
                             // if that also fails, the outer catch stops the fill.
-                            imgsrc = Image.FromFile(Path.Combine(imagedir,"images","No Image.jpg"));
+                            imgsrc = Image.FromFile(Path.Combine(imagedir,"Images","No Image.jpg"));
                         }
 
 
@@ -1076,7 +1095,7 @@ namespace FruitandVegetablePOSproject.Forms
                         bb.SizeMode = PictureBoxSizeMode.CenterImage;
                         bb.BorderStyle = BorderStyle.FixedSingle;
 
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\'));
+                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
 
                         Image imgsrc;
                         try
@@ -1085,7 +1104,7 @@ namespace FruitandVegetablePOSproject.Forms
                         }
                         catch
                         {
-                            imgsrc = Image.FromFile(Path.Combine(imagedir,"images", "No Image.jpg"));
+                            imgsrc = Image.FromFile(Path.Combine(imagedir,"Images", "No Image.jpg"));
                         }
 
 

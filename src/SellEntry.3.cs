@@ -195,6 +195,43 @@ namespace FruitandVegetablePOSproject.Forms
 			Panel2.Hide();
 		}
 
+		private void cmdp4save_Click(object sender, EventArgs e)
+		{
+			dgvSellItems.Rows[myrowindex].Cells[16].Value = txtinfo.Text.ToString();
+			Panel4.Hide();
+		}
+
+		private void cmdp4cancel_Click(object sender, EventArgs e)
+		{
+			Panel4.Hide();
+		}
+
+		private void cmdp5save_Click(object sender, EventArgs e)
+		{
+			// The typed price replaces the retail price; the item then takes its weight type's path.
+			uprice = float.Parse(txtprice.Text.ToString());
+			Panel5.Hide();
+			float w = 0f;
+			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out w) && w != 0f))
+			{
+				qty = weighttype == "0" ? baseValue : w;
+				CheckSaleItemEntry();
+			}
+			else
+			{
+				txtpmankg.Clear();
+				txtpmangram.Clear();
+				txtpmanprice.Clear();
+				lblpmanprice.Text = $"Rs. {uprice} Per & {baseValue} {baseunitname}";
+				panelmanual.Show();
+			}
+		}
+
+		private void cmdp5cancel_Click(object sender, EventArgs e)
+		{
+			Panel5.Hide();
+		}
+
 		private void cmddiscount_Click(object sender, EventArgs e)
 		{
 			txtp3discount.Clear();
@@ -437,7 +474,7 @@ namespace FruitandVegetablePOSproject.Forms
 		}
 		private void btngm950_Click(object sender, EventArgs e)
 		{
-			qty = 0.9f;
+			qty = 0.95f;
 			CheckSaleItemEntry();
 			panelmanual.Hide();
 		}

@@ -36,7 +36,7 @@ namespace FruitandVegetablePOSproject.Forms
                     // and each click gets a new one.
                     bhimsaleid = invno + "_" + timestamp;
                     lblreply.Text = "Generating QR Code";
-                    PictureBox1.Image = Image.FromFile(System.IO.Path.Combine(imagedir, @"images\No Image.jpg"));
+                    PictureBox1.Image = Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "No Image.jpg"));
                     // Pumps pending messages so the "Generating QR Code" text and the placeholder
                     // image paint before the blocking web request below freezes the UI thread.
                     Application.DoEvents();
