@@ -36,15 +36,30 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        /// <summary>Opens the main window as the start does, on settings that name this port.</summary>
+        /// <summary>
+        /// Opens the main window as the start does, on settings that name this port, with one
+        /// auto-weighed product "Apple" (id 1, 40 a kg).
+        /// </summary>
         static MDIMain OpenMainWindow(string port)
         {
             TestSupport.FreshDatabase();
             DatabaseProvider.ExecuteReader("update settings set comport=@p", new Dictionary<string, object> { { "@p", port } });
+            DatabaseProvider.CategoryInsert("Fruit", 1);
+            DatabaseProvider.BaseUnitInsert("Kg", 1);
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 40, 30, 'Apple', 0, '1', 1, 1, 101)");
             Global.mainform = new MDIMain();
             Global.mainform.Show();
             Application.DoEvents();
             return Global.mainform;
+        }
+
+        /// <summary>Taps the product's tile on the till.</summary>
+        static DataGridView TapApple()
+        {
+            var till = Global.MSellEntry;
+            var tile = TestSupport.Get<Panel>(till, "PanelItems").Controls["1"];
+            TestSupport.Call(till, "CustomPic_Click", tile, EventArgs.Empty);
+            return TestSupport.Get<DataGridView>(till, "dgvSellItems");
         }
 
         static bool WaitFor(Func<bool> done)
@@ -122,7 +137,7 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
-        public void ScaleReadingReachesAutoWeight()
+        public void ScaleReadingReachesTheTill()
         {
             using (var scale = new Scale("1250"))
             {
@@ -131,6 +146,10 @@ namespace FruitandVegetablePOSproject.Tests
                     OpenMainWindow(scale.Port);
                     Assert.True(WaitFor(() => Global.f.AutoWeight == 1.25f),
                         "AutoWeight is " + Global.f.AutoWeight + "; LD_PRELOAD=" + Environment.GetEnvironmentVariable("LD_PRELOAD"));
+                    var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
+                    Assert.True(WaitFor(() => shown.Text == "1.25"), "the till shows " + shown.Text);
+                    var grid = TapApple();
+                    Assert.Equal("Apple|40.00|1.25|50.00", string.Join("|", grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value, grid.Rows[0].Cells[3].Value));
                 }
                 finally
                 {
@@ -170,7 +189,12 @@ namespace FruitandVegetablePOSproject.Tests
                 OpenMainWindow("/dev/no-such-scale");
                 Assert.True(Global.f.thrWeight.Join(10000));
                 Assert.Equal(0f, Global.f.AutoWeight);
-                Assert.False(Global.MSellEntry.IsDisposed);
+                var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
+                Assert.True(WaitFor(() => shown.Text == "0.00"), "the till shows " + shown.Text);
+                // With no reading, the auto-weighed item asks for its weight by hand.
+                var grid = TapApple();
+                Assert.True(TestSupport.Get<Panel>(Global.MSellEntry, "panelmanual").Visible);
+                Assert.Equal(1, grid.Rows.Count);
             }
             finally
             {
