@@ -91,6 +91,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 // Calculate the delivery charge
                 dcharge = 0;
+                lbldeliverycharge.Text = "0.00";
 
                 // The delivery charge applies only when the panel box has text. Non-numeric text
                 // throws and aborts the rest of the totals.
@@ -425,6 +426,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // The remark is "Cash" unless the QR payment flag is set, in which case it is
                 // empty.
                 remark = qrcode ? "" : "Cash";
+                Checkcustomer();
 
                 // The name is title-cased before saving so it matches how customers are stored and
                 // looked up.
@@ -511,6 +513,11 @@ namespace FruitandVegetablePOSproject.Forms
                     // The ledger quantity is rounded to two decimals. For example, 1.236 is
                     // recorded as 1.24, entered as a "Minus" movement against this sale id.
                     DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, float.Parse(qty.ToString("F2")), "Sale", unitid, myid.ToString(), "Minus");
+                }
+                // A sale to a customer is owed on the customer's cash ledger.
+                if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString()) || !string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString()))
+                {
+                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell", myid.ToString(), "Minus", remark);
                 }
             }
             catch (Exception ex)
@@ -605,7 +612,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
                     // The insert is positional; the column order must match the customer table.
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -618,7 +625,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (results.Rows.Count <= 0)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -640,7 +647,7 @@ namespace FruitandVegetablePOSproject.Forms
                 if (results == null)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -653,7 +660,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (results.Rows.Count <= 0)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -763,8 +770,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Retrieve customer details
                 if (result != null && result.Rows.Count > 0)
                 {
-                    // The mobile lookup fills the fields but does not set mycustid, unlike the
-                    // name lookup.
+                    mycustid = Convert.ToInt32(result.Rows[0]["id"].ToString());
                     txtcustname.Text = result.Rows[0]["cust_namenew"].ToString();
                     txtcustmobile.Text = result.Rows[0]["cust_mobilenew"].ToString();
                     cmbarea.Text = result.Rows[0]["custaddressnew"].ToString();

@@ -727,6 +727,8 @@ namespace FruitandVegetablePOSproject.Forms
                 txtcustname.AutoCompleteCustomSource = dc1;
                 FillCustMobile(dc2);
                 txtcustmobile.AutoCompleteCustomSource = dc2;
+                FillArea();
+                FillPincode();
                 cmbordertype.SelectedIndex = 1;
                 FillItemName(dc3);
                 txtitemname.AutoCompleteCustomSource = dc3;

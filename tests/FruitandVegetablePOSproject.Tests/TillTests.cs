@@ -1,0 +1,254 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Forms;
+using Xunit;
+
+namespace FruitandVegetablePOSproject.Tests
+{
+    /// <summary>
+    /// The till as the main window opens it, driven through its own handlers.
+    /// </summary>
+    public class TillTests
+    {
+        /// <summary>Opens the main window (its Load opens the till), seeds the masters and refreshes the till.</summary>
+        internal static SellEntry OpenTill()
+        {
+            MainWindow.Open();
+            string[] masters =
+            {
+                "insert into category values ('Fruit', 1)",
+                "insert into category values ('Veg', 2)",
+                "insert into baseunit values ('Kg', 1)",
+                "insert into baseunit values ('Pc', 2)",
+                "INSERT INTO product VALUES (1, 2, 1, '\\Images\\No Image.jpg', 'Banana Dozen', 'no', 60, 50, 'Banana', 5, '0', 1, 1, 101)",
+                "INSERT INTO product VALUES (1, 1, 1, '\\Images\\No Image.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 0, '1', 2, 2, 102)",
+                "INSERT INTO product VALUES (1, 1, 2, '\\Images\\No Image.jpg', 'Tomato Local', 'no', 40, 30, 'Tomato', 0, '2', 3, 1, 103)",
+                "INSERT INTO product VALUES (1, 2, 2, '\\Images\\No Image.jpg', 'Mixed Basket', 'yes', 100, 80, 'Basket', 0, '0', 4, 2, 104)",
+                "insert into customer values ('Ravi Kumar', '9800000001', 'Market Road', 'City', 'State', '400001', 'Loc', 'No', 1)",
+                "insert into customer values ('Meena', '9800000003', '', '', '', '', '', 'No', 2)",
+                "insert into area values ('Market Road', 1)",
+                "insert into pincode values ('400001', 1)",
+            };
+            foreach (string sql in masters)
+            {
+                Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
+            }
+            // The main window made the database and opened the till; its Load runs again to read
+            // the masters seeded since.
+            SellEntry till = Global.MSellEntry;
+            TestSupport.Call(till, "SellEntry_Load");
+            Application.DoEvents();
+            return till;
+        }
+
+        static T C<T>(SellEntry till, string name) => TestSupport.Get<T>(till, name);
+
+        static DataGridView Grid(SellEntry till) => C<DataGridView>(till, "dgvSellItems");
+
+        static string Cell(SellEntry till, int row, int col) => Grid(till).Rows[row].Cells[col].Value?.ToString();
+
+        static void Enter(SellEntry till, string box, string text)
+        {
+            C<TextBox>(till, box).Text = text;
+            TestSupport.Call(till, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        static void Click(SellEntry till, string handler) => TestSupport.Call(till, handler);
+
+        static void CellClick(SellEntry till, int col, int row) => TestSupport.Call(till, "dgvSellItems_CellClick", null, new DataGridViewCellEventArgs(col, row));
+
+        static bool Shown(SellEntry till, string panel) => C<Control>(till, panel).Visible;
+
+        static string Scalar(string sql) => TestSupport.Rows(sql).Rows[0][0].ToString();
+
+        static void Pay(SellEntry till, MessageBoxes boxes)
+        {
+            boxes.Answer = DialogResult.No;
+            Click(till, "cmdpay_Click");
+            Click(till, "cmbpanelpayok_Click");
+        }
+
+        [Fact]
+        public void ItemsGoInByCategoryTileByNameAndByCode()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Button veg = C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Veg");
+                TestSupport.Call(till, "CategoryButton_Click", veg, EventArgs.Empty);
+                var tiles = C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name).ToList();
+                Assert.Equal(new[] { "3", "4" }, tiles);
+
+                TestSupport.Call(till, "CategoryButton_Click", C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Fruit"), EventArgs.Empty);
+                PictureBox banana = C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Single(p => p.Name == "1");
+                TestSupport.Call(till, "CustomPic_Click", banana, EventArgs.Empty);
+                Assert.Equal(new[] { "Banana", "60.00", "1.00", "60.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 0, c)));
+
+                Enter(till, "txtitemname", "Banana");
+                Assert.Equal("2.00", Cell(till, 0, 2));
+                Enter(till, "txtitemcode", "101");
+                Assert.Equal("3.00", Cell(till, 0, 2));
+                Assert.Equal(2, Grid(till).Rows.Count);
+                Assert.Equal("180.00", C<Label>(till, "lblsubtotal").Text);
+                Assert.Equal("9.00", C<Label>(till, "lbltax").Text);
+                Assert.Equal("189.00", C<Label>(till, "lbltotal").Text);
+                Assert.Equal("", C<TextBox>(till, "txtitemcode").Text);
+
+                using (var boxes = new MessageBoxes())
+                {
+                    Enter(till, "txtitemname", "Mango");
+                    Assert.Equal(new[] { "Item not exist." }, boxes.Texts);
+                }
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void WeighedAndPricedItems()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                // The scale reader's value reaches the box on Timer1's tick.
+                Global.f.AutoWeight = 1.25f;
+                Click(till, "Timer1_Tick");
+                Assert.Equal("1.25", C<TextBox>(till, "txtautoweight").Text);
+                Enter(till, "txtitemname", "Apple");
+                Assert.Equal(new[] { "Apple", "120.00", "1.25", "150.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 0, c)));
+
+                // No reading: the manual panel; the 950 g button takes 0.95 kg.
+                Global.f.AutoWeight = 0f;
+                Click(till, "Timer1_Tick");
+                Enter(till, "txtitemcode", "102");
+                Assert.True(Shown(till, "panelmanual"));
+                Click(till, "btngm950_Click");
+                Assert.False(Shown(till, "panelmanual"));
+                Assert.Equal(new[] { "0.95", "114.00" }, new[] { Cell(till, 0, 2), Cell(till, 0, 3) });
+
+                // A manually weighed item: the price keypad works out the weight.
+                Enter(till, "txtitemname", "Tomato");
+                Assert.True(Shown(till, "panelmanual"));
+                Assert.Equal("Rs. 40 Per & 1 Kg", C<Label>(till, "lblpmanprice").Text);
+                Click(till, "btn2_Click");
+                Click(till, "btn0_Click");
+                Assert.Equal("0.5", C<TextBox>(till, "txtpmankg").Text);
+                Click(till, "cmdpmanok_Click");
+                Assert.Equal(new[] { "Tomato", "40.00", "0.50", "20.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 1, c)));
+                Enter(till, "txtitemname", "Tomato");
+                Click(till, "btnkg1dot5_Click");
+                Assert.Equal("1.50", Cell(till, 1, 2));
+
+                // A price-entry item goes in at the typed price.
+                Enter(till, "txtitemcode", "104");
+                Assert.True(Shown(till, "Panel5"));
+                Assert.Equal("100", C<TextBox>(till, "txtprice").Text);
+                C<TextBox>(till, "txtprice").Text = "80";
+                Click(till, "cmdp5save_Click");
+                Assert.False(Shown(till, "Panel5"));
+                Assert.Equal(new[] { "Basket", "80.00", "1.00", "80.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 2, c)));
+                Assert.Equal("100", Cell(till, 2, 13));
+                Assert.Equal("254.00", C<Label>(till, "lblsubtotal").Text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void LineDiscountsNoteAndDelete()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Enter(till, "txtitemname", "Banana");
+                Enter(till, "txtitemname", "Banana");
+                Enter(till, "txtitemname", "Tomato");
+                Click(till, "btnkg1_Click");
+
+                CellClick(till, 5, 0);
+                Assert.True(Shown(till, "Panel2"));
+                C<TextBox>(till, "txtp2discount").Text = "10";
+                Click(till, "cmdp2save_Click");
+                Assert.Equal(new[] { "54.00", "108.00", "12.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3), Cell(till, 0, 14) });
+
+                CellClick(till, 5, 0);
+                C<RadioButton>(till, "rbp2amt").Checked = true;
+                C<TextBox>(till, "txtp2discount").Text = "8";
+                Click(till, "cmdp2save_Click");
+                Assert.Equal(new[] { "50.00", "100.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3) });
+
+                CellClick(till, 5, 0);
+                C<RadioButton>(till, "rbp2change").Checked = true;
+                C<TextBox>(till, "txtp2discount").Text = "45";
+                Click(till, "cmdp2save_Click");
+                Assert.Equal(new[] { "45.00", "90.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3) });
+                Assert.False(Shown(till, "Panel2"));
+
+                CellClick(till, 6, 0);
+                Assert.True(Shown(till, "Panel4"));
+                C<TextBox>(till, "txtinfo").Text = "ripe";
+                Click(till, "cmdp4save_Click");
+                Assert.Equal("ripe", Cell(till, 0, 16));
+                Assert.False(Shown(till, "Panel4"));
+
+                CellClick(till, 4, 1);
+                Assert.Equal(2, Grid(till).Rows.Count);
+                Assert.Equal("90.00", C<Label>(till, "lblsubtotal").Text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void BillDiscountAndDeliveryChargeAreSaved()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Enter(till, "txtitemname", "Tomato");
+                Click(till, "btnkg2_Click");
+                TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.D));
+                Assert.True(Shown(till, "Panel3"));
+                C<TextBox>(till, "txtp3discount").Text = "10";
+                Click(till, "cmdp3save_Click");
+                Assert.Equal(new[] { "8.00", "72.00" }, new[] { C<Label>(till, "lbldiscount").Text, C<Label>(till, "lbltotal").Text });
+
+                Click(till, "cmddiscount_Click");
+                C<RadioButton>(till, "rbp3amt").Checked = true;
+                C<TextBox>(till, "txtp3discount").Text = "5";
+                TestSupport.Call(till, "txtp3discount_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "5.00", "75.00" }, new[] { C<Label>(till, "lbldiscount").Text, C<Label>(till, "lbltotal").Text });
+
+                TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C));
+                Assert.True(Shown(till, "Paneld"));
+                C<TextBox>(till, "txtpaneldcharge").Text = "30";
+                TestSupport.Call(till, "txtpaneldcharge_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.False(Shown(till, "Paneld"));
+                Assert.Equal(new[] { "30.00", "105.00" }, new[] { C<Label>(till, "lbldeliverycharge").Text, C<Label>(till, "lbltotal").Text });
+
+                using (var boxes = new MessageBoxes())
+                {
+                    Pay(till, boxes);
+                    // The next bill carries no delivery charge of its own.
+                    Enter(till, "txtitemname", "Banana");
+                    Pay(till, boxes);
+                }
+                var sale = TestSupport.Rows("select discount_total, deliverycharge, grand_total from sale order by id");
+                Assert.Equal(new[] { "5", "30", "105" }, sale.Rows[0].ItemArray.Select(v => v.ToString()));
+                Assert.Equal(new[] { "0", "0", "63" }, sale.Rows[1].ItemArray.Select(v => v.ToString()));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+    }
+}
