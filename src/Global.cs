@@ -41,5 +41,6 @@ namespace FruitandVegetablePOSproject
         public static ItemSequence MItemSequence;
         public static ManageDatabase DatabaseSetting;
         public static DeleteData DeleteRecords;
+        public static PrintComSetting PrintCom;
     }
 }

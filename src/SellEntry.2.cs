@@ -91,6 +91,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 // Calculate the delivery charge
                 dcharge = 0;
+                lbldeliverycharge.Text = "0.00";
 
                 // The delivery charge applies only when the panel box has text. Non-numeric text
                 // throws and aborts the rest of the totals.
@@ -425,6 +426,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // The remark is "Cash" unless the QR payment flag is set, in which case it is
                 // empty.
                 remark = qrcode ? "" : "Cash";
+                Checkcustomer();
 
                 // The name is title-cased before saving so it matches how customers are stored and
                 // looked up.
@@ -512,6 +514,11 @@ namespace FruitandVegetablePOSproject.Forms
                     // recorded as 1.24, entered as a "Minus" movement against this sale id.
                     DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, float.Parse(qty.ToString("F2")), "Sale", unitid, myid.ToString(), "Minus");
                 }
+                // A sale to a customer is owed on the customer's cash ledger.
+                if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString()) || !string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString()))
+                {
+                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell", myid.ToString(), "Minus", remark);
+                }
             }
             catch (Exception ex)
             {
@@ -578,6 +585,12 @@ namespace FruitandVegetablePOSproject.Forms
             }
         }
 
+        private void cmdpanelpaycancel_Click(object sender, EventArgs e)
+        {
+            panelpay.Hide();
+            cmdpay.Enabled = true;
+        }
+
         /// <summary>
         /// Adds a customer when no match exists, searching by name first and by mobile only if the
         /// name is blank. An existing match is left untouched and mycustid is not changed.
@@ -599,7 +612,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
                     // The insert is positional; the column order must match the customer table.
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -612,7 +625,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (results.Rows.Count <= 0)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -634,7 +647,7 @@ namespace FruitandVegetablePOSproject.Forms
                 if (results == null)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -647,7 +660,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (results.Rows.Count <= 0)
                 {
                     mycustid = (int)DatabaseProvider.FindNextNo("customer");
-                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, 'No', @pincode, @custid)";
+                    string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
                         {"@name",txtcustname.Text.ToString()},
@@ -690,6 +703,12 @@ namespace FruitandVegetablePOSproject.Forms
         private void cmdclear_Click(object sender, EventArgs e)
         {
             ClearCustDetails();
+        }
+
+        private void cmdlastbill_Click(object sender, EventArgs e)
+        {
+            myid = DatabaseProvider.FindNextNo("sale") - 1;
+            CreatePDF();
         }
 
 
@@ -751,8 +770,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Retrieve customer details
                 if (result != null && result.Rows.Count > 0)
                 {
-                    // The mobile lookup fills the fields but does not set mycustid, unlike the
-                    // name lookup.
+                    mycustid = Convert.ToInt32(result.Rows[0]["id"].ToString());
                     txtcustname.Text = result.Rows[0]["cust_namenew"].ToString();
                     txtcustmobile.Text = result.Rows[0]["cust_mobilenew"].ToString();
                     cmbarea.Text = result.Rows[0]["custaddressnew"].ToString();
@@ -792,6 +810,13 @@ namespace FruitandVegetablePOSproject.Forms
         {
             Global.MPincode = new PincodeMaster();
             Global.MPincode.Show();
+        }
+
+        private void cmdaddres_Click(object sender, EventArgs e)
+        {
+            Global.f.GCustMob = txtcustmobile.Text.ToString();
+            Global.MCustomer = new CustomerMaster();
+            Global.MCustomer.Show();
         }
 
 
@@ -955,7 +980,7 @@ namespace FruitandVegetablePOSproject.Forms
                         custompic.BorderStyle = BorderStyle.FixedSingle;
 
                         // assigning image to the PictureBox
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\'));
+                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
                         Image imgsrc;
                         try
                         {
@@ -965,7 +990,7 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             // A missing or unreadable image falls back to the shared placeholder;
                             // if that also fails, the outer catch stops the fill.
-                            imgsrc = Image.FromFile(Path.Combine(imagedir,"images","No Image.jpg"));
+                            imgsrc = Image.FromFile(Path.Combine(imagedir,"Images","No Image.jpg"));
                         }
 
 
@@ -1076,7 +1101,7 @@ namespace FruitandVegetablePOSproject.Forms
                         bb.SizeMode = PictureBoxSizeMode.CenterImage;
                         bb.BorderStyle = BorderStyle.FixedSingle;
 
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\'));
+                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
 
                         Image imgsrc;
                         try
@@ -1085,7 +1110,7 @@ namespace FruitandVegetablePOSproject.Forms
                         }
                         catch
                         {
-                            imgsrc = Image.FromFile(Path.Combine(imagedir,"images", "No Image.jpg"));
+                            imgsrc = Image.FromFile(Path.Combine(imagedir,"Images", "No Image.jpg"));
                         }
 
 

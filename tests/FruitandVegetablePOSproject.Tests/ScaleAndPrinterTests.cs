@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Forms;
+using Xunit;
+
+namespace FruitandVegetablePOSproject.Tests
+{
+    /// <summary>
+    /// Setting › Printer and Com Port Setting, and the scale reader the main window starts. The
+    /// scale is stubs/scale/scale.py on a pseudo-terminal; the run needs LD_PRELOAD set to
+    /// stubs/scale/libmodemlines.so (README), or SerialPort cannot set DTR/RTS on it.
+    /// </summary>
+    public class ScaleAndPrinterTests
+    {
+        /// <summary>Runs the stand-in scale and gives the path of its port.</summary>
+        sealed class Scale : IDisposable
+        {
+            readonly Process process;
+            public readonly string Port;
+
+            public Scale(string grams)
+            {
+                string script = Path.GetFullPath(Path.Combine(TestSupport.Dir, "..", "..", "..", "..", "..", "stubs", "scale", "scale.py"));
+                process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + grams) { UseShellExecute = false, RedirectStandardOutput = true });
+                Port = process.StandardOutput.ReadLine();
+            }
+
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        /// <summary>
+        /// Opens the main window as the start does, on settings that name this port, with one
+        /// auto-weighed product "Apple" (id 1, 40 a kg).
+        /// </summary>
+        static MDIMain OpenMainWindow(string port)
+        {
+            TestSupport.FreshDatabase();
+            DatabaseProvider.ExecuteReader("update settings set comport=@p", new Dictionary<string, object> { { "@p", port } });
+            DatabaseProvider.CategoryInsert("Fruit", 1);
+            DatabaseProvider.BaseUnitInsert("Kg", 1);
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 40, 30, 'Apple', 0, '1', 1, 1, 101)");
+            Global.mainform = new MDIMain();
+            Global.mainform.Show();
+            Application.DoEvents();
+            return Global.mainform;
+        }
+
+        /// <summary>Taps the product's tile on the till.</summary>
+        static DataGridView TapApple()
+        {
+            var till = Global.MSellEntry;
+            var tile = TestSupport.Get<Panel>(till, "PanelItems").Controls["1"];
+            TestSupport.Call(till, "CustomPic_Click", tile, EventArgs.Empty);
+            return TestSupport.Get<DataGridView>(till, "dgvSellItems");
+        }
+
+        static bool WaitFor(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>Closes the windows and waits for the reader, which checks RFlag after its next reading.</summary>
+        static void CloseAndJoinReader()
+        {
+            var reader = Global.f.thrWeight;
+            MainWindow.Close();
+            Assert.True(reader == null || reader.Join(10000), "the scale reader did not end");
+        }
+
+        [Fact]
+        public void SettingsFormSavesAndReloads()
+        {
+            MainWindow.Open();
+            try
+            {
+                var form = MainWindow.Menu<PrintComSetting>("mnuprintcom_Click");
+                Assert.Equal("3", TestSupport.Get<ComboBox>(form, "cmbreceiptsize").Text);
+                Assert.Equal("COM1", TestSupport.Get<ComboBox>(form, "cmbcomport").Text);
+                var values = new Dictionary<string, string>
+                {
+                    { "cmbreceiptsize", "2" }, { "cmbcomport", "/dev/ttyUSB0" }, { "cmbbaudrate", "4800" },
+                    { "cmbparity", "Even" }, { "cmbdatabits", "7" }, { "cmbstopbits", "Two" },
+                    { "cmbhandshake", "RequestToSend" }, { "txtconsread", "3" }, { "txtdigits", "5" },
+                };
+                foreach (var v in values)
+                {
+                    TestSupport.Get<Control>(form, v.Key).Text = v.Value;
+                    Assert.Equal(v.Value, TestSupport.Get<Control>(form, v.Key).Text);
+                }
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Call(form, "cmdsave_Click");
+                    Assert.Contains(boxes.Texts, t => t.StartsWith("Record Saved"));
+                }
+                DataRow row = TestSupport.Rows("select * from settings").Rows[0];
+                Assert.Equal("2|/dev/ttyUSB0|4800|Even|7|Two|RequestToSend|3|5",
+                    string.Join("|", row["receiptsize"], row["comport"], row["baudrate"], row["parity"], row["databits"], row["stopbits"], row["handshake"], row["consread"], row["digits"]));
+                Assert.Equal(2, Global.f.PrintPaperSize);
+
+                TestSupport.Call(form, "cmdclose_Click");
+                Application.DoEvents();
+                form = MainWindow.Menu<PrintComSetting>("mnuprintcom_Click");
+                foreach (var v in values)
+                {
+                    Assert.Equal(v.Value, TestSupport.Get<Control>(form, v.Key).Text);
+                }
+
+                // A number that does not parse is refused and leaves the row as it was.
+                TestSupport.Get<TextBox>(form, "txtdigits").Text = "x";
+                TestSupport.Get<ComboBox>(form, "cmbreceiptsize").Text = "4";
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Call(form, "cmdsave_Click");
+                    Assert.DoesNotContain(Assert.Single(boxes.Texts), "Record Saved");
+                }
+                Assert.Equal("2", TestSupport.Rows("select receiptsize from settings").Rows[0][0].ToString());
+                Assert.Equal(2, Global.f.PrintPaperSize);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void ScaleReadingReachesTheTill()
+        {
+            using (var scale = new Scale("1250"))
+            {
+                try
+                {
+                    OpenMainWindow(scale.Port);
+                    Assert.True(WaitFor(() => Global.f.AutoWeight == 1.25f),
+                        "AutoWeight is " + Global.f.AutoWeight + "; LD_PRELOAD=" + Environment.GetEnvironmentVariable("LD_PRELOAD"));
+                    var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
+                    Assert.True(WaitFor(() => shown.Text == "1.25"), "the till shows " + shown.Text);
+                    var grid = TapApple();
+                    Assert.Equal("Apple|40.00|1.25|50.00", string.Join("|", grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value, grid.Rows[0].Cells[3].Value));
+                }
+                finally
+                {
+                    CloseAndJoinReader();
+                }
+            }
+        }
+
+        [Fact]
+        public void ExitEndsTheReader()
+        {
+            using (var scale = new Scale("1250"))
+            {
+                try
+                {
+                    OpenMainWindow(scale.Port);
+                    Assert.True(WaitFor(() => Global.f.AutoWeight == 1.25f));
+                    var reader = Global.f.thrWeight;
+                    TestSupport.Call(Global.mainform, "ExitToolStripMenuItem_Click");
+                    Application.DoEvents();
+                    Assert.True(Global.f.RFlag);
+                    Assert.True(reader.Join(10000), "the scale reader did not end after Exit");
+                    Assert.True(Global.mainform.IsDisposed);
+                }
+                finally
+                {
+                    CloseAndJoinReader();
+                }
+            }
+        }
+
+        [Fact]
+        public void PortThatCannotOpenLeavesTillWithoutWeight()
+        {
+            try
+            {
+                OpenMainWindow("/dev/no-such-scale");
+                Assert.True(Global.f.thrWeight.Join(10000));
+                Assert.Equal(0f, Global.f.AutoWeight);
+                var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
+                Assert.True(WaitFor(() => shown.Text == "0.00"), "the till shows " + shown.Text);
+                // With no reading, the auto-weighed item asks for its weight by hand.
+                var grid = TapApple();
+                Assert.True(TestSupport.Get<Panel>(Global.MSellEntry, "panelmanual").Visible);
+                Assert.Equal(1, grid.Rows.Count);
+            }
+            finally
+            {
+                CloseAndJoinReader();
+            }
+        }
+    }
+}
