@@ -18,6 +18,7 @@ namespace FruitandVegetablePOSproject.Tests
             MainWindow.Open();
             string[] masters =
             {
+                "insert into appsetting values ('Pune', 'Me', 'India', 'INR', '123', '411001', 'MH', 'Green Grocer', 'Main Road', '', '', 1, 'No returns', 'Fresh daily', 'Thank you', 'GST1', '0')",
                 "insert into category values ('Fruit', 1)",
                 "insert into category values ('Veg', 2)",
                 "insert into baseunit values ('Kg', 1)",
@@ -244,6 +245,144 @@ namespace FruitandVegetablePOSproject.Tests
                 var sale = TestSupport.Rows("select discount_total, deliverycharge, grand_total from sale order by id");
                 Assert.Equal(new[] { "5", "30", "105" }, sale.Rows[0].ItemArray.Select(v => v.ToString()));
                 Assert.Equal(new[] { "0", "0", "63" }, sale.Rows[1].ItemArray.Select(v => v.ToString()));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void CustomerPickedByNameOrMobileAndAddressPrompt()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Assert.Equal(new object[] { "Market Road" }, C<ComboBox>(till, "cmbarea").Items.Cast<object>());
+                Assert.Equal(new object[] { "400001" }, C<ComboBox>(till, "cmbpincode").Items.Cast<object>());
+
+                C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                Click(till, "txtcustname_Leave");
+                Assert.Equal(new[] { "9800000001", "Market Road", "400001" }, new[] { C<TextBox>(till, "txtcustmobile").Text, C<ComboBox>(till, "cmbarea").Text, C<ComboBox>(till, "cmbpincode").Text });
+                Assert.False(C<Button>(till, "cmdaddres").Visible);
+
+                Click(till, "cmdclear_Click");
+                Assert.Equal("", C<TextBox>(till, "txtcustname").Text + C<TextBox>(till, "txtcustmobile").Text + C<ComboBox>(till, "cmbarea").Text);
+                C<TextBox>(till, "txtcustmobile").Text = "9800000003";
+                Click(till, "txtcustmobile_Leave");
+                Assert.Equal("Meena", C<TextBox>(till, "txtcustname").Text);
+                Assert.Equal("Address Not Found", C<Label>(till, "lbladdress").Text);
+                Assert.True(C<Button>(till, "cmdaddres").Visible);
+
+                // Add Address opens the customer's record.
+                Click(till, "cmdaddres_Click");
+                TestSupport.Call(Global.MCustomer, "CustomerMaster_Activated");
+                Assert.Equal("Meena", TestSupport.Get<TextBox>(Global.MCustomer, "txtcustomername").Text);
+                Assert.Equal("2", TestSupport.Get<TextBox>(Global.MCustomer, "txtid").Text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void CashSaleWritesRowsLedgersAndInvoiceForEachReceiptSize()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                string invoices = Path.Combine(TestSupport.Dir, "Invoice");
+                foreach (string old in Directory.GetFiles(invoices))
+                {
+                    File.Delete(old);
+                }
+                using (var boxes = new MessageBoxes())
+                {
+                    foreach (int size in new[] { 2, 3, 4 })
+                    {
+                        Global.f.PrintPaperSize = size;
+                        Enter(till, "txtitemname", "Banana");
+                        if (size == 2)
+                        {
+                            C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                            Click(till, "txtcustname_Leave");
+                        }
+                        else if (size == 3)
+                        {
+                            // A customer typed at the till is saved with the sale.
+                            C<TextBox>(till, "txtcustname").Text = "asha rao";
+                            C<TextBox>(till, "txtcustmobile").Text = "9800000002";
+                            C<ComboBox>(till, "cmbarea").Text = "Lake View";
+                        }
+                        Pay(till, boxes);
+                        Assert.Equal(1, Grid(till).Rows.Count);
+                        Assert.Equal("", C<TextBox>(till, "txtcustname").Text);
+                        string pdf = Path.Combine(invoices, string.Format("Sale Invoice_{0}_{1:d-M-yyyy}.pdf", size - 1, DateTime.Now));
+                        using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                        {
+                            Assert.Equal(size * 72, (int)doc.GetPage(1).Width);
+                            Assert.Contains("Banana", doc.GetPage(1).Text);
+                        }
+                    }
+                    Assert.DoesNotContain(boxes.Texts, t => t.Contains("Error"));
+                }
+
+                var sales = TestSupport.Rows("select id, cust_name, cust_mobile, custaddress, grand_total, remarks from sale order by id");
+                Assert.Equal(new[] { "1|Ravi Kumar|9800000001|Market Road|63|Cash", "2|Asha Rao|9800000002|Lake View|63|Cash", "3||||63|Cash" },
+                    sales.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                Assert.Equal("3", Scalar("select count(*) from saleproduct where item_name = 'Banana' and item_qty = 1 and item_ttl_price = 60"));
+                Assert.Equal("3", Scalar("select count(*) from ladger where ladger_type = 'Sale' and ladgerpr_id = 101 and qty_minus = 1"));
+                Assert.Equal("-3", Scalar("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("Asha Rao|9800000002|Lake View|||||No|3", string.Join("|", TestSupport.Rows("select * from customer where id = 3").Rows[0].ItemArray));
+                var cash = TestSupport.Rows("select ladgercust_id, srauto_no, qty_minus from cashladger where ladger_type = 'Sell' order by id");
+                Assert.Equal(new[] { "1|1|63", "3|2|63" }, cash.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+
+                // Last bill writes the last sale's invoice again.
+                using (var boxes = new MessageBoxes { Answer = DialogResult.No })
+                {
+                    Click(till, "cmdlastbill_Click");
+                }
+                Assert.True(File.Exists(Path.Combine(invoices, string.Format("Sale Invoice_3_{0:d-M-yyyy}_1.pdf", DateTime.Now))));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void EmptyBillPayCancelClearCancelAndClose()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.S));
+                    Assert.True(Shown(till, "panelpay"));
+                    Assert.False(C<Button>(till, "cmdpay").Enabled);
+                    Click(till, "cmdpanelpaycancel_Click");
+                    Assert.False(Shown(till, "panelpay"));
+                    Assert.True(C<Button>(till, "cmdpay").Enabled);
+
+                    Pay(till, boxes);
+                    Assert.Contains("Select Customer and Enter Items", boxes.Texts);
+                    Assert.Equal("0", Scalar("select count(*) from sale"));
+                }
+
+                Enter(till, "txtitemname", "Banana");
+                C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                Click(till, "cmdclear_Click");
+                Assert.Equal("", C<TextBox>(till, "txtcustname").Text);
+                Assert.Equal(2, Grid(till).Rows.Count);
+                Click(till, "cmdcancel_Click");
+                Assert.Equal(1, Grid(till).Rows.Count);
+                Assert.Equal("0.00", C<Label>(till, "lbltotal").Text);
+
+                Click(till, "cmdclose_Click");
+                Application.DoEvents();
+                Assert.True(till.IsDisposed);
             }
             finally
             {
