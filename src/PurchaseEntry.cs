@@ -800,7 +800,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 document.Open();
                 BaseFont baseFont = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
-                BaseFont bf = BaseFont.CreateFont($"{Application.StartupPath}\\data\\IDAutomationHC39M.ttf", "Cp1252", true);
+                BaseFont bf = BaseFont.CreateFont($"{Application.StartupPath}\\Data\\IDAutomationHC39M.ttf", "Cp1252", true);
                 PdfPTable table = new PdfPTable(1);
                 float[] widths = new float[]
                 {

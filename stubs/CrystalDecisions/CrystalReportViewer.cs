@@ -18,12 +18,13 @@ namespace CrystalDecisions.Windows.Forms
             AllowUserToAddRows = false,
             RowHeadersVisible = false,
             ColumnHeadersVisible = false,
-            AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells,
+            BackgroundColor = System.Drawing.Color.White,
         };
         object reportSource;
 
         public CrystalReportViewer()
         {
+            grid.RowTemplate.Height = 64;
             grid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             grid.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             Controls.Add(grid);
@@ -51,7 +52,7 @@ namespace CrystalDecisions.Windows.Forms
             for (int c = 0; c < report.DetailsColumns; c++)
             {
                 grid.Columns.Add("c" + c, "");
-                grid.Columns[c].Width = 150;
+                grid.Columns[c].Width = 160;
             }
             var cells = data.Rows.Cast<DataRow>()
                 .Select(row => string.Join(Environment.NewLine, report.DetailsFields.Select(f => Convert.ToString(row[f]))))
