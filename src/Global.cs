@@ -12,8 +12,15 @@ namespace FruitandVegetablePOSproject
     {
         public static GlobalFunctions f = new GlobalFunctions();
 
+        public static MDIMain mainform;
         public static bool isRegisteredUser;
+        public static Form Dia1;
+        public static Form Dia2;
         public static ReadWeight objReadWeight;
+
+        public static SellEntry MSellEntry;
+        public static PurchaseEntry MPurEntry;
+        public static SellDisplay MSellDisplay;
 
         public static PincodeMaster MPincode;
         public static CategoryMaster MCategory;
