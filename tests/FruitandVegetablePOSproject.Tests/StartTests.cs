@@ -86,6 +86,41 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
+        public void StylesAreStoredAndRestyleTheTillAndPurchaseScreens()
+        {
+            var main = MainWindow.Open();
+            try
+            {
+                DatabaseProvider.CategoryInsert("Fruit", 1);
+                DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+                DatabaseProvider.ExecuteReader("update product set prdimage = '\\Images\\No Image.jpg'");
+                Global.f.MSCatName = "Fruit";
+                var purchase = MainWindow.Menu<PurchaseEntry>("mnupurchaseentry_Click");
+                var till = Global.MSellEntry;
+                foreach (var (item, style, size) in new[] { ("mnustyle3", 3, 100), ("mnustyle2", 2, 150), ("mnustyle1", 1, 200) })
+                {
+                    TestSupport.Get<ToolStripMenuItem>(main, item).PerformClick();
+                    Assert.Equal(style.ToString(), TestSupport.Rows("select rstyleid from settings").Rows[0][0].ToString());
+                    Assert.Equal(size, TestSupport.Get<Panel>(till, "PanelItems").Controls[0].Width);
+                    var tiles = TestSupport.Get<Panel>(purchase, "PanelItems").Controls;
+                    Assert.Equal(size, tiles[tiles.Count - 1].Width);
+                    Assert.True(TestSupport.Get<ToolStripMenuItem>(main, item).Checked);
+                }
+                foreach (var (item, style, back) in new[] { ("mnustylel2", 2, System.Drawing.Color.AliceBlue), ("mnustylel1", 1, System.Drawing.Color.LightCyan) })
+                {
+                    TestSupport.Get<ToolStripMenuItem>(main, item).PerformClick();
+                    Assert.Equal(style.ToString(), TestSupport.Rows("select lstyleid from settings").Rows[0][0].ToString());
+                    Assert.Equal(back, TestSupport.Get<DataGridView>(till, "dgvSellItems").DefaultCellStyle.BackColor);
+                    Assert.Equal(back, TestSupport.Get<DataGridView>(purchase, "dgvPurchaseItems").DefaultCellStyle.BackColor);
+                }
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
         public void ExitEndsTheScaleReaderAndClosesTheProgram()
         {
             var main = MainWindow.Open();
