@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ExcelDataReader;
 using MiniExcelLibs;
@@ -847,9 +848,9 @@ namespace FruitandVegetablePOSproject.Forms
 
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        // The stored prdimage is relative, for example "\Images\x.jpg", and is
-                        // appended straight to the startup folder.
-                        picstr = imagedir + dt.Rows[0]["prdimage"].ToString();
+                        // The stored prdimage is relative, for example "\Images\x.jpg"; its file
+                        // name is looked up under the Images folder of the startup folder.
+                        picstr = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
                         System.Drawing.Image img = System.Drawing.Image.FromFile(picstr);
                         // Copying into a new Bitmap gives the picture box its own pixels, apart
                         // from the image loaded from the file.
@@ -999,8 +1000,8 @@ namespace FruitandVegetablePOSproject.Forms
                         var dt = result.Tables[sheetName];
 
                         // UseHeaderRow already turns the first sheet row into column names, so
-                        // starting at 1 also skips the first row under the header.
-                        for (int row = 1; row < dt.Rows.Count; row++)
+                        // every table row is an item.
+                        for (int row = 0; row < dt.Rows.Count; row++)
                         {
                             // Columns are read by position, not header name: 0 item code, 1 short
                             // name, 2 long name, 3 price, 4 purchase price, 5 tax, 6 base, 7 base

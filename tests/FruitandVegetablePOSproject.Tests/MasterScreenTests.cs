@@ -1,0 +1,500 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Forms;
+using MiniExcelLibs;
+using Xunit;
+
+namespace FruitandVegetablePOSproject.Tests
+{
+    /// <summary>
+    /// The master screens (categories, items, customers, vendors, units, pincodes), each opened
+    /// from the main window's menu and driven through its own handlers.
+    /// </summary>
+    public class MasterScreenTests
+    {
+        const string Fruit = "insert into category values ('Fruits', 1)";
+        const string Veg = "insert into category values ('Vegetables', 2)";
+        const string Kg = "insert into baseunit values ('Kg', 1)";
+        const string Apple = "INSERT INTO product VALUES (1, 1, 1, '\\Images\\No image.jpg', 'Apple Shimla', 'no', 120, 100, 'Apple', 0, '0', 1, 1, 101)";
+        const string Tomato = "INSERT INTO product VALUES (1, 1, 2, '\\Images\\No image.jpg', 'Tomato Local', 'no', 40, 30, 'Tomato', 0, '0', 2, 2, 102)";
+        const string Ravi = "insert into customer values ('Ravi Kumar', '9812345678', 'Main Road', 'Pune', 'Maharashtra', '411001', 'Camp', 'No', 1)";
+        const string Vend = "INSERT INTO vendor VALUES ('Green Farms', '9800000001', 'Market Yard', 1)";
+
+        /// <summary>Opens the main window on a fresh database, adds the rows, opens the screen and closes all at the end.</summary>
+        static void OnScreen<T>(string menu, Action<T, MessageBoxes> act, params string[] rows) where T : Form
+        {
+            MainWindow.Open();
+            try
+            {
+                foreach (string sql in rows)
+                {
+                    Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
+                }
+                var form = MainWindow.Menu<T>(menu);
+                using (var boxes = new MessageBoxes())
+                {
+                    act(form, boxes);
+                }
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        static T C<T>(Form form, string name) => TestSupport.Get<T>(form, name);
+        static void Click(Form form, string handler) => TestSupport.Call(form, handler);
+        static DataTable Rows(string sql) => TestSupport.Rows(sql);
+        static DataTable Grid(Form form, string name) => (DataTable)C<DataGrid>(form, name).DataSource;
+
+        static void Pick(Form form, string grid, int row)
+        {
+            C<DataGrid>(form, grid).CurrentRowIndex = row;
+            Click(form, grid + "_Click");
+        }
+
+        /// <summary>Runs an export and returns the rows of the one workbook it leaves on the Desktop (then deletes it).</summary>
+        static List<IDictionary<string, object>> Export(Form form, string handler, string prefix)
+        {
+            string desk = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            Directory.CreateDirectory(desk);
+            var before = Directory.GetFiles(desk, prefix + "*.xlsx");
+            Click(form, handler);
+            string file = Directory.GetFiles(desk, prefix + "*.xlsx").Except(before).Single();
+            string today = string.Format("{0}{1}-{2}-{3}", prefix, DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
+            Assert.StartsWith(today, Path.GetFileName(file));
+            var rows = MiniExcel.Query(file, true).Cast<IDictionary<string, object>>().ToList();
+            File.Delete(file);
+            return rows;
+        }
+
+        static string Workbook(string name, IEnumerable<Dictionary<string, object>> rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            MiniExcel.SaveAs(path, rows, true, "Sheet1", ExcelType.XLSX, null, true);
+            return path;
+        }
+
+        // ---------------------------------------------------------------- categories
+
+        [Fact]
+        public void CategoryAddedAndListed()
+        {
+            OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
+            {
+                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+                Click(form, "cmdadd_Click");
+                C<TextBox>(form, "txtcategory").Text = "green LEAFY";
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new[] { "Fruits", "Green Leafy" }, Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("Green Leafy", Grid(form, "dgcategory").Rows[1][0]);
+                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+            }, Fruit);
+        }
+
+        [Fact]
+        public void DuplicateCategoryNameRefused()
+        {
+            OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
+            {
+                Click(form, "cmdadd_Click");
+                C<TextBox>(form, "txtcategory").Text = "FRUITS";
+                Click(form, "cmdsave_Click");
+
+                Assert.Equal(new[] { "Record Already Exists." }, boxes.Texts);
+                Assert.Equal(1, Rows("select * from category").Rows.Count);
+                Assert.True(C<Button>(form, "cmdadd").Enabled);
+            }, Fruit);
+        }
+
+        [Fact]
+        public void CategoryDeletedWithItsItems()
+        {
+            OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
+            {
+                boxes.Answer = DialogResult.Yes;
+                Pick(form, "dgcategory", 0);
+                Assert.Equal("Fruits", C<TextBox>(form, "txtcategory").Text);
+                Click(form, "cmddelete_Click");
+
+                Assert.Contains("Record Deleted", boxes.Texts);
+                Assert.Equal("Vegetables", Rows("select category_name from category").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("Tomato", Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Single(Grid(form, "dgcategory").Rows.Cast<DataRow>());
+            }, Fruit, Veg, Kg, Apple, Tomato);
+        }
+
+        [Fact]
+        public void CategoriesImportedFromExcel()
+        {
+            string file = Workbook("pos-categories.xlsx", new[] { "fruits", "LEAFY greens", "Exotic" }
+                .Select(n => new Dictionary<string, object> { { "Category", n } }));
+            OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
+            {
+                // What cmdimport_Click does once the dialog gives the file.
+                TestSupport.Set(form, "filename", file);
+                TestSupport.Call(form, "ReadExcel");
+
+                Assert.Equal(new[] { "Record Already Exists.", "Category Master Imported from Excel File." }, boxes.Texts);
+                Assert.Equal(new[] { "Fruits", "Leafy Greens", "Exotic" }, Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("3 Records", C<Label>(form, "lblcount").Text);
+            }, Fruit);
+        }
+
+        // ---------------------------------------------------------------- items
+
+        static void FillItem(ProductMaster form, string shortName, string price)
+        {
+            C<TextBox>(form, "txtshortname").Text = shortName;
+            C<TextBox>(form, "txtlongname").Text = shortName + " fresh";
+            C<TextBox>(form, "txtprice").Text = price;
+            C<TextBox>(form, "txtpurprice").Text = "90";
+            C<TextBox>(form, "txttax").Text = "5";
+            C<TextBox>(form, "txtbaseqty").Text = "1";
+            C<ComboBox>(form, "cmbbaseunit").Text = "Kg";
+            C<ComboBox>(form, "cmbcategory").Text = "Vegetables";
+        }
+
+        [Fact]
+        public void ItemAddedWithPictureCopiedAndShown()
+        {
+            string pic = Path.Combine(Path.GetTempPath(), "pos-carrot.jpg");
+            using (var bmp = new Bitmap(16, 12))
+            {
+                bmp.Save(pic, ImageFormat.Jpeg);
+            }
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                string copy = Path.Combine(TestSupport.Dir, "Images", "pos-carrot.jpg");
+                File.Delete(copy);
+                Click(form, "cmdadd_Click");
+                Assert.Equal("2", C<TextBox>(form, "txtitemcode").Text);
+                FillItem(form, "CARROT", "50");
+                C<CheckBox>(form, "chkeditprice").Checked = true;
+                C<RadioButton>(form, "rbauto").Checked = true;
+                C<TextBox>(form, "txtimage").Text = pic; // what cmdupload_Click's dialog gives
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                var row = Rows("select * from product where id = 2").Rows[0];
+                Assert.Equal("Carrot", row["prdshortname"]);
+                Assert.Equal("Carrot Fresh", row["prdlongname"]);
+                Assert.Equal(2L, row["prdid"]);
+                Assert.Equal(2L, row["categorytype"]);
+                Assert.Equal(1L, row["baseunittype"]);
+                Assert.Equal(50.0, row["prdretailprice"]);
+                Assert.Equal("yes", row["prdpriceedit"]);
+                Assert.Equal("1", row["weightauto"]);
+                Assert.Equal("\\Images\\pos-carrot.jpg", row["prdimage"]);
+                Assert.True(File.Exists(copy));
+                Assert.Equal("Carrot Fresh", Grid(form, "dgproduct").Rows[1]["ItemName"]);
+
+                // A mouse-up over the picture column shows the copied picture.
+                C<DataGrid>(form, "dgproduct").CurrentRowIndex = 1;
+                TestSupport.Call(form, "dgproduct_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 450, 30, 0));
+                Assert.True(C<Panel>(form, "Panel1").Visible);
+                Assert.Equal(new Size(16, 12), C<PictureBox>(form, "PictureBox1").Image.Size);
+            }, Fruit, Veg, Kg, Apple);
+        }
+
+        [Fact]
+        public void ItemEdited()
+        {
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                Pick(form, "dgproduct", 0);
+                Assert.Equal("101", C<TextBox>(form, "txtitemcode").Text);
+                Assert.Equal("Fruits", C<ComboBox>(form, "cmbcategory").Text);
+                Click(form, "cmdedit_Click");
+                C<TextBox>(form, "txtitemcode").Text = "8901";
+                C<TextBox>(form, "txtprice").Text = "135";
+                C<RadioButton>(form, "rbmanual").Checked = true;
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                var row = Rows("select * from product").Rows.Cast<DataRow>().Single();
+                Assert.Equal(8901L, row["prdid"]);
+                Assert.Equal(135.0, row["prdretailprice"]);
+                Assert.Equal("2", row["weightauto"]);
+                Assert.Equal("\\Images\\No image.jpg", row["prdimage"]);
+                Assert.Equal(8901L, Grid(form, "dgproduct").Rows[0]["ItemCode"]);
+            }, Fruit, Kg, Apple);
+        }
+
+        [Fact]
+        public void ItemDeleted()
+        {
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                Pick(form, "dgproduct", 1);
+                Click(form, "cmddelete_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("Apple", Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+            }, Fruit, Veg, Kg, Apple, Tomato);
+        }
+
+        [Fact]
+        public void WeightModeSetPerCategory()
+        {
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                Click(form, "cmdchange_Click");
+                var list = C<CheckedListBox>(form, "chklstcategory");
+                Assert.Equal(new object[] { "Fruits", "Vegetables" }, list.Items.Cast<object>());
+                list.SetItemChecked(0, true);
+                C<RadioButton>(form, "rbpauto").Checked = true;
+                Click(form, "cmdok2_Click");
+
+                Assert.False(C<Panel>(form, "Panel2").Visible);
+                Assert.Equal(new[] { "1", "0" }, Rows("select weightauto from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }, Fruit, Veg, Kg, Apple, Tomato);
+        }
+
+        [Fact]
+        public void ItemsExported()
+        {
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                var rows = Export(form, "cmdexcel_Click", "Products_");
+
+                Assert.StartsWith("Excel exported successfully at: ", boxes.Texts.Single());
+                Assert.Equal(new[] { "Apple", "Tomato" }, rows.Select(r => r["Short Name"].ToString()));
+                Assert.Equal("Vegetables", rows[1]["Category"]);
+                Assert.Equal("Kg", rows[1]["Base Unit"]);
+            }, Fruit, Veg, Kg, Apple, Tomato);
+        }
+
+        [Fact]
+        public void SampleWorkbookImported()
+        {
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                // What cmdimport_Click does once the dialog gives the sample workbook.
+                TestSupport.Call(form, "ReadExcel", Path.Combine(TestSupport.Dir, "Sample", "1.xlsx"));
+                TestSupport.Call(form, "ShowGrid");
+
+                Assert.Empty(boxes.Texts);
+                var rows = Rows("select prdid, prdshortname, prdlongname, categorytype, baseunittype, prdretailprice, prdimage from product order by id");
+                Assert.Equal(new[] { "Apple", "Banana", "Tomato" }, rows.Rows.Cast<DataRow>().Select(r => r["prdshortname"].ToString()));
+                Assert.Equal(new object[] { 1001L, "Apple", "Apple Shimla", 1L, 1L, 120.0, "\\Images\\No image.jpg" }, rows.Rows[0].ItemArray);
+                Assert.Equal(2L, rows.Rows[2]["categorytype"]);
+                Assert.Equal(2L, rows.Rows[1]["baseunittype"]);
+                Assert.Equal(3, Grid(form, "dgproduct").Rows.Count);
+            }, Fruit, Veg, Kg, "insert into baseunit values ('Dozen', 2)");
+        }
+
+        // ---------------------------------------------------------------- customers
+
+        static void FillCustomer(CustomerMaster form, string name, string mobile, string city)
+        {
+            C<TextBox>(form, "txtcustomername").Text = name;
+            C<TextBox>(form, "txtcustomermobile").Text = mobile;
+            C<TextBox>(form, "txtaddress").Text = "station road";
+            C<TextBox>(form, "txtcity").Text = city;
+            C<TextBox>(form, "txtstate").Text = "maharashtra";
+            C<TextBox>(form, "txtpincode").Text = "411002";
+            C<TextBox>(form, "txtlocality").Text = "shivaji nagar";
+        }
+
+        [Fact]
+        public void CustomerAdded()
+        {
+            OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
+            {
+                Click(form, "cmdadd_Click");
+                FillCustomer(form, "ANITA desai", "9822000000", "pune");
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new object[] { "Anita Desai", "9822000000", "Station Road", "Pune", "Maharashtra", "411002", "Shivaji Nagar", "No", 2L },
+                    Rows("select * from customer where id = 2").Rows[0].ItemArray);
+                Assert.Equal("Anita Desai", Grid(form, "dgcustomer").Rows[1]["CustomerName"]);
+                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+            }, Ravi);
+        }
+
+        [Fact]
+        public void CustomerEdited()
+        {
+            OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
+            {
+                Pick(form, "dgcustomer", 0);
+                Assert.Equal("1", C<TextBox>(form, "txtid").Text);
+                Click(form, "cmdedit_Click");
+                C<TextBox>(form, "txtcity").Text = "mumbai";
+                C<TextBox>(form, "txtcustomermobile").Text = "9000000009";
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                var row = Rows("select * from customer").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Mumbai", row["citynew"]);
+                Assert.Equal("9000000009", row["cust_mobilenew"]);
+                Assert.Equal("Ravi Kumar", row["cust_namenew"]);
+                Assert.Equal("Mumbai", Grid(form, "dgcustomer").Rows[0]["City"]);
+            }, Ravi);
+        }
+
+        [Fact]
+        public void CustomerDeleted()
+        {
+            OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
+            {
+                Pick(form, "dgcustomer", 0);
+                Click(form, "cmddelete_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("Anita", Rows("select cust_namenew from customer").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+            }, Ravi, "insert into customer values ('Anita', '9822000000', '', '', '', '', '', 'No', 2)");
+        }
+
+        [Fact]
+        public void CustomersExported()
+        {
+            OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
+            {
+                var rows = Export(form, "cmdexcel_Click", "Customers_");
+
+                Assert.Empty(boxes.Texts); // explorer.exe (the stand-in on PATH) started
+                var row = rows.Single();
+                Assert.Equal("Ravi Kumar", row["Customer Name"]);
+                Assert.Equal("9812345678", row["Mobile"]);
+                Assert.Equal("Camp", row["Locality"]);
+            }, Ravi);
+        }
+
+        [Fact]
+        public void CustomerPreloadedByMobile()
+        {
+            MainWindow.Open();
+            try
+            {
+                DatabaseProvider.ExecuteReader(Ravi);
+                var form = MainWindow.Menu<CustomerMaster>("mnucustomer_Click");
+                // Another screen names a customer; the open screen preloads it when it gains focus.
+                Global.f.GCustMob = "9812345678";
+                Click(form, "CustomerMaster_Activated");
+
+                Assert.Equal("Ravi Kumar", C<TextBox>(form, "txtcustomername").Text);
+                Assert.Equal("Pune", C<TextBox>(form, "txtcity").Text);
+                Assert.Equal("1", C<TextBox>(form, "txtid").Text);
+                Assert.Equal("", Global.f.GCustMob);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        // ---------------------------------------------------------------- vendors
+
+        [Fact]
+        public void VendorAdded()
+        {
+            OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
+            {
+                Click(form, "cmdadd_Click");
+                C<TextBox>(form, "txtvendorname").Text = "d'souza TRADERS";
+                C<TextBox>(form, "txtvendormobile").Text = "9811111111";
+                C<TextBox>(form, "txtvendoraddress").Text = "apmc market";
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new object[] { "D'souza Traders", "9811111111", "Apmc Market", 2L }, Rows("select * from vendor where id = 2").Rows[0].ItemArray);
+                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+            }, Vend);
+        }
+
+        [Fact]
+        public void VendorEdited()
+        {
+            OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
+            {
+                Pick(form, "dgvendor", 0);
+                Click(form, "cmdedit_Click");
+                C<TextBox>(form, "txtvendoraddress").Text = "new mandi";
+                Click(form, "cmdsave_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(new object[] { "Green Farms", "9800000001", "New Mandi", 1L }, Rows("select * from vendor").Rows[0].ItemArray);
+                Assert.Equal("New Mandi", Grid(form, "dgvendor").Rows[0]["Address"]);
+            }, Vend);
+        }
+
+        [Fact]
+        public void VendorDeleted()
+        {
+            OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
+            {
+                Pick(form, "dgvendor", 0);
+                Click(form, "cmddelete_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal(0, Rows("select * from vendor").Rows.Count);
+                Assert.Equal("0 Records", C<Label>(form, "lblcount").Text);
+            }, Vend);
+        }
+
+        [Fact]
+        public void VendorsExported()
+        {
+            OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
+            {
+                var rows = Export(form, "cmdexcel_Click", "Vendors_");
+
+                Assert.StartsWith("Excel file saved to:", boxes.Texts.Single());
+                Assert.Equal("Green Farms", rows.Single()["Vendor Name"]);
+                Assert.Equal("Market Yard", rows.Single()["Address"]);
+            }, Vend);
+        }
+
+        // ---------------------------------------------------------------- units and pincodes
+
+        [Fact]
+        public void BaseUnitAddedAndDeleted()
+        {
+            OnScreen<BaseUnitMaster>("mnubaseunit_Click", (form, boxes) =>
+            {
+                Click(form, "cmdadd_Click");
+                C<TextBox>(form, "txtbaseunit").Text = "DOZEN";
+                Click(form, "cmdsave_Click");
+                Assert.Equal(new[] { "Kg", "Dozen" }, Rows("select base_unit from baseunit order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+
+                Pick(form, "dgbaseunit", 0);
+                Click(form, "cmddelete_Click");
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("Dozen", Rows("select base_unit from baseunit").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("Dozen", Grid(form, "dgbaseunit").Rows[0][0]);
+            }, Kg);
+        }
+
+        [Fact]
+        public void PincodeAddedAndDeleted()
+        {
+            OnScreen<PincodeMaster>("mnupincode_Click", (form, boxes) =>
+            {
+                Click(form, "cmdadd_Click");
+                C<TextBox>(form, "txtpincode").Text = "411002";
+                Click(form, "cmdsave_Click");
+                Assert.Equal(new[] { "411001", "411002" }, Rows("select pincode_name from pincode order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+                Pick(form, "dgpincode", 0);
+                Click(form, "cmddelete_Click");
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("411002", Rows("select pincode_name from pincode").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+            }, "insert into pincode values ('411001', 1)");
+        }
+    }
+}
