@@ -1025,8 +1025,9 @@ namespace FruitandVegetablePOSproject.Forms
                             // Each duplicate name pair shows its own message box, and that row is
                             // skipped.
                             checkAlready(strcol[1], strcol[2]);
-                            // This overload compares the text in txtitemcode, not strcol[0],
-                            // against existing item codes.
+                            // This overload compares the text in txtitemcode against existing
+                            // item codes, so the row's code is put there first.
+                            txtitemcode.Text = strcol[0];
                             checkbarcode();
 
                             if (!flag1 && !flag2)

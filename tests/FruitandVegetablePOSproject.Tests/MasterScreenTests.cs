@@ -293,6 +293,25 @@ namespace FruitandVegetablePOSproject.Tests
             }, Fruit, Veg, Kg, "insert into baseunit values ('Dozen', 2)");
         }
 
+        [Fact]
+        public void ImportRefusesRowWithExistingItemCode()
+        {
+            var cols = new[] { "ItemCode", "ShortName", "LongName", "Price", "PurchasePrice", "Tax", "Base", "BaseUnit", "Category", "Image" };
+            string file = Workbook("pos-items.xlsx", new[]
+            {
+                new object[] { 101, "Pear", "Pear Green", 90, 70, 0, 1, "Kg", "Fruits", "" },
+                new object[] { 2001, "Grapes", "Grapes Black", 80, 60, 0, 1, "Kg", "Fruits", "" },
+            }.Select(v => cols.Zip(v, (k, x) => new { k, x }).ToDictionary(p => p.k, p => p.x)));
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                Pick(form, "dgproduct", 0); // the item shown in the boxes has code 101
+                TestSupport.Call(form, "ReadExcel", file);
+
+                Assert.Equal(new[] { "Itemcode/Barcode already exist" }, boxes.Texts);
+                Assert.Equal(new[] { "Apple", "Grapes" }, Rows("select prdshortname from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }, Fruit, Kg, Apple);
+        }
+
         // ---------------------------------------------------------------- customers
 
         static void FillCustomer(CustomerMaster form, string name, string mobile, string city)
