@@ -29,5 +29,7 @@ namespace FruitandVegetablePOSproject
         public static Receipt CustReceipt;
         public static CustBalanceLedger CustBalance;
         public static Sell_Entry_Edit MSellEdit;
+        public static PaymentGateway MPayment;
+        public static TraySetting traySetting;
     }
 }
