@@ -77,11 +77,13 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += "\r\nTransactionDate:";
                         msg += config.TransactionComDate;
 
+                        remark = msg;
+
                         lblreply.Text = "Payment Received";
                         this.Panelbhimupi.Hide();
                         SaveInvoice();
                         CreatePDFClearInfo();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -98,7 +100,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -150,11 +152,13 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += "\r\nTransactionDate:";
                         msg += transaction.payment_date;
 
+                        remark = msg;
+
                         lblreply.Text = "Payment Received";
                         SaveInvoice();
                         CreatePDFClearInfo();
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -171,7 +175,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -221,11 +225,13 @@ namespace FruitandVegetablePOSproject.Forms
                             msg += "\r\nCreatedDate:";
                             msg += chkstatch.createddate;
 
+                            remark = msg;
+
                             lblreply.Text = "Payment Received";
                             SaveInvoice();
                             CreatePDFClearInfo();
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                             this.cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
@@ -241,7 +247,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                             lblreply.Text = "Payment Failed";
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                             this.cmdp6viewpdf.Visible = false;
                             Panel6.Show();
                         }
@@ -259,7 +265,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }

@@ -422,9 +422,9 @@ namespace FruitandVegetablePOSproject.Forms
                     MessageBox.Show("Select Customer and Enter Items", "No Data", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // The remark is "Cash" unless the QR payment flag is set, in which case it is
-                // empty.
-                remark = qrcode ? "" : "Cash";
+                // The remark is "Cash" unless the QR payment flag is set, in which case it keeps
+                // the payer details a status check built (empty for a manual success).
+                remark = qrcode ? remark : "Cash";
 
                 // The name is title-cased before saving so it matches how customers are stored and
                 // looked up.
@@ -566,6 +566,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Set the initial state for payment options
                 rbcash.Checked = true;
                 qrcode = false;
+                remark = "";
                 cmbpanelpayok.Enabled = true;
 
                 // Display the payment panel

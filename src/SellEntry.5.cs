@@ -36,7 +36,7 @@ namespace FruitandVegetablePOSproject.Forms
                     // and each click gets a new one.
                     bhimsaleid = invno + "_" + timestamp;
                     lblreply.Text = "Generating QR Code";
-                    PictureBox1.Image = Image.FromFile(System.IO.Path.Combine(imagedir, @"images\No Image.jpg"));
+                    PictureBox1.Image = Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "No Image.jpg"));
                     // Pumps pending messages so the "Generating QR Code" text and the placeholder
                     // image paint before the blocking web request below freezes the UI thread.
                     Application.DoEvents();
@@ -123,6 +123,7 @@ namespace FruitandVegetablePOSproject.Forms
                         qrstr = Regex.Replace(qrstr, "<am>", lbltotal.Text.ToString(), RegexOptions.IgnoreCase);
                         qrstr = Regex.Replace(qrstr, "<txid>", bhimsaleid, RegexOptions.IgnoreCase);
 
+                        qrcode = true;
                         ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                         lblreply.Text = "QR Code Generated..\n" + qrstr.Replace("&", "&&");
                         PictureBox1.Image = GenerateQRCode(qrstr, 120, 120);
@@ -139,7 +140,7 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                         }
                     }
-                    else if (Global.f.GPayType == "bonrix")
+                    else if (Global.f.GPayType == "brasatix")
                     {
                         cmdpanelbhimstoptimer.Visible = true;
                         cmdpanelbhimmanual.Visible = true;

@@ -81,7 +81,7 @@ namespace FruitandVegetablePOSproject.Forms
 						// The invoice must be saved before its PDF is created and the sale
 						// information is cleared.
 						CreatePDFClearInfo();
-						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentSuccess.jpg"));
+						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
 						cmdp6viewpdf.Visible = true;
 						Panel6.Show();
 					}
@@ -97,7 +97,7 @@ namespace FruitandVegetablePOSproject.Forms
 						lblreply.Text = "Payment Failed";
 						Timer2.Enabled = false;
 						Panelbhimupi.Hide();
-						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentFail.jpg"));
+						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
 						cmdp6viewpdf.Visible = false;
 						Panel6.Show();
 					}
@@ -147,7 +147,7 @@ namespace FruitandVegetablePOSproject.Forms
 						SaveInvoice();
 						CreatePDFClearInfo();
 						Panelbhimupi.Hide();
-						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentSuccess.jpg"));
+						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
 						cmdp6viewpdf.Visible = true;
 						Panel6.Show();
 					}
@@ -163,7 +163,7 @@ namespace FruitandVegetablePOSproject.Forms
 						lblreply.Text = "Payment Failed";
 						Timer2.Enabled = false;
 						Panelbhimupi.Hide();
-						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentFail.jpg"));
+						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
 						cmdp6viewpdf.Visible = false;
 						Panel6.Show();
 					}
@@ -213,7 +213,7 @@ namespace FruitandVegetablePOSproject.Forms
 							SaveInvoice();
 							CreatePDFClearInfo();
 							Panelbhimupi.Hide();
-							panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentSuccess.jpg"));
+							panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
 							cmdp6viewpdf.Visible = true;
 							Panel6.Show();
 						}
@@ -229,7 +229,7 @@ namespace FruitandVegetablePOSproject.Forms
 							lblreply.Text = "Payment Failed";
 							Timer2.Enabled = false;
 							Panelbhimupi.Hide();
-							panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentFail.jpg"));
+							panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
 							cmdp6viewpdf.Visible = false;
 							Panel6.Show();
 						}
@@ -246,7 +246,7 @@ namespace FruitandVegetablePOSproject.Forms
 						lblreply.Text = "Payment Failed";
 						Timer2.Enabled = false;
 						Panelbhimupi.Hide();
-						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "images", "PaymentFail.jpg"));
+						panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
 						cmdp6viewpdf.Visible = false;
 						Panel6.Show();
 					}

@@ -82,7 +82,7 @@ namespace FruitandVegetablePOSproject.Forms
                         // This image is loaded only after SaveInvoice and CreatePDFClearInfo have
                         // run. If the file is missing, the sale is already saved and the PDF made,
                         // yet the error box still appears.
-                        panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -98,7 +98,7 @@ namespace FruitandVegetablePOSproject.Forms
                         catch { }
                         lblreply.Text = "Payment Failed";
                         Panelbhimupi.Hide();
-                        panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -144,7 +144,7 @@ namespace FruitandVegetablePOSproject.Forms
                         // Panel6 is shown.
                         SaveInvoice();
                         CreatePDFClearInfo();
-                        panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                        panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -159,7 +159,7 @@ namespace FruitandVegetablePOSproject.Forms
                          lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();
-                        panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -209,7 +209,7 @@ namespace FruitandVegetablePOSproject.Forms
                             SaveInvoice();
                             CreatePDFClearInfo();
                             Panelbhimupi.Hide();
-                            panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentSuccess.jpg");
+                            panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                             cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
@@ -224,7 +224,7 @@ namespace FruitandVegetablePOSproject.Forms
                             lblreply.Text = "Payment Failed";
                             Timer2.Enabled = false;
                             Panelbhimupi.Hide();
-                            panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                            panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                             cmdp6viewpdf.Visible = false;
                             Panel6.Show();
                         }
@@ -240,7 +240,7 @@ namespace FruitandVegetablePOSproject.Forms
                         lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();
-                        panel6pic1.Image = Image.FromFile(imagedir + "\\images\\PaymentFail.jpg");
+                        panel6pic1.Image = Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }

@@ -64,7 +64,7 @@ namespace FruitandVegetablePOSproject.Forms
                         // from the saved sale.
                         SaveInvoice();
                         CreatePDFClearInfo();
-                        panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + @"\images\PaymentSuccess.jpg");
+                        panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -75,7 +75,7 @@ namespace FruitandVegetablePOSproject.Forms
                         lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();
-                        panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + @"\images\PaymentFail.jpg");
+                        panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -118,7 +118,7 @@ namespace FruitandVegetablePOSproject.Forms
                             SaveInvoice();
                             CreatePDFClearInfo();
                             Panelbhimupi.Hide();
-                            panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + @"\images\PaymentSuccess.jpg");
+                            panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                             cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
@@ -133,7 +133,7 @@ namespace FruitandVegetablePOSproject.Forms
                             lblreply.Text = "Payment Failed";
                             Timer2.Enabled = false;
                             Panelbhimupi.Hide();
-                            panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + @"\images\PaymentFail.jpg");
+                            panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                             cmdp6viewpdf.Visible = false;
                             Panel6.Show();
                         }
@@ -145,7 +145,7 @@ namespace FruitandVegetablePOSproject.Forms
                         lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();
-                        panel6pic1.Image = System.Drawing.Image.FromFile(imagedir + @"\images\PaymentFail.jpg");
+                        panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
