@@ -78,12 +78,11 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += config.TransactionComDate;
 
                         remark = msg;
-
                         lblreply.Text = "Payment Received";
                         this.Panelbhimupi.Hide();
                         SaveInvoice();
                         CreatePDFClearInfo();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -100,7 +99,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -153,12 +152,11 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += transaction.payment_date;
 
                         remark = msg;
-
                         lblreply.Text = "Payment Received";
                         SaveInvoice();
                         CreatePDFClearInfo();
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                         this.cmdp6viewpdf.Visible = true;
                         Panel6.Show();
                     }
@@ -175,7 +173,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
@@ -226,12 +224,11 @@ namespace FruitandVegetablePOSproject.Forms
                             msg += chkstatch.createddate;
 
                             remark = msg;
-
                             lblreply.Text = "Payment Received";
                             SaveInvoice();
                             CreatePDFClearInfo();
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentSuccess.jpg"));
                             this.cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
@@ -247,7 +244,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                             lblreply.Text = "Payment Failed";
                             this.Panelbhimupi.Hide();
-                            this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
+                            this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                             this.cmdp6viewpdf.Visible = false;
                             Panel6.Show();
                         }
@@ -265,7 +262,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         lblreply.Text = "Payment Failed";
                         this.Panelbhimupi.Hide();
-                        this.panel6pic1.Image = System.Drawing.Image.FromFile(Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
+                        this.panel6pic1.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(imagedir, "Images", "PaymentFail.jpg"));
                         this.cmdp6viewpdf.Visible = false;
                         Panel6.Show();
                     }
