@@ -55,6 +55,182 @@ namespace FruitandVegetablePOSproject.Tests
     {
         static T Field<T>(object form, string name) => TestSupport.Get<T>(form, name);
 
+        /// <summary>Opens the till on a fresh database, with one item on the bill, paying through the stand-in.</summary>
+        internal static SellEntry TillWithApple(string payType, StandIn gateway)
+        {
+            MainWindow.Open();
+            DatabaseProvider.ExecuteReader("insert into category values ('Fruit', 1)");
+            DatabaseProvider.ExecuteReader("insert into baseunit values ('Kg', 1)");
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+            Global.f.printStyle = "2";
+            Global.f.GPayType = payType;
+            if (gateway != null)
+            {
+                Global.f.GApiURL = gateway.Url + "pg/";
+                Global.f.GKioskurl = gateway.Url + "kiosk/";
+            }
+            Global.f.GApiKey = Global.f.GKioskkey = "key";
+            var till = Global.MSellEntry;
+            Field<TextBox>(till, "txtcustname").Text = "Ravi";
+            Field<TextBox>(till, "txtitemcode").Text = "101";
+            TestSupport.Call(till, "txtitemcode_KeyDown", null, new KeyEventArgs(Keys.Return));
+            return till;
+        }
+
+        /// <summary>Pay › UPI › OK; returns the order id sent to the gateway.</summary>
+        internal static string PayByUpi(SellEntry till)
+        {
+            TestSupport.Call(till, "cmdpay_Click");
+            Field<RadioButton>(till, "rbbhimupi").Checked = true;
+            TestSupport.Call(till, "cmbpanelpayok_Click");
+            return Field<string>(till, "bhimsaleid");
+        }
+
+        static int InvoiceCount() => Directory.GetFiles(Path.Combine(TestSupport.Dir, "Invoice")).Length;
+
+        static void AssertQrShown(SellEntry till, string qr)
+        {
+            Assert.True(Field<Panel>(till, "Panelbhimupi").Visible);
+            Assert.NotNull(Field<PictureBox>(till, "PictureBox1").Image);
+            Assert.Contains(qr.Replace("&", "&&"), Field<Label>(till, "lblreply").Text);
+        }
+
+        // Each gateway with the status checks its panel shows: one leaves the unpaid order
+        // pending, the next (after the stand-in marks it paid) saves the sale.
+        [Theory]
+        [InlineData("local", "Timer2_Tick", "cmdpanelbhimpg_Click")]
+        [InlineData("brasatix", "cmdpanelbhimmanual_Click", "Timer2_Tick")]
+        [InlineData("bonrixkiosk", "cmdpanelbhimupicheck_Click", "cmdpanelbhimmanual_Click")]
+        public void PaidOrderIsSavedWithThePayersDetails(string payType, string pendingCheck, string paidCheck)
+        {
+            using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
+            using (var boxes = new MessageBoxes())
+            {
+                try
+                {
+                    var till = TillWithApple(payType, gateway);
+                    string order = PayByUpi(till);
+                    var issued = gateway.Get("control/orders").Single(o => (string)o["order"] == order);
+                    Assert.Equal("126.00", (string)issued["amount"]);
+                    AssertQrShown(till, (string)issued["qr"]);
+
+                    TestSupport.Call(till, pendingCheck);
+                    Assert.True(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
+
+                    gateway.Get("control/mark?order=" + order + "&status=paid&name=Ann&vpa=ann@upi&rrn=998877");
+                    int invoices = InvoiceCount();
+                    TestSupport.Call(till, paidCheck);
+                    var sale = TestSupport.Rows("select * from sale");
+                    Assert.Equal(1, sale.Rows.Count);
+                    Assert.Equal("126", sale.Rows[0]["grand_total"].ToString());
+                    string remarks = sale.Rows[0]["remarks"].ToString();
+                    Assert.Contains("BHIM UPI", remarks);
+                    Assert.Contains("BankRRN:998877", remarks);
+                    Assert.Contains("PayerVPA:ann@upi", remarks);
+                    Assert.Contains("PayerName:Ann", remarks);
+                    Assert.Equal(invoices + 1, InvoiceCount());
+                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.True(Field<Panel>(till, "Panel6").Visible);
+                    Assert.True(Field<Button>(till, "cmdp6viewpdf").Visible);
+                    Assert.DoesNotContain(boxes.Texts, t => t.Contains("Error"));
+                }
+                finally
+                {
+                    MainWindow.Close();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("local", "cmdpanelbhimmanual_Click")]
+        [InlineData("brasatix", "cmdpanelbhimupicheck_Click")]
+        [InlineData("bonrixkiosk", "Timer2_Tick")]
+        public void FailedOrderShowsTheFailPanelAndSavesNothing(string payType, string check)
+        {
+            using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
+            using (new MessageBoxes())
+            {
+                try
+                {
+                    var till = TillWithApple(payType, gateway);
+                    string order = PayByUpi(till);
+                    gateway.Get("control/mark?order=" + order + "&status=failed");
+                    TestSupport.Call(till, check);
+                    Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
+                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.True(Field<Panel>(till, "Panel6").Visible);
+                    Assert.False(Field<Button>(till, "cmdp6viewpdf").Visible);
+                    Assert.Equal("Payment Failed", Field<Label>(till, "lblreply").Text);
+                }
+                finally
+                {
+                    MainWindow.Close();
+                }
+            }
+        }
+
+        // Static VPA: the QR comes from the active record; only the manual buttons finish it.
+        [Fact]
+        public void StaticVpaQrAndTheManualSuccessAndFailButtons()
+        {
+            using (new MessageBoxes())
+            {
+                try
+                {
+                    var till = TillWithApple("staticvpa", null);
+                    DatabaseProvider.insertDataVPA(DateTime.Now, "Main", "shop@bank", "Green Grocer", "upi://pay?pa=<vpa>&pn=<vpn>&am=<amount>&tr=<txid>");
+                    DatabaseProvider.ExecuteReader("update VPATbl set Active = 'active'");
+                    string order = PayByUpi(till);
+                    AssertQrShown(till, "upi://pay?pa=shop@bank&pn=Green Grocer&am=126.00&tr=" + order);
+                    Assert.False(Field<Timer>(till, "Timer2").Enabled);
+
+                    TestSupport.Call(till, "cmbpanelbhimfail_Click");
+                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
+
+                    PayByUpi(till);
+                    int invoices = InvoiceCount();
+                    TestSupport.Call(till, "cmdpanelbhimsuccess_Click");
+                    var sale = TestSupport.Rows("select * from sale");
+                    Assert.Equal(1, sale.Rows.Count);
+                    Assert.NotEqual("Cash", sale.Rows[0]["remarks"].ToString());
+                    Assert.Equal(invoices + 1, InvoiceCount());
+                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                }
+                finally
+                {
+                    MainWindow.Close();
+                }
+            }
+        }
+
+        // A gateway that refuses (no active VPA, a wrong key) closes the QR panel with its message.
+        [Theory]
+        [InlineData("staticvpa", "does not find any vpa")]
+        [InlineData("brasatix", "Invalid api_key")]
+        [InlineData("bonrixkiosk", "false")]
+        public void RefusedQrClosesThePanel(string payType, string message)
+        {
+            using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
+            using (var boxes = new MessageBoxes())
+            {
+                try
+                {
+                    var till = TillWithApple(payType, gateway);
+                    Global.f.GApiKey = Global.f.GKioskkey = "wrong";
+                    PayByUpi(till);
+                    Assert.Contains(boxes.Texts, t => t.Contains(message));
+                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.Empty(gateway.Get("control/orders"));
+                }
+                finally
+                {
+                    MainWindow.Close();
+                }
+            }
+        }
+
         [Fact]
         public void PaymentGatewayFormSavesThePaymentRowAndActivatesOneVpa()
         {
