@@ -48,8 +48,11 @@ namespace FruitandVegetablePOSproject.Forms
                     float tmallprice = uprice * quantity;
                     // The line total is uprice times quantity. For example, 45.00 × 2 gives
                     // "90.00". Cell 3 is stored as text and read back later by SaveInvoice and the
-                    // tray payload.
+                    // tray payload. This write is not an edit of the line: with the handler
+                    // attached, one-item mode re-entered CalculateTotal and doubled the totals.
+                    dgvSellItems.CellValueChanged -= dgvSellItems_CellValueChanged;
                     dgvSellItems.Rows[i].Cells[3].Value = tmallprice.ToString("F2");
+                    dgvSellItems.CellValueChanged += dgvSellItems_CellValueChanged;
 
                     // Calculate the discount amount
                     float mrp = (float)Convert.ToSingle(dgvSellItems.Rows[i].Cells[13].Value.ToString());
@@ -114,9 +117,10 @@ namespace FruitandVegetablePOSproject.Forms
 
                 try
                 {
-                    // The welcome display is stopped whenever totals change; any failure here is
-                    // ignored so the tray submission below still runs.
-                    StopWelcomeThread();
+                    // The welcome display is stopped whenever the bill has items; an emptied bill
+                    // (after a UPI sale) keeps the welcome its result screen scheduled. Any failure
+                    // here is ignored so the tray submission below still runs.
+                    if (dgvSellItems.Rows.Count > 1) StopWelcomeThread();
                 }
                 catch (ThreadAbortException) // Catch the specific exception to gracefully handle thread abortion
                 {

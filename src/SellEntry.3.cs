@@ -698,7 +698,7 @@ namespace FruitandVegetablePOSproject.Forms
 			{
 				// Extracts the pa parameter from a UPI query string. The value is returned still
 				// percent-encoded, and no match returns "".
-				string pattern = "(?:^|&)pa=([^&]+)";
+				string pattern = "(?:^|[?&])pa=([^&]+)";
 				Match match = Regex.Match(qr, pattern);
 				if (match.Success)
 				{

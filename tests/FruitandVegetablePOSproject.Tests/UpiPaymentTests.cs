@@ -56,13 +56,15 @@ namespace FruitandVegetablePOSproject.Tests
         static T Field<T>(object form, string name) => TestSupport.Get<T>(form, name);
 
         /// <summary>Opens the till on a fresh database, with one item on the bill, paying through the stand-in.</summary>
-        internal static SellEntry TillWithApple(string payType, StandIn gateway)
+        internal static SellEntry TillWithApple(string payType, StandIn gateway, Action setup = null)
         {
             MainWindow.Open();
+            setup?.Invoke();
             DatabaseProvider.ExecuteReader("insert into category values ('Fruit', 1)");
             DatabaseProvider.ExecuteReader("insert into baseunit values ('Kg', 1)");
             DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
-            Global.f.printStyle = "2";
+            DatabaseProvider.AppsettingInsertUpdate("Pune", "Me", "India", "INR", "123", "411001", "MH", "Green Grocer", "Main Road", "", "", "1", "", "", "Thank you", "GST1", "2");
+            DatabaseProvider.LoadAppSetting();
             Global.f.GPayType = payType;
             if (gateway != null)
             {
@@ -87,6 +89,15 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         static int InvoiceCount() => Directory.GetFiles(Path.Combine(TestSupport.Dir, "Invoice")).Length;
+
+        static void AssertInvoiceWritten(SellEntry till, int invoicesBefore)
+        {
+            Assert.Equal(invoicesBefore + 1, InvoiceCount());
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(Field<string>(till, "fname")))
+            {
+                Assert.Contains("Apple", pdf.GetPage(1).Text);
+            }
+        }
 
         static void AssertQrShown(SellEntry till, string qr)
         {
@@ -129,7 +140,7 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Contains("BankRRN:998877", remarks);
                     Assert.Contains("PayerVPA:ann@upi", remarks);
                     Assert.Contains("PayerName:Ann", remarks);
-                    Assert.Equal(invoices + 1, InvoiceCount());
+                    AssertInvoiceWritten(till, invoices);
                     Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
                     Assert.True(Field<Panel>(till, "Panel6").Visible);
                     Assert.True(Field<Button>(till, "cmdp6viewpdf").Visible);
@@ -195,7 +206,7 @@ namespace FruitandVegetablePOSproject.Tests
                     var sale = TestSupport.Rows("select * from sale");
                     Assert.Equal(1, sale.Rows.Count);
                     Assert.NotEqual("Cash", sale.Rows[0]["remarks"].ToString());
-                    Assert.Equal(invoices + 1, InvoiceCount());
+                    AssertInvoiceWritten(till, invoices);
                     Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
                 }
                 finally
