@@ -49,5 +49,7 @@ namespace FruitandVegetablePOSproject
         public static ManageDatabase DatabaseSetting;
         public static DeleteData DeleteRecords;
         public static PrintComSetting PrintCom;
+        public static PaymentGateway MPayment;
+        public static TraySetting traySetting;
     }
 }

@@ -77,6 +77,7 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += "\r\nTransactionDate:";
                         msg += config.TransactionComDate;
 
+                        remark = msg;
                         lblreply.Text = "Payment Received";
                         this.Panelbhimupi.Hide();
                         SaveInvoice();
@@ -150,6 +151,7 @@ namespace FruitandVegetablePOSproject.Forms
                         msg += "\r\nTransactionDate:";
                         msg += transaction.payment_date;
 
+                        remark = msg;
                         lblreply.Text = "Payment Received";
                         SaveInvoice();
                         CreatePDFClearInfo();
@@ -221,6 +223,7 @@ namespace FruitandVegetablePOSproject.Forms
                             msg += "\r\nCreatedDate:";
                             msg += chkstatch.createddate;
 
+                            remark = msg;
                             lblreply.Text = "Payment Received";
                             SaveInvoice();
                             CreatePDFClearInfo();

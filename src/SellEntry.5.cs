@@ -123,6 +123,7 @@ namespace FruitandVegetablePOSproject.Forms
                         qrstr = Regex.Replace(qrstr, "<am>", lbltotal.Text.ToString(), RegexOptions.IgnoreCase);
                         qrstr = Regex.Replace(qrstr, "<txid>", bhimsaleid, RegexOptions.IgnoreCase);
 
+                        qrcode = true;
                         ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                         lblreply.Text = "QR Code Generated..\n" + qrstr.Replace("&", "&&");
                         PictureBox1.Image = GenerateQRCode(qrstr, 120, 120);
@@ -139,7 +140,7 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                         }
                     }
-                    else if (Global.f.GPayType == "bonrix")
+                    else if (Global.f.GPayType == "brasatix")
                     {
                         cmdpanelbhimstoptimer.Visible = true;
                         cmdpanelbhimmanual.Visible = true;
