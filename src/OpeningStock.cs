@@ -190,7 +190,7 @@ namespace FruitandVegetablePOSproject.Forms
 					DataTable dataTable = DatabaseProvider.Select("select * from product where prdshortname='" + this.txtitemname.Text.ToString().Replace("'", "''") + "'");
 					if (dataTable != null && dataTable.Rows.Count > 0)
 					{
-						this.prdid = Convert.ToInt32(dataTable.Rows[0]["id"].ToString());
+						this.prdid = Convert.ToInt32(dataTable.Rows[0]["prdid"].ToString());
 						this.unitid = Convert.ToInt32(dataTable.Rows[0]["baseunittype"].ToString());
 						this.unitname = this.FindUnit(this.unitid);
 						this.txtunit.Text = this.unitname.ToString();

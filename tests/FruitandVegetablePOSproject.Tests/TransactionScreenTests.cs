@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FruitandVegetablePOSproject.Forms;
+using MiniExcelLibs;
+using Xunit;
+
+namespace FruitandVegetablePOSproject.Tests
+{
+    /// <summary>
+    /// Purchase, stock, receipt and sales screens, each opened from the main window's menu and
+    /// driven through its own handlers.
+    /// </summary>
+    public class TransactionScreenTests
+    {
+        static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
+
+        static string Desktop
+        {
+            get
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop");
+                Directory.CreateDirectory(dir);
+                return Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            }
+        }
+
+        /// <summary>Category Fruit (1), unit Kg (1), customer Asha (1), and the product Apple (id 1) with item code 101.</summary>
+        static void Masters()
+        {
+            DatabaseProvider.CategoryInsert("Fruit", 1);
+            DatabaseProvider.BaseUnitInsert("Kg", 1);
+            string pic = Path.Combine(TestSupport.Dir, "Images", "apple.jpg");
+            File.Copy(Path.Combine(TestSupport.Dir, "Images", "No Image.jpg"), pic, true);
+            DatabaseProvider.ExecuteReader("insert into customer values ('Asha', '9876543210', 'Addr', 'City', 'State', '400001', 'Loc', 'No', 1)");
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Pear Green', 'no', 80, 60, 'Pear', 0, '0', 2, 2, 102)");
+        }
+
+        /// <summary>A sale as the till saves it: sale (16 values), saleproduct (15), stock out, customer debit.</summary>
+        static void Sale(int id, string date, params (int code, string name, float price, float qty)[] lines)
+        {
+            float sub = lines.Sum(l => l.price * l.qty), tax = 0, disc = 0;
+            DatabaseProvider.ExecuteReader("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
+                new Dictionary<string, object>
+                {
+                    { "@discount", disc }, { "@total", sub + tax }, { "@date", date }, { "@subtotal", sub }, { "@tax", tax }, { "@delivery", 0 },
+                    { "@id1", id }, { "@id2", id }, { "@mobile", "9876543210" }, { "@area", "" }, { "@pincode", "" },
+                    { "@invname", "Invoice" + id + ".txt" }, { "@custname", "Asha" }, { "@ordertype", "Home" }, { "@remark", "Cash" },
+                });
+            foreach (var l in lines)
+            {
+                DatabaseProvider.ExecuteReader("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)",
+                    new Dictionary<string, object>
+                    {
+                        { "@catid", 1 }, { "@lngname", l.name + " Long" }, { "@unit", "Kg" }, { "@code", l.code }, { "@catname", "Fruit" },
+                        { "@srtname", l.name }, { "@uprice", l.price }, { "@qty", l.qty }, { "@discamt", 0 }, { "@taxamt", 0 },
+                        { "@tprice", l.price * l.qty }, { "@mainprice", l.price }, { "@saleid", id }, { "@prodid", DatabaseProvider.FindNextNo("saleproduct") }, { "@extra", "" },
+                    });
+                DatabaseProvider.CreateLedgerEntry(l.code, l.name, l.qty, "Sale", 1, id.ToString(), "Minus");
+            }
+            DatabaseProvider.CreateCustLedgerEntry(1, "Asha", sub + tax, "Sell", id.ToString(), "Minus", "Cash");
+        }
+
+        /// <summary>The table a DataGrid or DataGridView shows.</summary>
+        static DataTable Bound(Form form, string grid)
+        {
+            object g = TestSupport.Get<object>(form, grid);
+            return (DataTable)g.GetType().GetProperty("DataSource").GetValue(g);
+        }
+
+        static string Val(string sql) => TestSupport.Rows(sql).Rows[0][0].ToString();
+
+        static List<IDictionary<string, object>> Sheet(string file, string sheet = null) =>
+            MiniExcel.Query(file, true, sheet).Cast<IDictionary<string, object>>().ToList();
+
+        static string NewestFile(string dir, string prefix) =>
+            new DirectoryInfo(dir).GetFiles(prefix + "*").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+
+        [Fact]
+        public void OpeningStockAddsAQuantityAndExportsIt()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                var form = MainWindow.Menu<OpeningStock>("mnuopeningstock_Click");
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Call(form, "cmdadd_Click");
+                    TestSupport.Get<TextBox>(form, "txtitemname").Text = "Apple";
+                    TestSupport.Call(form, "txtitemname_Leave");
+                    Assert.Equal("Kg", TestSupport.Get<TextBox>(form, "txtunit").Text);
+                    TestSupport.Get<TextBox>(form, "txtqty").Text = "25";
+                    TestSupport.Call(form, "cmdsave_Click");
+
+                    var grid = Bound(form, "dgopenstock");
+                    Assert.Equal(new object[] { "101", "Apple", "25" }, grid.Rows[0].ItemArray.Select(v => v.ToString()));
+                    Assert.Equal("Opening", Val("select ladger_type from ladger where ladgerpr_id = 101"));
+
+                    // The same item a second time is refused.
+                    TestSupport.Call(form, "cmdadd_Click");
+                    TestSupport.Get<TextBox>(form, "txtitemname").Text = "Apple";
+                    TestSupport.Call(form, "txtitemname_Leave");
+                    TestSupport.Get<TextBox>(form, "txtqty").Text = "3";
+                    TestSupport.Call(form, "cmdsave_Click");
+                    Assert.Contains("Product Already Exist", boxes.Texts);
+                    Assert.Equal(1, TestSupport.Rows("select * from openstock").Rows.Count);
+
+                    TestSupport.Call(form, "cmdexcel_Click");
+                }
+                var rows = Sheet(NewestFile(desk, "OpeningStock"));
+                Assert.Equal("Apple", rows.Single()["Item Name"]);
+                Assert.Equal("25", rows.Single()["Quantity"].ToString());
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+    }
+}
