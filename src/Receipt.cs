@@ -80,7 +80,7 @@ namespace FruitandVegetablePOSproject.Forms
             txtid.Clear();
             txtcustomername.Clear();
             txtdate.Clear();
-            dtpdate.Text = DateTime.Now.Date.ToShortDateString();
+            dtpdate.Value = DateTime.Now.Date;
             txtamount.Clear();
             txtaccountname.Clear();
             txtaccountno.Clear();

@@ -122,5 +122,97 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        [Fact]
+        public void StockAdjustmentAdjustsWastesShowsTheLedgerAndExports()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
+                var form = MainWindow.Menu<StockAdjustment>("mnustockadjust_Click");
+                var stock = TestSupport.Get<DataGridView>(form, "dgvstockmanage");
+                Action<int, string, bool> act = (col, qty, credit) =>
+                {
+                    TestSupport.Call(form, "dgvstockmanage_CellClick", stock, new DataGridViewCellEventArgs(col, 0));
+                    TestSupport.Get<RadioButton>(form, credit ? "rbcredit" : "rbdebit").Checked = true;
+                    TestSupport.Get<TextBox>(form, "txtpqty").Text = qty;
+                    TestSupport.Call(form, "cmdpadd_Click");
+                };
+                act(3, "4", true);
+                act(3, "1.5", false);
+                act(4, "0.5", true);
+                Assert.Equal("12.0", stock.Rows[0].Cells[2].Value);
+                Assert.Equal("12", Val("select osclosing_bal from openstock where ospr_id = 101"));
+
+                TestSupport.Call(form, "dgvstockmanage_CellClick", stock, new DataGridViewCellEventArgs(5, 0));
+                var ledger = TestSupport.Get<DataGridView>(form, "dgvladger");
+                var types = ledger.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + " " + r.Cells[3].Value + " " + r.Cells[4].Value + " " + r.Cells[5].Value + " " + r.Cells[7].Value);
+                Assert.Equal(new[] { "Opening 10.0 0.0 Kg 10.0", "Adjust 4.0 0.0 Kg 14.0", "Adjust 0.0 1.5 Kg 12.5", "Wastage 0.0 0.5 Kg 12.0" }, types);
+
+                using (new MessageBoxes())
+                {
+                    TestSupport.Call(form, "cmdp3export_Click");
+                    TestSupport.Call(form, "cmdexcel_Click");
+                }
+                Assert.Equal("Wastage", Sheet(NewestFile(desk, "Ledger")).Last()["Type"]);
+                Assert.Equal("12", Sheet(NewestFile(desk, "CurrentStock")).Single()["Current Stock"].ToString());
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void ReceiptRecordsAPaymentAndSendsItsPdfText()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, Today, (101, "Apple", 120, 2));
+                using var boxes = new MessageBoxes();
+                var form = MainWindow.Menu<Receipt>("mnureceipt_Click");
+                TestSupport.Call(form, "cmdadd_Click");
+                TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 5);
+                TestSupport.Call(form, "dtpdate_CloseUp");
+                TestSupport.Get<TextBox>(form, "txtcustomername").Text = "ASHA";
+                TestSupport.Get<TextBox>(form, "txtamount").Text = "200";
+                TestSupport.Get<ComboBox>(form, "cmbpayment").Text = "Cash";
+                TestSupport.Get<TextBox>(form, "txtreference").Text = "ref-7";
+                TestSupport.Call(form, "cmdsave_Click");
+
+                Assert.Equal(new object[] { "2026-03-05", "Asha", "1", "200", "Cash", "", "", "ref-7", "1" },
+                    TestSupport.Rows("select * from receipt").Rows[0].ItemArray.Select(v => v.ToString()));
+                Assert.Equal("Receipt 200 -240 -40", string.Join(" ", TestSupport.Rows("select ladger_type, qty_plus, propen_bal, prclose_bal from cashladger where id = 2").Rows[0].ItemArray));
+                Assert.Equal("-40", Val("select custclosing_bal from custbalance where custid = 1"));
+                var grid = TestSupport.Get<DataGridView>(form, "DgvReceipt");
+                Assert.Equal("Asha", grid.Rows[0].Cells[3].Value);
+
+                string[] before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
+                try
+                {
+                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // No whatsapp: handler here; the PDF and the clipboard are the job's result.
+                }
+                string pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
+                Assert.StartsWith(DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year + "_1", Path.GetFileName(pdf));
+                Assert.Empty(boxes.Texts);
+                string text = Clipboard.GetText();
+                Assert.Contains("Received From", text);
+                Assert.Contains("Asha", text);
+                Assert.Contains("40.00 Dr", text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
