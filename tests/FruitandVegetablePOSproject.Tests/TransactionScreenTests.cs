@@ -214,5 +214,94 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        [Fact]
+        public void CustomerBalanceLedgerFiltersExportsAndMakesTheStatement()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, "2026-01-10", (101, "Apple", 120, 2));
+                DatabaseProvider.ExecuteReader("update cashladger set ladger_date = '2026-01-10'");
+                DatabaseProvider.CreateCustLedgerEntry(1, "Asha", 200, "Receipt", "1", "Plus", "ref-7");
+                using var boxes = new MessageBoxes { Answer = DialogResult.No };
+                var form = MainWindow.Menu<CustBalanceLedger>("mnucustbal_Click");
+                var balances = TestSupport.Get<DataGridView>(form, "dgvstockmanage");
+                Assert.Equal("Asha -40", balances.Rows[0].Cells[1].Value + " " + balances.Rows[0].Cells[2].Value);
+                TestSupport.Call(form, "cmdexport_Click");
+                Assert.Equal("-40", Sheet(NewestFile(desk, "CustomerBalance")).Single()["Balance"].ToString());
+
+                TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 0));
+                var ledger = TestSupport.Get<DataGridView>(form, "dgvladger");
+                Func<string> types = () => string.Join(",", ledger.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value));
+                Assert.Equal("Sell,Receipt", types());
+
+                TestSupport.Get<DateTimePicker>(form, "dtpdatefrom").Value = new DateTime(2026, 1, 1);
+                TestSupport.Call(form, "dtpdatefrom_CloseUp");
+                TestSupport.Get<DateTimePicker>(form, "dtpdateto").Value = new DateTime(2026, 1, 31);
+                TestSupport.Call(form, "dtpdateto_CloseUp");
+                TestSupport.Call(form, "cmdsearch_Click");
+                Assert.Equal("Sell", types());
+                TestSupport.Call(form, "cmdp3export_Click");
+                Assert.Equal("240", Sheet(NewestFile(desk, "CashLedger")).Single()["Credit"].ToString());
+                TestSupport.Call(form, "cmdclear_Click");
+                Assert.Equal("Sell,Receipt", types());
+
+                string[] before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
+                TestSupport.Call(form, "cmdPDF_Click");
+                string pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
+                Assert.Contains("_Asha_Balance", Path.GetFileName(pdf));
+                TestSupport.Call(form, "cmdwhatsapp_Click");
+                string text = Clipboard.GetText();
+                Assert.Contains("Customer Mobile : 9876543210", text);
+                Assert.Contains("Purchase of 240.0", text);
+                Assert.Contains("Payment of 200.0", text);
+                Assert.Contains("Closing Balance : 40.0 Dr", text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void TodaysSalesByCategoryAndByProductShowTotalsAndExport()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, Today, (101, "Apple", 120, 2));
+                Sale(2, Today, (102, "Pear", 80, 1), (101, "Apple", 120, 1));
+                Sale(3, "2020-01-01", (101, "Apple", 120, 9));
+                using var boxes = new MessageBoxes();
+
+                var bycat = MainWindow.Menu<TodaySaleByCat>("mnutodatcatsale_Click");
+                var grid = TestSupport.Get<DataGridView>(bycat, "dgvsales");
+                Assert.Equal("Fruit| 440.00| 440.00", grid.Rows[0].Cells[0].Value + "|" + grid.Rows[0].Cells[1].Value + "|" + grid.Rows[0].Cells[2].Value);
+                Assert.Equal("440.00", TestSupport.Get<Label>(bycat, "lblgrandtotal").Text);
+                TestSupport.Call(bycat, "cmdexcel_Click");
+                var cat = Sheet(NewestFile(desk, "TodaySalesByCategories"));
+                Assert.Equal(new object[] { "Fruit", "Sales Sub Total", "Sales Tax Total", "Bill Discount Total", "Sales Grand Total" }, cat.Select(r => r["Category"]));
+                Assert.Equal("440.00", cat.Last()["Grand Total"]);
+
+                var byprod = MainWindow.Menu<TodaySaleByProd>("mnutodayprodsale_Click");
+                grid = TestSupport.Get<DataGridView>(byprod, "dgvsales");
+                var lines = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + r.Cells[3].Value);
+                Assert.Equal(new[] { "Apple 3 360.00", "Pear 1 80.00" }, lines);
+                Assert.Equal("440.00", TestSupport.Get<Label>(byprod, "lblsubtotal").Text);
+                TestSupport.Call(byprod, "cmdexcel_Click");
+                var prod = Sheet(NewestFile(desk, "TodaySalesByProducts"));
+                Assert.Equal("3", prod[0]["Quantity"]);
+                Assert.Equal("440.00", prod.Last()["Quantity"]);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
