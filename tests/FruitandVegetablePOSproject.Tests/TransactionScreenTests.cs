@@ -303,5 +303,61 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        /// <summary>Selects a row of an old-style DataGrid and clicks it.</summary>
+        static void ClickRow(Form form, string grid, int row)
+        {
+            TestSupport.Get<DataGrid>(form, grid).CurrentCell = new DataGridCell(row, 0);
+            TestSupport.Call(form, grid + "_Click");
+        }
+
+        [Fact]
+        public void SellReportListsSearchesExportsDeletesAndOpensTheEdit()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
+                Sale(1, Today, (101, "Apple", 120, 2));
+                Sale(2, Today, (102, "Pear", 80, 1), (101, "Apple", 120, 1));
+                using var boxes = new MessageBoxes { Answer = DialogResult.Yes };
+                var form = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
+                Assert.Equal(2, Bound(form, "dgsell").Rows.Count);
+                ClickRow(form, "dgsell", 1);
+                Assert.Equal(new object[] { "Pear", "Apple" }, Bound(form, "dgsellproduct").Rows.Cast<DataRow>().Select(r => r["Itemname"]));
+
+                TestSupport.Get<TextBox>(form, "txtitemname").Text = "Pear";
+                TestSupport.Call(form, "cmdsearch_Click");
+                Assert.Equal("2", Bound(form, "dgsell").Rows.Cast<DataRow>().Single()["Id"].ToString());
+                TestSupport.Call(form, "cmdexcel_Click");
+                string file = NewestFile(desk, "Sell_");
+                Assert.Equal("2", Sheet(file, "Sheet1").Single()["Sell ID"]);
+                Assert.Equal(new object[] { "Pear", "Apple" }, Sheet(file, "Sheet2").Select(r => r["Item Name"]));
+                TestSupport.Call(form, "cmdclear_Click");
+                Assert.Equal(2, Bound(form, "dgsell").Rows.Count);
+
+                ClickRow(form, "dgsell", 0);
+                TestSupport.Call(form, "cmddelete_Click");
+                Assert.Contains("Record Deleted", boxes.Texts);
+                Assert.Equal("2", Val("select group_concat(id) from sale"));
+                Assert.Equal("0", Val("select count(*) from saleproduct where sale = 1"));
+                Assert.Equal("9", Val("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("Sell--Delete 240 -200", string.Join(" ", TestSupport.Rows("select ladger_type, qty_plus, prclose_bal from cashladger order by id desc").Rows[0].ItemArray));
+                Assert.Equal("-200", Val("select custclosing_bal from custbalance where custid = 1"));
+
+                ClickRow(form, "dgsell", 0);
+                TestSupport.Call(form, "cmdedit_Click");
+                Application.DoEvents();
+                Assert.True(form.IsDisposed);
+                var edit = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
+                Assert.Equal("2", TestSupport.Get<TextBox>(edit, "txtid").Text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
