@@ -404,6 +404,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     itmsrtname = dt.Rows[0]["prdshortname"].ToString();
                     uprice = Convert.ToSingle(dt.Rows[0]["prdretailprice"].ToString());
+                    mainprice = uprice;
                     itmlngname = dt.Rows[0]["prdlongname"].ToString();
                     itmcode = Convert.ToInt32(dt.Rows[0]["prdid"].ToString());
                     catid = Convert.ToInt32(dt.Rows[0]["categorytype"].ToString());

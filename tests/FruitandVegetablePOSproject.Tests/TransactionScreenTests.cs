@@ -38,6 +38,7 @@ namespace FruitandVegetablePOSproject.Tests
             DatabaseProvider.ExecuteReader("insert into customer values ('Asha', '9876543210', 'Addr', 'City', 'State', '400001', 'Loc', 'No', 1)");
             DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
             DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Pear Green', 'no', 80, 60, 'Pear', 0, '0', 2, 2, 102)");
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Plum Black', 'no', 50, 40, 'Plum', 0, '0', 3, 3, 103)");
         }
 
         /// <summary>A sale as the till saves it: sale (16 values), saleproduct (15), stock out, customer debit.</summary>
@@ -353,6 +354,47 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.True(form.IsDisposed);
                 var edit = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
                 Assert.Equal("2", TestSupport.Get<TextBox>(edit, "txtid").Text);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void SellEditChangesLinesAndSavesTotalsLinesAndLedgers()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
+                Sale(1, Today, (101, "Apple", 120, 2), (102, "Pear", 80, 1));
+                using var boxes = new MessageBoxes();
+                var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
+                ClickRow(report, "dgsell", 0);
+                TestSupport.Call(report, "cmdedit_Click");
+                Application.DoEvents();
+                var form = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
+                var grid = TestSupport.Get<DataGridView>(form, "dgvSellItems");
+
+                grid[2, 0].Value = 3;
+                TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
+                TestSupport.Call(form, "dgvSellItems_CellClick", grid, new DataGridViewCellEventArgs(4, 1));
+                TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Plum";
+                TestSupport.Call(form, "cmdadditem_Click");
+                Assert.Equal("428.00", TestSupport.Get<Label>(form, "lbltotal").Text);
+                TestSupport.Call(form, "cmdpay_Click");
+
+                Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
+                Assert.Equal("410 428", string.Join(" ", TestSupport.Rows("select sub_total, grand_total from sale where id = 1").Rows[0].ItemArray));
+                var lines = TestSupport.Rows("select itemcode, item_qty, item_ttl_price, item_mainprice, item_tax from saleproduct where sale = 1 order by id").Rows.Cast<DataRow>()
+                    .Select(r => string.Join(" ", r.ItemArray));
+                Assert.Equal(new[] { "101 3 360 120 0", "103 1 50 50 0" }, lines);
+                Assert.Equal("7 0 -1", string.Join(" ", TestSupport.Rows("select osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => r[0])));
+                var cash = TestSupport.Rows("select ladger_type, qty_plus, qty_minus from cashladger order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
+                Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 428" }, cash);
+                Assert.Equal("-428", Val("select custclosing_bal from custbalance where custid = 1"));
             }
             finally
             {
