@@ -191,7 +191,7 @@ namespace FruitandVegetablePOSproject.Forms
                     this.mrp = Convert.ToSingle(dtl.Rows[0]["prdretailprice"].ToString());
                     this.uprice = Convert.ToSingle(dtl.Rows[0]["prdpurchaseprice"].ToString());
                     this.itmlngname = dtl.Rows[0]["prdlongname"].ToString();
-                    this.itmcode = Convert.ToInt32(dtl.Rows[0]["id"].ToString());
+                    this.itmcode = Convert.ToInt32(dtl.Rows[0]["prdid"].ToString());
                     this.catid = Convert.ToInt32(dtl.Rows[0]["categorytype"].ToString());
                     this.baseValue = Convert.ToSingle(dtl.Rows[0]["base"].ToString());
                     this.baseunitname = this.FindUnit(Convert.ToInt32(dtl.Rows[0]["baseunittype"].ToString()));
@@ -520,7 +520,7 @@ namespace FruitandVegetablePOSproject.Forms
                         tb.Left = lft;
                         tb.SizeMode = PictureBoxSizeMode.StretchImage;
                         tb.BorderStyle = BorderStyle.FixedSingle;
-                        this.picstr = imagedir + dtl.Rows[i]["prdimage"].ToString();
+                        this.picstr = Path.Combine(imagedir, "Images", Path.GetFileName(dtl.Rows[i]["prdimage"].ToString().Replace('\\', '/')));
                         Image objImage = Image.FromFile(this.picstr);
 
                         Graphics gr = Graphics.FromImage(objImage);

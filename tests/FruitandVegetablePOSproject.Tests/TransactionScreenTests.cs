@@ -401,5 +401,62 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        [Fact]
+        public void PurchaseEntryPicksItemsByTileNameAndCodeAndSaves()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                using var boxes = new MessageBoxes();
+                var form = MainWindow.Menu<PurchaseEntry>("mnupurchaseentry_Click");
+                var fruit = TestSupport.Get<Panel>(form, "PanelCategory").Controls.OfType<Button>().Single();
+                TestSupport.Call(form, "CategoryButton_Click", fruit, EventArgs.Empty);
+                var tiles = TestSupport.Get<Panel>(form, "PanelItems").Controls.OfType<PictureBox>().ToList();
+                Assert.Equal(3, tiles.Count);
+                Assert.NotNull(tiles[0].Image);
+
+                Action<string> addLine = qty =>
+                {
+                    Assert.True(TestSupport.Get<Panel>(form, "Panel1").Visible);
+                    TestSupport.Get<TextBox>(form, "txtpqty").Text = qty;
+                    TestSupport.Call(form, "cmdpsave_Click");
+                };
+                TestSupport.Call(form, "CustomPic_Click", tiles[0], EventArgs.Empty);
+                TestSupport.Get<TextBox>(form, "txtpqty").Text = "5";
+                TestSupport.Get<TextBox>(form, "txtpprice").Text = "400";
+                TestSupport.Call(form, "txtpprice_Leave");
+                Assert.Equal("80.00", TestSupport.Get<TextBox>(form, "txtperitmprice").Text);
+                addLine("5");
+                TestSupport.Get<TextBox>(form, "txtitemname").Text = "Pear";
+                TestSupport.Call(form, "txtitemname_Leave");
+                addLine("2");
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "103";
+                TestSupport.Call(form, "txtitemcode_Leave");
+                addLine("1");
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "999";
+                TestSupport.Call(form, "txtitemcode_Leave");
+                Assert.Equal(new[] { "Item not exist." }, boxes.Texts);
+                Assert.Equal("560.00", TestSupport.Get<Label>(form, "lbltotal").Text);
+
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                TestSupport.Get<TextBox>(form, "txtinvoiceno").Text = "INV-9";
+                TestSupport.Call(form, "cmdpay_Click");
+
+                Assert.Equal("Fresh Farms 1", string.Join(" ", TestSupport.Rows("select vend_namenew, id from vendor").Rows[0].ItemArray));
+                Assert.Equal(new object[] { "1", "560", Today, "1", "INV-9" }, TestSupport.Rows("select * from purchase").Rows[0].ItemArray.Select(v => v.ToString()));
+                var lines = TestSupport.Rows("select pitmid, pitem_name, pitem_price, pitem_qty, pitem_ttl_price, pbaseunt, purchase from purchaseproduct order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
+                Assert.Equal(new[] { "101 Apple 80 5 400 Kg 1", "102 Pear 60 2 120 Kg 1", "103 Plum 40 1 40 Kg 1" }, lines);
+                var stock = TestSupport.Rows("select ospr_id, osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
+                Assert.Equal(new[] { "101 5", "102 2", "103 1" }, stock);
+                Assert.Equal("Purchase", Val("select distinct ladger_type from ladger"));
+                Assert.Equal(1, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
