@@ -458,5 +458,49 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        [Fact]
+        public void PurchaseReportListsShowsLinesSearchesAndExports()
+        {
+            string desk = Desktop;
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                string[] rows =
+                {
+                    "insert into vendor values ('Fresh Farms', '', '', 1)",
+                    "insert into vendor values ('Green Co', '', '', 2)",
+                    "insert into purchase values (1, 400, '2026-01-02', 1, 'INV-1')",
+                    "insert into purchase values (2, 160, '2026-01-03', 2, 'INV-2')",
+                    "insert into purchaseproduct values (1, 1, 'Apple Red', 'Apple', 80, 5, 400, 101, 'Kg', 1, 1)",
+                    "insert into purchaseproduct values (1, 2, 'Pear Green', 'Pear', 60, 2, 120, 102, 'Kg', 2, 2)",
+                    "insert into purchaseproduct values (1, 2, 'Plum Black', 'Plum', 40, 1, 40, 103, 'Kg', 2, 3)",
+                };
+                foreach (string sql in rows)
+                {
+                    DatabaseProvider.ExecuteReader(sql);
+                }
+                using var boxes = new MessageBoxes();
+                var form = MainWindow.Menu<PurchaseDisplay>("mnupurchasedisplay_Click");
+                Assert.Equal(new object[] { "Fresh Farms", "Green Co" }, Bound(form, "dgpurchase").Rows.Cast<DataRow>().Select(r => r["VendorName"]));
+                ClickRow(form, "dgpurchase", 1);
+                Assert.Equal(new object[] { "Pear", "Plum" }, Bound(form, "dgpurchaseproduct").Rows.Cast<DataRow>().Select(r => r["Itemname"]));
+
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "103";
+                TestSupport.Call(form, "cmdsearch_Click");
+                Assert.Equal("INV-2", Bound(form, "dgpurchase").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
+                TestSupport.Call(form, "cmdexcel_Click");
+                string file = NewestFile(desk, "Purchase_");
+                Assert.Equal("Green Co", Sheet(file, "PurchaseHeader").Single()["VendorName"]);
+                Assert.Equal(new object[] { "Pear", "Plum" }, Sheet(file, "PurchaseItems").Select(r => r["Itemname"]));
+                TestSupport.Call(form, "cmdclear_Click");
+                Assert.Equal(2, Bound(form, "dgpurchase").Rows.Count);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
