@@ -382,9 +382,9 @@ namespace FruitandVegetablePOSproject.Forms
 						}
 						else
 						{
-							// When no customer row has this name, the method returns here: the
-							// sale and its lines stay, and the grid is not refreshed.
-							return;
+							// When no customer row has this name there is no customer ledger to
+							// reverse; the sale is still deleted below.
+							custid = 0;
 						}
 					}
 					else

@@ -42,7 +42,9 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         /// <summary>A sale as the till saves it: sale (16 values), saleproduct (15), stock out, customer debit.</summary>
-        static void Sale(int id, string date, params (int code, string name, float price, float qty)[] lines)
+        static void Sale(int id, string date, params (int code, string name, float price, float qty)[] lines) => Sale(id, date, "Asha", lines);
+
+        static void Sale(int id, string date, string cust, params (int code, string name, float price, float qty)[] lines)
         {
             float sub = lines.Sum(l => l.price * l.qty), tax = 0, disc = 0;
             DatabaseProvider.ExecuteReader("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
@@ -50,7 +52,7 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     { "@discount", disc }, { "@total", sub + tax }, { "@date", date }, { "@subtotal", sub }, { "@tax", tax }, { "@delivery", 0 },
                     { "@id1", id }, { "@id2", id }, { "@mobile", "9876543210" }, { "@area", "" }, { "@pincode", "" },
-                    { "@invname", "Invoice" + id + ".txt" }, { "@custname", "Asha" }, { "@ordertype", "Home" }, { "@remark", "Cash" },
+                    { "@invname", "Invoice" + id + ".txt" }, { "@custname", cust }, { "@ordertype", "Home" }, { "@remark", "Cash" },
                 });
             foreach (var l in lines)
             {
@@ -63,7 +65,10 @@ namespace FruitandVegetablePOSproject.Tests
                     });
                 DatabaseProvider.CreateLedgerEntry(l.code, l.name, l.qty, "Sale", 1, id.ToString(), "Minus");
             }
-            DatabaseProvider.CreateCustLedgerEntry(1, "Asha", sub + tax, "Sell", id.ToString(), "Minus", "Cash");
+            if (cust == "Asha")
+            {
+                DatabaseProvider.CreateCustLedgerEntry(1, "Asha", sub + tax, "Sell", id.ToString(), "Minus", "Cash");
+            }
         }
 
         /// <summary>The table a DataGrid or DataGridView shows.</summary>
@@ -496,6 +501,29 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new object[] { "Pear", "Plum" }, Sheet(file, "PurchaseItems").Select(r => r["Itemname"]));
                 TestSupport.Call(form, "cmdclear_Click");
                 Assert.Equal(2, Bound(form, "dgpurchase").Rows.Count);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void DeletingASaleOfANameNotInTheCustomerListDeletesItOnce()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, Today, "Walk In", (101, "Apple", 120, 2));
+                using var boxes = new MessageBoxes { Answer = DialogResult.Yes };
+                var form = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
+                ClickRow(form, "dgsell", 0);
+                TestSupport.Call(form, "cmddelete_Click");
+                Assert.Contains("Record Deleted", boxes.Texts);
+                Assert.Equal("0", Val("select count(*) from sale"));
+                Assert.Equal("0", Val("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal(0, Bound(form, "dgsell").Rows.Count);
             }
             finally
             {
