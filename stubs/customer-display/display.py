@@ -4,7 +4,7 @@
 displayqrcode*status, print). It answers every GET and POST with {"status":"ok"} and keeps each
 request: method, path, query and JSON body.
   GET /_requests  lists the kept requests as JSON;  GET /_clear  forgets them.
-Usage: python3 display.py [--port 8060]   (--port 0 picks a free port; the first line printed
+Usage: python3 display.py [--port 8070]   (--port 0 picks a free port; the first line printed
 is "listening on 127.0.0.1:<port>"). Point Display Setting's URL at http://127.0.0.1:<port>/
 """
 import argparse
@@ -57,7 +57,7 @@ class Handler(BaseHTTPRequestHandler):
 
 def main():
     p = argparse.ArgumentParser()
-    p.add_argument("--port", type=int, default=8060)
+    p.add_argument("--port", type=int, default=8070)
     a = p.parse_args()
     server = ThreadingHTTPServer(("127.0.0.1", a.port), Handler)
     print("listening on 127.0.0.1:%d" % server.server_port, flush=True)
