@@ -51,7 +51,7 @@ namespace FruitandVegetablePOSproject
                 string file = Path.Combine(Application.StartupPath, "Images", name);
                 if (!File.Exists(file))
                 {
-                    using (Bitmap blank = new Bitmap(64, 64))
+                    using (Bitmap blank = new Bitmap(200, 200))
                     {
                         using (Graphics g = Graphics.FromImage(blank))
                         {
