@@ -1,12 +1,13 @@
 #!/usr/bin/env python3
 """Stand-in for the maker's licence service (a sign-in/licence server that is not rebuilt).
 
-It listens on 127.0.0.1 (port from the first argument, default 8060) and REFUSES every request:
+It listens on 127.0.0.1 (--port, default 8060; 0 picks a free port, and the first line printed is
+"listening on 127.0.0.1:<port>") and REFUSES every request:
 register and unregister alike get {"accepted": false, "message": ...}. It issues no keys and
 never accepts one, so the program's licence check stays in force.
 """
+import argparse
 import json
-import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
 
@@ -25,5 +26,8 @@ class Refuse(BaseHTTPRequestHandler):
 
 
 if __name__ == "__main__":
-    port = int(sys.argv[1]) if len(sys.argv) > 1 else 8060
-    HTTPServer(("127.0.0.1", port), Refuse).serve_forever()
+    p = argparse.ArgumentParser()
+    p.add_argument("--port", type=int, default=8060)
+    server = HTTPServer(("127.0.0.1", p.parse_args().port), Refuse)
+    print("listening on 127.0.0.1:%d" % server.server_port, flush=True)
+    server.serve_forever()

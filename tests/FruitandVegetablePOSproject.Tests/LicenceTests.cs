@@ -7,11 +7,11 @@ namespace FruitandVegetablePOSproject.Tests
     /// <summary>The licence stays in force: the stand-in licence service refuses every request.</summary>
     public class LicenceTests
     {
-        static System.Diagnostics.Process StartRefusingService()
+        static StandIn StartRefusingService()
         {
-            int port = TestSupport.FreePort();
-            LicenceService.Url = "http://127.0.0.1:" + port + "/";
-            return TestSupport.StartStub("licence-server/licence_server.py", port.ToString());
+            var service = new StandIn("licence-server/licence_server.py", 0);
+            LicenceService.Url = service.Url;
+            return service;
         }
 
         [Fact]
@@ -45,7 +45,7 @@ namespace FruitandVegetablePOSproject.Tests
             finally
             {
                 MainWindow.Close();
-                service.Kill();
+                service.Dispose();
             }
         }
 
@@ -59,8 +59,7 @@ namespace FruitandVegetablePOSproject.Tests
                 using (var boxes = new MessageBoxes())
                 {
                     TestSupport.Call(dialog, "cmdunregister_Click");
-                    service.Kill();
-                    service.WaitForExit();
+                    service.Dispose();
                     TestSupport.Call(dialog, "cmdunregister_Click");
                     Assert.Equal("Licence not accepted", boxes.Texts[0]);
                     Assert.NotEqual("Licence not accepted", boxes.Texts[1]);
@@ -70,6 +69,7 @@ namespace FruitandVegetablePOSproject.Tests
             finally
             {
                 dialog.Dispose();
+                service.Dispose();
             }
         }
     }
