@@ -664,6 +664,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdateto.Size = new System.Drawing.Size(17, 22);
             this.dtpdateto.TabIndex = 149;
             this.dtpdateto.CloseUp += new EventHandler(this.dtpdateto_CloseUp);
+            this.dtpdateto.ValueChanged += new EventHandler(this.dtpdateto_CloseUp);
             // 
             // txtdateto
             // 
@@ -694,6 +695,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdatefrom.Size = new System.Drawing.Size(17, 22);
             this.dtpdatefrom.TabIndex = 146;
             this.dtpdatefrom.CloseUp += new EventHandler(this.dtpdatefrom_CloseUp);
+            this.dtpdatefrom.ValueChanged += new EventHandler(this.dtpdatefrom_CloseUp);
             // 
             // txtdatefrom
             // 

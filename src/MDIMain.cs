@@ -139,6 +139,9 @@ namespace FruitandVegetablePOSproject.Forms
                     form.MdiParent = this;
                     form.WindowState = FormWindowState.Maximized;
                     form.Show();
+                    // Raises this window's MdiChildActivate even when the form is already the
+                    // active child.
+                    form.Activate();
                     return;
                 }
 

@@ -46,7 +46,7 @@ namespace FruitandVegetablePOSproject
             {
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, dir));
             }
-            foreach (string name in new[] { "No Image.jpg", "PaymentSuccess.jpg", "PaymentFail.jpg" })
+            foreach (string name in new[] { "No Image.jpg", "No image.jpg", "PaymentSuccess.jpg", "PaymentFail.jpg" })
             {
                 string file = Path.Combine(Application.StartupPath, "Images", name);
                 if (!File.Exists(file))

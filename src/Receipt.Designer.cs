@@ -350,6 +350,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdate.Size = new System.Drawing.Size(17, 22);
             this.dtpdate.TabIndex = 128;
             this.dtpdate.CloseUp += new System.EventHandler(this.dtpdate_CloseUp);
+            this.dtpdate.ValueChanged += new System.EventHandler(this.dtpdate_CloseUp);
             // 
             // txtdate
             // 

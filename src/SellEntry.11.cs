@@ -571,11 +571,9 @@ namespace FruitandVegetablePOSproject.Forms
                         for (int i = 0; i < dt3.Rows.Count; i++)
                         {
                             table.AddCell(CreateDataCell(dt3.Rows[i]["item_name"].ToString() + " " + dt3.Rows[i]["extrainfo"].ToString(), f4));
-                            // These values are passed as strings, so the "{0:0.00}" format prints
-                            // them as stored without rounding them to two decimals.
-                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", dt3.Rows[i]["item_qty"].ToString()) + " " + dt3.Rows[i]["baseunitname"].ToString(), f4));
-                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", dt3.Rows[i]["item_price"].ToString()), f4));
-                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", dt3.Rows[i]["item_ttl_price"].ToString()), f4));
+                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", Convert.ToDecimal(dt3.Rows[i]["item_qty"].ToString())) + " " + dt3.Rows[i]["baseunitname"].ToString(), f4));
+                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", Convert.ToDecimal(dt3.Rows[i]["item_price"].ToString())), f4));
+                            table.AddCell(CreateDataCell(string.Format("{0:0.00}", Convert.ToDecimal(dt3.Rows[i]["item_ttl_price"].ToString())), f4));
                         }
                     }
                     pdfDoc.Add(table);

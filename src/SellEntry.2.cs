@@ -598,7 +598,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         /// <summary>
         /// Adds a customer when no match exists, searching by name first and by mobile only if the
-        /// name is blank. An existing match is left untouched and mycustid is not changed.
+        /// name is blank. An existing match is left untouched and mycustid becomes its id.
         /// </summary>
         private void Checkcustomer()
         {
@@ -640,6 +640,8 @@ namespace FruitandVegetablePOSproject.Forms
                         {"@custid",mycustid}
                     });
                 }
+                else
+                    mycustid = Convert.ToInt32(results.Rows[0]["id"].ToString());
             }
             else if (!string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString().ToString()))
             {
@@ -675,6 +677,8 @@ namespace FruitandVegetablePOSproject.Forms
                         {"@custid",mycustid}
                     });
                 }
+                else
+                    mycustid = Convert.ToInt32(results.Rows[0]["id"].ToString());
             }
         }
 

@@ -615,6 +615,8 @@ namespace FruitandVegetablePOSproject.Forms
                 txtcustname.AutoCompleteCustomSource = dc1;
                 FillCustMobile(dc2);
                 txtcustmobile.AutoCompleteCustomSource = dc2;
+                FillArea();
+                FillPincode();
                 // Index 1 must exist in cmbordertype's items, otherwise this throws and every step
                 // after it in the try is skipped.
                 cmbordertype.SelectedIndex = 1;              
@@ -744,6 +746,10 @@ namespace FruitandVegetablePOSproject.Forms
                 // Applied after the grid is built so the style and the main-menu check marks match
                 // the stored style id; any other id leaves the defaults.
                 SellLeftStyle();
+                // Mono raises Activated only on the first Show (and not at all while a box of
+                // the till has the focus), so the till also refreshes whenever the main window
+                // makes it the active screen again.
+                MdiParent.MdiChildActivate += (s, a) => { if (((Form)s).ActiveMdiChild == this) SellEntry_Activated(s, a); };
             }
             catch (Exception)
             {

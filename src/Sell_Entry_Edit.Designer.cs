@@ -287,6 +287,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dgvSellItems.Location = new System.Drawing.Point(50, 149);
             this.dgvSellItems.Name = "dgvSellItems";
             this.dgvSellItems.RowHeadersWidth = 4;
+            this.dgvSellItems.RowTemplate.Height = 24;
             this.dgvSellItems.Size = new System.Drawing.Size(456, 347);
             this.dgvSellItems.TabIndex = 43;
             this.dgvSellItems.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSellItems_CellClick);

@@ -315,10 +315,12 @@ namespace FruitandVegetablePOSproject.Forms
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(oldtotal.ToString()), "Sell--Edit", mysid.ToString(), "Plus", "");
                 }
                 //update sale
-                DatabaseProvider.ExecuteReader(string.Format(@"update sale set sub_total={0}, grand_total={1} where id={2}",
+                DatabaseProvider.ExecuteReader(string.Format(@"update sale set sub_total={0}, tax_total={3}, discount_total={4}, grand_total={1} where id={2}",
                     Global.f.Rep(subtot.ToString("F2")),
                     Global.f.Rep(lbltotal.Text.ToString()),
-                    mysid), null);
+                    mysid,
+                    Global.f.Rep(taxtot.ToString("F2")),
+                    Global.f.Rep(disctot.ToString("F2"))), null);
                 //new ledger
                 dt1 = DatabaseProvider.Select(string.Format("select * from cashladger where ladgercust_id={0} and ladger_type='Sell' and srauto_no={1}", mycustid, mysid));
                 if (dt1 != null && dt1.Rows.Count > 0)

@@ -4,6 +4,7 @@
 -- Dates are yyyy-MM-dd text.
 
 CREATE TABLE appsetting (city TEXT, contact_name TEXT, country TEXT, currency TEXT, phone TEXT, postcode TEXT, state TEXT, store_name TEXT, street1 TEXT, street2 TEXT, suburb TEXT, id INTEGER PRIMARY KEY, termscondition TEXT, bottomtagline TEXT, thanksline TEXT, gst TEXT, printstyle TEXT);
+INSERT INTO appsetting VALUES ('', '', '', '', '', '', '', '', '', '', '', 1, '', '', '', '', '1');
 
 CREATE TABLE settings (rstyleid INTEGER, lstyleid INTEGER, receiptsize INTEGER, comport TEXT, baudrate INTEGER, parity TEXT, databits INTEGER, stopbits TEXT, handshake TEXT, consread INTEGER, digits INTEGER);
 INSERT INTO settings VALUES (1, 1, 3, 'COM1', 9600, 'None', 8, 'One', 'None', 0, 0);

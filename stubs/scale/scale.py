@@ -4,23 +4,57 @@
 Opens a pseudo-terminal, prints the path of its terminal side (put it into settings.comport),
 then writes the weight in grams followed by "\r" every interval, as the scale does, until it is
 stopped. The terminal side is raw, so "\r" reaches the program unchanged.
-Usage: python3 stubs/scale/scale.py [grams=1250] [seconds between readings=0.2]
+With --com8 DIR it also stands in for the scale on COM8 that the till's Weight button reads: a
+second pseudo-terminal, linked as DIR/COM8 (Mono opens "COM8" in the folder the program starts
+from), gets the weight in kilograms as lines ending in "\r\n"; the link's path is printed next.
+Usage: python3 stubs/scale/scale.py [grams=1250] [seconds between readings=0.2] [--com8 DIR]
 The program must run with LD_PRELOAD=stubs/scale/libmodemlines.so (see modemlines.c).
 """
 import os
 import pty
 import signal
 import sys
+import threading
 import time
 import tty
 
-grams = sys.argv[1] if len(sys.argv) > 1 else "1250"
-interval = float(sys.argv[2]) if len(sys.argv) > 2 else 0.2
+args = sys.argv[1:]
+com8_dir = None
+if "--com8" in args:
+    at = args.index("--com8")
+    com8_dir = args[at + 1]
+    del args[at:at + 2]
+grams = args[0] if len(args) > 0 else "1250"
+interval = float(args[1]) if len(args) > 1 else 0.2
 
-master, slave = pty.openpty()
-tty.setraw(slave)
-print(os.ttyname(slave), flush=True)
+
+def open_port():
+    master, slave = pty.openpty()
+    tty.setraw(slave)
+    return master, os.ttyname(slave)
+
+
+def feed(master, text):
+    # Each port has its own writer, so a port nobody reads (its buffer full) stalls only itself.
+    while True:
+        os.write(master, text.encode())
+        time.sleep(interval)
+
+
+master, port = open_port()
+print(port, flush=True)
+link = None
+if com8_dir is not None:
+    com8_master, com8_port = open_port()
+    link = os.path.join(com8_dir, "COM8")
+    if os.path.islink(link):
+        os.remove(link)
+    os.symlink(com8_port, link)
+    threading.Thread(target=feed, args=(com8_master, "%.3f\r\n" % (float(grams) / 1000)), daemon=True).start()
+    print(link, flush=True)
 signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
-while True:
-    os.write(master, (grams + "\r").encode())
-    time.sleep(interval)
+try:
+    feed(master, grams + "\r")
+finally:
+    if link is not None and os.path.islink(link):
+        os.remove(link)

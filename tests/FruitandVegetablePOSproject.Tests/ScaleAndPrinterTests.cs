@@ -22,11 +22,17 @@ namespace FruitandVegetablePOSproject.Tests
             readonly Process process;
             public readonly string Port;
 
-            public Scale(string grams)
+            /// <summary>With com8, the stand-in also links COM8 in the working folder, where the Weight button opens it.</summary>
+            public Scale(string grams, bool com8 = false)
             {
                 string script = Path.GetFullPath(Path.Combine(TestSupport.Dir, "..", "..", "..", "..", "..", "stubs", "scale", "scale.py"));
-                process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + grams) { UseShellExecute = false, RedirectStandardOutput = true });
+                string args = "\"" + script + "\" " + grams + (com8 ? " --com8 \"" + Directory.GetCurrentDirectory() + "\"" : "");
+                process = Process.Start(new ProcessStartInfo("python3", args) { UseShellExecute = false, RedirectStandardOutput = true });
                 Port = process.StandardOutput.ReadLine();
+                if (com8)
+                {
+                    process.StandardOutput.ReadLine();
+                }
             }
 
             public void Dispose()
@@ -150,6 +156,24 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.True(WaitFor(() => shown.Text == "1.25"), "the till shows " + shown.Text);
                     var grid = TapApple();
                     Assert.Equal("Apple|40.00|1.25|50.00", string.Join("|", grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value, grid.Rows[0].Cells[3].Value));
+                }
+                finally
+                {
+                    CloseAndJoinReader();
+                }
+            }
+        }
+
+        [Fact]
+        public void WeightButtonReadsTheScaleOnCom8()
+        {
+            using (var scale = new Scale("450", com8: true))
+            {
+                try
+                {
+                    OpenMainWindow("/dev/no-such-scale");
+                    TestSupport.Call(Global.MSellEntry, "Button1_Click");
+                    Assert.Equal("0.450", TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight").Text);
                 }
                 finally
                 {

@@ -12,13 +12,13 @@ namespace FruitandVegetablePOSproject.Tests
     /// </summary>
     public class TillTests
     {
-        /// <summary>Opens the main window (its Load opens the till), seeds the masters and refreshes the till.</summary>
-        internal static SellEntry OpenTill()
+        /// <summary>Opens the main window (its Load opens the till), seeds the masters (the shop's details too, unless told not to) and refreshes the till.</summary>
+        internal static SellEntry OpenTill(bool shopDetails = true)
         {
             MainWindow.Open();
             string[] masters =
             {
-                "insert into appsetting values ('Pune', 'Me', 'India', 'INR', '123', '411001', 'MH', 'Green Grocer', 'Main Road', '', '', 1, 'No returns', 'Fresh daily', 'Thank you', 'GST1', '0')",
+                "insert or replace into appsetting values ('Pune', 'Me', 'India', 'INR', '123', '411001', 'MH', 'Green Grocer', 'Main Road', '', '', 1, 'No returns', 'Fresh daily', 'Thank you', 'GST1', '0')",
                 "insert into category values ('Fruit', 1)",
                 "insert into category values ('Veg', 2)",
                 "insert into baseunit values ('Kg', 1)",
@@ -32,7 +32,7 @@ namespace FruitandVegetablePOSproject.Tests
                 "insert into area values ('Market Road', 1)",
                 "insert into pincode values ('400001', 1)",
             };
-            foreach (string sql in masters)
+            foreach (string sql in masters.Skip(shopDetails ? 0 : 1))
             {
                 Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
             }
@@ -63,6 +63,14 @@ namespace FruitandVegetablePOSproject.Tests
         static bool Shown(SellEntry till, string panel) => C<Control>(till, panel).Visible;
 
         static string Scalar(string sql) => TestSupport.Rows(sql).Rows[0][0].ToString();
+
+        static string InvoiceText()
+        {
+            using (var doc = UglyToad.PdfPig.PdfDocument.Open(TestSupport.NewestFile(Path.Combine(TestSupport.Dir, "Invoice"), "Sale Invoice")))
+            {
+                return doc.GetPage(1).Text;
+            }
+        }
 
         static void Pay(SellEntry till, MessageBoxes boxes)
         {
@@ -344,6 +352,104 @@ namespace FruitandVegetablePOSproject.Tests
                     Click(till, "cmdlastbill_Click");
                 }
                 Assert.True(File.Exists(Path.Combine(invoices, string.Format("Sale Invoice_3_{0:d-M-yyyy}_1.pdf", DateTime.Now))));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void KnownCustomerTypedInLowerCaseGetsTheSaleInTheirLedger()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                using (var boxes = new MessageBoxes())
+                {
+                    foreach (string name in new[] { "Meena", "ravi kumar" })
+                    {
+                        C<TextBox>(till, "txtcustname").Text = name;
+                        Click(till, "txtcustname_Leave");
+                        Enter(till, "txtitemname", "Banana");
+                        Pay(till, boxes);
+                    }
+                }
+                var cash = TestSupport.Rows("select ladgercust_id, ladgercust_name from cashladger where ladger_type = 'Sell' order by id");
+                Assert.Equal(new[] { "2|Meena", "1|Ravi Kumar" }, cash.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                Assert.Equal("2", Scalar("select count(*) from customer"));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void ReceiptSizeThreePrintsWeightsWithTwoDecimals()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Global.f.AutoWeight = 0.45f;
+                Click(till, "Timer1_Tick");
+                Enter(till, "txtitemname", "Apple");
+                using (var boxes = new MessageBoxes())
+                {
+                    Pay(till, boxes);
+                }
+                Assert.Contains("0.45 Kg", InvoiceText());
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void FirstSaleOnAFreshDatabaseGetsAWholeInvoice()
+        {
+            try
+            {
+                SellEntry till = OpenTill(shopDetails: false);
+                Enter(till, "txtitemname", "Banana");
+                using (var boxes = new MessageBoxes())
+                {
+                    Pay(till, boxes);
+                }
+                Assert.Contains("Banana", InvoiceText());
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void TillShowsWhatWasAddedElsewhereOnReturn()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                C<TextBox>(till, "txtcustname").Focus();
+                MainWindow.Menu<CategoryMaster>("mnucategory_Click");
+                DatabaseProvider.ExecuteReader("insert into category values ('Herbs', 3)");
+                DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 2, 1, '\\Images\\No image.jpg', 'Mint Bunch', 'no', 10, 8, 'Mint', 0, '0', 5, 3, 105)");
+                Assert.Same(till, MainWindow.Menu<SellEntry>("mnusellentry_Click"));
+                Assert.Contains("Herbs", C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Select(b => b.Text));
+                Assert.Contains("5", C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name));
+
+                // A pincode added through the till's "+".
+                using (new MessageBoxes())
+                {
+                    Click(till, "cmdaddpin_Click");
+                    TestSupport.Call(Global.MPincode, "cmdadd_Click");
+                    TestSupport.Get<TextBox>(Global.MPincode, "txtpincode").Text = "411002";
+                    TestSupport.Call(Global.MPincode, "cmdsave_Click");
+                    Global.MPincode.Close();
+                }
+                MainWindow.Menu<SellEntry>("mnusellentry_Click");
+                Assert.Equal(new object[] { "400001", "411002" }, C<ComboBox>(till, "cmbpincode").Items.Cast<object>());
             }
             finally
             {

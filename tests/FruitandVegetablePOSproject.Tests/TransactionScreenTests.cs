@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        /// <summary>Category Fruit (1), unit Kg (1), customer Asha (1), and the product Apple (id 1) with item code 101.</summary>
+        /// <summary>Category Fruit (1), unit Kg (1), customer Asha (1), and the products Apple (id 1, item code 101), Pear (102) and Plum (103, stored as Item Master stores an item without a picture).</summary>
         static void Masters()
         {
             DatabaseProvider.CategoryInsert("Fruit", 1);
@@ -38,7 +39,7 @@ namespace FruitandVegetablePOSproject.Tests
             DatabaseProvider.ExecuteReader("insert into customer values ('Asha', '9876543210', 'Addr', 'City', 'State', '400001', 'Loc', 'No', 1)");
             DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
             DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Pear Green', 'no', 80, 60, 'Pear', 0, '0', 2, 2, 102)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Plum Black', 'no', 50, 40, 'Plum', 0, '0', 3, 3, 103)");
+            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\No image.jpg', 'Plum Black', 'no', 50, 40, 'Plum', 0, '0', 3, 3, 103)");
         }
 
         /// <summary>A sale as the till saves it: sale (16 values), saleproduct (15), stock out, customer debit.</summary>
@@ -83,9 +84,6 @@ namespace FruitandVegetablePOSproject.Tests
         static List<IDictionary<string, object>> Sheet(string file, string sheet = null) =>
             MiniExcel.Query(file, true, sheet).Cast<IDictionary<string, object>>().ToList();
 
-        static string NewestFile(string dir, string prefix) =>
-            new DirectoryInfo(dir).GetFiles(prefix + "*").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
-
         [Fact]
         public void OpeningStockAddsAQuantityAndExportsIt()
         {
@@ -119,7 +117,7 @@ namespace FruitandVegetablePOSproject.Tests
 
                     TestSupport.Call(form, "cmdexcel_Click");
                 }
-                var rows = Sheet(NewestFile(desk, "OpeningStock"));
+                var rows = Sheet(TestSupport.NewestFile(desk, "OpeningStock"));
                 Assert.Equal("Apple", rows.Single()["Item Name"]);
                 Assert.Equal("25", rows.Single()["Quantity"].ToString());
             }
@@ -163,8 +161,8 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Call(form, "cmdp3export_Click");
                     TestSupport.Call(form, "cmdexcel_Click");
                 }
-                Assert.Equal("Wastage", Sheet(NewestFile(desk, "Ledger")).Last()["Type"]);
-                Assert.Equal("12", Sheet(NewestFile(desk, "CurrentStock")).Single()["Current Stock"].ToString());
+                Assert.Equal("Wastage", Sheet(TestSupport.NewestFile(desk, "Ledger")).Last()["Type"]);
+                Assert.Equal("12", Sheet(TestSupport.NewestFile(desk, "CurrentStock")).Single()["Current Stock"].ToString());
             }
             finally
             {
@@ -184,7 +182,6 @@ namespace FruitandVegetablePOSproject.Tests
                 var form = MainWindow.Menu<Receipt>("mnureceipt_Click");
                 TestSupport.Call(form, "cmdadd_Click");
                 TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 5);
-                TestSupport.Call(form, "dtpdate_CloseUp");
                 TestSupport.Get<TextBox>(form, "txtcustomername").Text = "ASHA";
                 TestSupport.Get<TextBox>(form, "txtamount").Text = "200";
                 TestSupport.Get<ComboBox>(form, "cmbpayment").Text = "Cash";
@@ -237,7 +234,7 @@ namespace FruitandVegetablePOSproject.Tests
                 var balances = TestSupport.Get<DataGridView>(form, "dgvstockmanage");
                 Assert.Equal("Asha -40", balances.Rows[0].Cells[1].Value + " " + balances.Rows[0].Cells[2].Value);
                 TestSupport.Call(form, "cmdexport_Click");
-                Assert.Equal("-40", Sheet(NewestFile(desk, "CustomerBalance")).Single()["Balance"].ToString());
+                Assert.Equal("-40", Sheet(TestSupport.NewestFile(desk, "CustomerBalance")).Single()["Balance"].ToString());
 
                 TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 0));
                 var ledger = TestSupport.Get<DataGridView>(form, "dgvladger");
@@ -245,13 +242,11 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("Sell,Receipt", types());
 
                 TestSupport.Get<DateTimePicker>(form, "dtpdatefrom").Value = new DateTime(2026, 1, 1);
-                TestSupport.Call(form, "dtpdatefrom_CloseUp");
                 TestSupport.Get<DateTimePicker>(form, "dtpdateto").Value = new DateTime(2026, 1, 31);
-                TestSupport.Call(form, "dtpdateto_CloseUp");
                 TestSupport.Call(form, "cmdsearch_Click");
                 Assert.Equal("Sell", types());
                 TestSupport.Call(form, "cmdp3export_Click");
-                Assert.Equal("240", Sheet(NewestFile(desk, "CashLedger")).Single()["Credit"].ToString());
+                Assert.Equal("240", Sheet(TestSupport.NewestFile(desk, "CashLedger")).Single()["Credit"].ToString());
                 TestSupport.Call(form, "cmdclear_Click");
                 Assert.Equal("Sell,Receipt", types());
 
@@ -290,7 +285,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("Fruit| 440.00| 440.00", grid.Rows[0].Cells[0].Value + "|" + grid.Rows[0].Cells[1].Value + "|" + grid.Rows[0].Cells[2].Value);
                 Assert.Equal("440.00", TestSupport.Get<Label>(bycat, "lblgrandtotal").Text);
                 TestSupport.Call(bycat, "cmdexcel_Click");
-                var cat = Sheet(NewestFile(desk, "TodaySalesByCategories"));
+                var cat = Sheet(TestSupport.NewestFile(desk, "TodaySalesByCategories"));
                 Assert.Equal(new object[] { "Fruit", "Sales Sub Total", "Sales Tax Total", "Bill Discount Total", "Sales Grand Total" }, cat.Select(r => r["Category"]));
                 Assert.Equal("440.00", cat.Last()["Grand Total"]);
 
@@ -300,7 +295,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "Apple 3 360.00", "Pear 1 80.00" }, lines);
                 Assert.Equal("440.00", TestSupport.Get<Label>(byprod, "lblsubtotal").Text);
                 TestSupport.Call(byprod, "cmdexcel_Click");
-                var prod = Sheet(NewestFile(desk, "TodaySalesByProducts"));
+                var prod = Sheet(TestSupport.NewestFile(desk, "TodaySalesByProducts"));
                 Assert.Equal("3", prod[0]["Quantity"]);
                 Assert.Equal("440.00", prod.Last()["Quantity"]);
             }
@@ -338,7 +333,7 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "cmdsearch_Click");
                 Assert.Equal("2", Bound(form, "dgsell").Rows.Cast<DataRow>().Single()["Id"].ToString());
                 TestSupport.Call(form, "cmdexcel_Click");
-                string file = NewestFile(desk, "Sell_");
+                string file = TestSupport.NewestFile(desk, "Sell_");
                 Assert.Equal("2", Sheet(file, "Sheet1").Single()["Sell ID"]);
                 Assert.Equal(new object[] { "Pear", "Apple" }, Sheet(file, "Sheet2").Select(r => r["Item Name"]));
                 TestSupport.Call(form, "cmdclear_Click");
@@ -382,6 +377,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Application.DoEvents();
                 var form = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
                 var grid = TestSupport.Get<DataGridView>(form, "dgvSellItems");
+                // The lines are drawn: some dark ink inside the first line's Rate cell.
+                using (var picture = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(picture, new Rectangle(Point.Empty, grid.Size));
+                    Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+                    Assert.Contains(Enumerable.Range(cell.Left, cell.Width).SelectMany(x => Enumerable.Range(cell.Top, cell.Height).Select(y => picture.GetPixel(x, y))), c => c.GetBrightness() < 0.3f);
+                }
 
                 grid[2, 0].Value = 3;
                 TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
@@ -392,7 +394,7 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "cmdpay_Click");
 
                 Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
-                Assert.Equal("410 428", string.Join(" ", TestSupport.Rows("select sub_total, grand_total from sale where id = 1").Rows[0].ItemArray));
+                Assert.Equal("410 18 0 428", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
                 var lines = TestSupport.Rows("select itemcode, item_qty, item_ttl_price, item_mainprice, item_tax from saleproduct where sale = 1 order by id").Rows.Cast<DataRow>()
                     .Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "101 3 360 120 0", "103 1 50 50 0" }, lines);
@@ -496,7 +498,7 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "cmdsearch_Click");
                 Assert.Equal("INV-2", Bound(form, "dgpurchase").Rows.Cast<DataRow>().Single()["InvoiceNo"]);
                 TestSupport.Call(form, "cmdexcel_Click");
-                string file = NewestFile(desk, "Purchase_");
+                string file = TestSupport.NewestFile(desk, "Purchase_");
                 Assert.Equal("Green Co", Sheet(file, "PurchaseHeader").Single()["VendorName"]);
                 Assert.Equal(new object[] { "Pear", "Plum" }, Sheet(file, "PurchaseItems").Select(r => r["Itemname"]));
                 TestSupport.Call(form, "cmdclear_Click");
