@@ -4,7 +4,6 @@ namespace FruitandVegetablePOSproject.Forms
     {
         private System.ComponentModel.IContainer components = null;
 
-        internal System.Windows.Forms.TextBox txtid;
         internal System.Windows.Forms.Label lblcount;
         internal System.Windows.Forms.DataGrid dgarea;
         internal System.Windows.Forms.Button cmdclose;
@@ -26,7 +25,6 @@ namespace FruitandVegetablePOSproject.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AreaMaster));
-            this.txtid = new System.Windows.Forms.TextBox();
             this.lblcount = new System.Windows.Forms.Label();
             this.dgarea = new System.Windows.Forms.DataGrid();
             this.cmdclose = new System.Windows.Forms.Button();
@@ -37,14 +35,6 @@ namespace FruitandVegetablePOSproject.Forms
             this.Label3 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgarea)).BeginInit();
             this.SuspendLayout();
-            // 
-            // txtid
-            // 
-            this.txtid.Location = new System.Drawing.Point(202, 61);
-            this.txtid.Name = "txtid";
-            this.txtid.Size = new System.Drawing.Size(100, 20);
-            this.txtid.TabIndex = 136;
-            this.txtid.Visible = false;
             // 
             // lblcount
             // 
@@ -157,7 +147,6 @@ namespace FruitandVegetablePOSproject.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.MintCream;
             this.ClientSize = new System.Drawing.Size(1364, 749);
-            this.Controls.Add(this.txtid);
             this.Controls.Add(this.lblcount);
             this.Controls.Add(this.dgarea);
             this.Controls.Add(this.cmdclose);

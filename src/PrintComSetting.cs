@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
-using FruitandVegetablePOSproject.Classes;
 
 namespace FruitandVegetablePOSproject.Forms
 {

@@ -1087,6 +1087,8 @@ namespace FruitandVegetablePOSproject.Forms
                                 );
                             }
                         }
+                        // The code check above left the last row's code in the boxes.
+                        ClearText();
                     }
                     else
                     {

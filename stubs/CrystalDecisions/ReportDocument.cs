@@ -18,13 +18,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class Table
     {
-        public string Name { get; }
         internal DataTable Data;
-
-        internal Table(string name)
-        {
-            Name = name;
-        }
 
         public void SetDataSource(DataTable dataTable)
         {
@@ -36,11 +30,9 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         readonly Dictionary<string, Table> tables = new Dictionary<string, Table>();
 
-        internal void Add(string name) => tables[name] = new Table(name);
+        internal void Add(string name) => tables[name] = new Table();
 
         public Table this[string name] => tables[name];
-
-        internal IEnumerable<Table> All => tables.Values;
     }
 
     public class Database

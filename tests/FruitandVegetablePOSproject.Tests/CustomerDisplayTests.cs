@@ -10,8 +10,6 @@ namespace FruitandVegetablePOSproject.Tests
 {
     public class CustomerDisplayTests
     {
-        static T Field<T>(object form, string name) => TestSupport.Get<T>(form, name);
-
         /// <summary>The till with the display row saved (active), its Url at the stand-in, and one Apple on the bill.</summary>
         static SellEntry TillWithDisplay(StandIn display, bool oneItem, int welcomeMs = 0)
         {
@@ -29,18 +27,8 @@ namespace FruitandVegetablePOSproject.Tests
 
         static void AddApple(SellEntry till)
         {
-            Field<TextBox>(till, "txtitemcode").Text = "101";
+            TestSupport.Get<TextBox>(till, "txtitemcode").Text = "101";
             TestSupport.Call(till, "txtitemcode_KeyDown", null, new KeyEventArgs(Keys.Return));
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
         }
 
         [Fact]
@@ -97,7 +85,7 @@ namespace FruitandVegetablePOSproject.Tests
                 try
                 {
                     var till = TillWithDisplay(display, true);
-                    Assert.Equal("126.00", Field<Label>(till, "lbltotal").Text);
+                    Assert.Equal("126.00", TestSupport.Get<Label>(till, "lbltotal").Text);
                     var line = Sent(display, "singleitem").Last()["query"];
                     Assert.Equal("Apple", (string)line["itemname"]);
                     Assert.Equal("101", (string)line["itemcode"]);
@@ -106,7 +94,7 @@ namespace FruitandVegetablePOSproject.Tests
 
                     // The same item again changes the line: its new quantity and the new totals.
                     AddApple(till);
-                    Assert.Equal("252.00", Field<Label>(till, "lbltotal").Text);
+                    Assert.Equal("252.00", TestSupport.Get<Label>(till, "lbltotal").Text);
                     line = Sent(display, "singleitem").Last()["query"];
                     Assert.Equal(2.0, double.Parse((string)line["qty"]));
                     Assert.Equal(252.0, double.Parse((string)line["grandtotal"]));
@@ -139,14 +127,14 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Call(till, "cmbpanelbhimfail_Click");
                     Assert.Equal("126.00", (string)Assert.Single(Sent(display, "displayqrcodefailstatus"))["query"]["amount"]);
                     Assert.Empty(Sent(display, "displaywelcomemessage"));
-                    WaitFor(() => Sent(display, "displaywelcomemessage").Length > 0);
+                    TestSupport.WaitFor(() => Sent(display, "displaywelcomemessage").Length > 0);
                     Assert.Equal("Green Grocer", (string)Assert.Single(Sent(display, "displaywelcomemessage"))["query"]["shop"]);
 
                     UpiPaymentTests.PayByUpi(till);
                     TestSupport.Call(till, "cmdpanelbhimsuccess_Click");
                     var done = Assert.Single(Sent(display, "displayqrcodesucessstatus"))["query"];
                     Assert.Equal("1", (string)done["orderid"]);
-                    WaitFor(() => Sent(display, "displaywelcomemessage").Length > 1);
+                    TestSupport.WaitFor(() => Sent(display, "displaywelcomemessage").Length > 1);
                     Assert.Equal(2, Sent(display, "displaywelcomemessage").Length);
                 }
                 finally
@@ -195,14 +183,14 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     MainWindow.Open();
                     var form = MainWindow.Menu<TraySetting>("displaySettingToolStripMenuItem_Click");
-                    Field<CheckBox>(form, "chkactive").Checked = true;
-                    Field<CheckBox>(form, "chkoneitem").Checked = true;
-                    Field<TextBox>(form, "txtcashier").Text = "Asha";
-                    Field<TextBox>(form, "txtfootermsg").Text = "Thank you";
-                    Field<TextBox>(form, "txturl").Text = "http://127.0.0.1:8060";
-                    Field<TextBox>(form, "txtwelcometime").Text = "1500";
+                    TestSupport.Get<CheckBox>(form, "chkactive").Checked = true;
+                    TestSupport.Get<CheckBox>(form, "chkoneitem").Checked = true;
+                    TestSupport.Get<TextBox>(form, "txtcashier").Text = "Asha";
+                    TestSupport.Get<TextBox>(form, "txtfootermsg").Text = "Thank you";
+                    TestSupport.Get<TextBox>(form, "txturl").Text = "http://127.0.0.1:8060";
+                    TestSupport.Get<TextBox>(form, "txtwelcometime").Text = "1500";
                     TestSupport.Call(form, "cmdsave_Click");
-                    Field<CheckBox>(form, "chkoneitem").Checked = false;
+                    TestSupport.Get<CheckBox>(form, "chkoneitem").Checked = false;
                     TestSupport.Call(form, "cmdsave_Click");
 
                     var rows = TestSupport.Rows("select * from TraySettingTbl");
@@ -217,9 +205,9 @@ namespace FruitandVegetablePOSproject.Tests
 
                     form.Close();
                     form = MainWindow.Menu<TraySetting>("displaySettingToolStripMenuItem_Click");
-                    Assert.True(Field<CheckBox>(form, "chkactive").Checked);
-                    Assert.Equal("Thank you", Field<TextBox>(form, "txtfootermsg").Text);
-                    Field<CheckBox>(form, "chkactive").Checked = false;
+                    Assert.True(TestSupport.Get<CheckBox>(form, "chkactive").Checked);
+                    Assert.Equal("Thank you", TestSupport.Get<TextBox>(form, "txtfootermsg").Text);
+                    TestSupport.Get<CheckBox>(form, "chkactive").Checked = false;
                     TestSupport.Call(form, "cmdsave_Click");
                     Assert.False(Global.f.trayActive);
                 }

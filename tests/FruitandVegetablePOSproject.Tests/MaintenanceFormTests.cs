@@ -9,7 +9,8 @@ using Xunit;
 namespace FruitandVegetablePOSproject.Tests
 {
     /// <summary>
-    /// The master and maintenance screens of issue 3, each opened from the main window's menu.
+    /// The area master, application setting, price edit, item sequence, database and delete-data
+    /// screens, each opened from the main window's menu.
     /// </summary>
     public class MaintenanceFormTests
     {
@@ -27,20 +28,15 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        static string Value(string sql)
-        {
-            return TestSupport.Rows(sql).Rows[0][0].ToString();
-        }
-
         static int Count(string table)
         {
-            return Convert.ToInt32(Value("select count(*) from " + table));
+            return Convert.ToInt32(TestSupport.Value("select count(*) from " + table));
         }
 
         static void Products()
         {
             Exec("INSERT INTO category VALUES ('Fruit', 1)", "INSERT INTO category VALUES ('Leafy', 2)",
-                "INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)",
+                TestSupport.AppleRow,
                 "INSERT INTO product VALUES (1, 1, 1, '', 'Banana', 'no', 40, 30, 'Banana', 0, '0', 2, 2, 102)",
                 "INSERT INTO product VALUES (1, 1, 1, '', 'Cherry', 'no', 300, 250, 'Cherry', 0, '0', 3, 3, 103)",
                 "INSERT INTO product VALUES (1, 1, 2, '', 'Spinach', 'no', 20, 15, 'Spinach', 0, '0', 4, 4, 104)");
@@ -56,7 +52,7 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "cmdadd_Click");
                 txtarea.Text = "market road";
                 TestSupport.Call(form, "cmdsave_Click");
-                Assert.Equal("Market Road", Value("select area_name from area where id = 1"));
+                Assert.Equal("Market Road", TestSupport.Value("select area_name from area where id = 1"));
                 Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
 
                 using (var boxes = new MessageBoxes())
@@ -116,7 +112,7 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Call(form, "cmdsave_Click");
                 }
                 Assert.Equal(1, Count("appsetting"));
-                Assert.Equal("Fresh Mart", Value("select store_name from appsetting"));
+                Assert.Equal("Fresh Mart", TestSupport.Value("select store_name from appsetting"));
                 Assert.Equal("Fresh Mart", Global.f.shopName);
             }
             finally
@@ -142,9 +138,9 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Call(form, "cmdsave_Click");
                     Assert.Contains("1 Item Price Updated", boxes.Texts);
                 }
-                Assert.Equal("45.5", Value("select prdretailprice from product where id = 2"));
-                Assert.Equal("30", Value("select prdpurchaseprice from product where id = 2"));
-                Assert.Equal("120", Value("select prdretailprice from product where id = 1"));
+                Assert.Equal("45.5", TestSupport.Value("select prdretailprice from product where id = 2"));
+                Assert.Equal("30", TestSupport.Value("select prdpurchaseprice from product where id = 2"));
+                Assert.Equal("120", TestSupport.Value("select prdretailprice from product where id = 1"));
             }
             finally
             {
@@ -174,7 +170,7 @@ namespace FruitandVegetablePOSproject.Tests
                 // The query the till's tiles use (SellEntry.2.cs:927).
                 var tiles = TestSupport.Rows("SELECT * FROM product WHERE categorytype = 1 ORDER BY seqid");
                 Assert.Equal(new[] { "Cherry", "Apple", "Banana" }, tiles.Rows.Cast<DataRow>().Select(r => r["prdshortname"].ToString()));
-                Assert.Equal("4", Value("select seqid from product where id = 4"));
+                Assert.Equal("4", TestSupport.Value("select seqid from product where id = 4"));
             }
             finally
             {
@@ -203,7 +199,7 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Call(form, "RestoreDatabase");
                     Assert.Contains("Database Restored.", boxes.Texts);
                 }
-                Assert.Equal("Fruit", Value("select group_concat(category_name) from category"));
+                Assert.Equal("Fruit", TestSupport.Value("select group_concat(category_name) from category"));
             }
             finally
             {
@@ -233,7 +229,7 @@ namespace FruitandVegetablePOSproject.Tests
                 }
                 Assert.Equal(0, Count("product"));
                 Assert.Equal(0, Count("category"));
-                Assert.Equal("3", Value("select receiptsize from settings"));
+                Assert.Equal("3", TestSupport.Value("select receiptsize from settings"));
                 Assert.Equal(1, Count("settings"));
             }
             finally

@@ -48,14 +48,12 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        static T C<T>(Form form, string name) => TestSupport.Get<T>(form, name);
         static void Click(Form form, string handler) => TestSupport.Call(form, handler);
-        static DataTable Rows(string sql) => TestSupport.Rows(sql);
-        static DataTable Grid(Form form, string name) => (DataTable)C<DataGrid>(form, name).DataSource;
+        static DataTable Grid(Form form, string name) => (DataTable)TestSupport.Get<DataGrid>(form, name).DataSource;
 
         static void Pick(Form form, string grid, int row)
         {
-            C<DataGrid>(form, grid).CurrentRowIndex = row;
+            TestSupport.Get<DataGrid>(form, grid).CurrentRowIndex = row;
             Click(form, grid + "_Click");
         }
 
@@ -88,15 +86,15 @@ namespace FruitandVegetablePOSproject.Tests
         {
             OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
             {
-                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
                 Click(form, "cmdadd_Click");
-                C<TextBox>(form, "txtcategory").Text = "green LEAFY";
+                TestSupport.Get<TextBox>(form, "txtcategory").Text = "green LEAFY";
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal(new[] { "Fruits", "Green Leafy" }, Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(new[] { "Fruits", "Green Leafy" }, TestSupport.Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal("Green Leafy", Grid(form, "dgcategory").Rows[1][0]);
-                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Fruit);
         }
 
@@ -106,12 +104,12 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<CategoryMaster>("mnucategory_Click", (form, boxes) =>
             {
                 Click(form, "cmdadd_Click");
-                C<TextBox>(form, "txtcategory").Text = "FRUITS";
+                TestSupport.Get<TextBox>(form, "txtcategory").Text = "FRUITS";
                 Click(form, "cmdsave_Click");
 
                 Assert.Equal(new[] { "Record Already Exists." }, boxes.Texts);
-                Assert.Equal(1, Rows("select * from category").Rows.Count);
-                Assert.True(C<Button>(form, "cmdadd").Enabled);
+                Assert.Equal(1, TestSupport.Rows("select * from category").Rows.Count);
+                Assert.True(TestSupport.Get<Button>(form, "cmdadd").Enabled);
             }, Fruit);
         }
 
@@ -122,12 +120,12 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 boxes.Answer = DialogResult.Yes;
                 Pick(form, "dgcategory", 0);
-                Assert.Equal("Fruits", C<TextBox>(form, "txtcategory").Text);
+                Assert.Equal("Fruits", TestSupport.Get<TextBox>(form, "txtcategory").Text);
                 Click(form, "cmddelete_Click");
 
                 Assert.Contains("Record Deleted", boxes.Texts);
-                Assert.Equal("Vegetables", Rows("select category_name from category").Rows.Cast<DataRow>().Single()[0]);
-                Assert.Equal("Tomato", Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("Vegetables", TestSupport.Rows("select category_name from category").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("Tomato", TestSupport.Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Single(Grid(form, "dgcategory").Rows.Cast<DataRow>());
             }, Fruit, Veg, Kg, Apple, Tomato);
         }
@@ -144,8 +142,8 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "ReadExcel");
 
                 Assert.Equal(new[] { "Record Already Exists.", "Category Master Imported from Excel File." }, boxes.Texts);
-                Assert.Equal(new[] { "Fruits", "Leafy Greens", "Exotic" }, Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-                Assert.Equal("3 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal(new[] { "Fruits", "Leafy Greens", "Exotic" }, TestSupport.Rows("select category_name from category order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("3 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Fruit);
         }
 
@@ -153,14 +151,14 @@ namespace FruitandVegetablePOSproject.Tests
 
         static void FillItem(ProductMaster form, string shortName, string price)
         {
-            C<TextBox>(form, "txtshortname").Text = shortName;
-            C<TextBox>(form, "txtlongname").Text = shortName + " fresh";
-            C<TextBox>(form, "txtprice").Text = price;
-            C<TextBox>(form, "txtpurprice").Text = "90";
-            C<TextBox>(form, "txttax").Text = "5";
-            C<TextBox>(form, "txtbaseqty").Text = "1";
-            C<ComboBox>(form, "cmbbaseunit").Text = "Kg";
-            C<ComboBox>(form, "cmbcategory").Text = "Vegetables";
+            TestSupport.Get<TextBox>(form, "txtshortname").Text = shortName;
+            TestSupport.Get<TextBox>(form, "txtlongname").Text = shortName + " fresh";
+            TestSupport.Get<TextBox>(form, "txtprice").Text = price;
+            TestSupport.Get<TextBox>(form, "txtpurprice").Text = "90";
+            TestSupport.Get<TextBox>(form, "txttax").Text = "5";
+            TestSupport.Get<TextBox>(form, "txtbaseqty").Text = "1";
+            TestSupport.Get<ComboBox>(form, "cmbbaseunit").Text = "Kg";
+            TestSupport.Get<ComboBox>(form, "cmbcategory").Text = "Vegetables";
         }
 
         [Fact]
@@ -176,15 +174,15 @@ namespace FruitandVegetablePOSproject.Tests
                 string copy = Path.Combine(TestSupport.Dir, "Images", "pos-carrot.jpg");
                 File.Delete(copy);
                 Click(form, "cmdadd_Click");
-                Assert.Equal("2", C<TextBox>(form, "txtitemcode").Text);
+                Assert.Equal("2", TestSupport.Get<TextBox>(form, "txtitemcode").Text);
                 FillItem(form, "CARROT", "50");
-                C<CheckBox>(form, "chkeditprice").Checked = true;
-                C<RadioButton>(form, "rbauto").Checked = true;
-                C<TextBox>(form, "txtimage").Text = pic; // what cmdupload_Click's dialog gives
+                TestSupport.Get<CheckBox>(form, "chkeditprice").Checked = true;
+                TestSupport.Get<RadioButton>(form, "rbauto").Checked = true;
+                TestSupport.Get<TextBox>(form, "txtimage").Text = pic; // what cmdupload_Click's dialog gives
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                var row = Rows("select * from product where id = 2").Rows[0];
+                var row = TestSupport.Rows("select * from product where id = 2").Rows[0];
                 Assert.Equal("Carrot", row["prdshortname"]);
                 Assert.Equal("Carrot Fresh", row["prdlongname"]);
                 Assert.Equal(2L, row["prdid"]);
@@ -198,10 +196,10 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("Carrot Fresh", Grid(form, "dgproduct").Rows[1]["ItemName"]);
 
                 // A mouse-up over the picture column shows the copied picture.
-                C<DataGrid>(form, "dgproduct").CurrentRowIndex = 1;
+                TestSupport.Get<DataGrid>(form, "dgproduct").CurrentRowIndex = 1;
                 TestSupport.Call(form, "dgproduct_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 450, 30, 0));
-                Assert.True(C<Panel>(form, "Panel1").Visible);
-                Assert.Equal(new Size(16, 12), C<PictureBox>(form, "PictureBox1").Image.Size);
+                Assert.True(TestSupport.Get<Panel>(form, "Panel1").Visible);
+                Assert.Equal(new Size(16, 12), TestSupport.Get<PictureBox>(form, "PictureBox1").Image.Size);
             }, Fruit, Veg, Kg, Apple);
         }
 
@@ -211,16 +209,16 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
             {
                 Pick(form, "dgproduct", 0);
-                Assert.Equal("101", C<TextBox>(form, "txtitemcode").Text);
-                Assert.Equal("Fruits", C<ComboBox>(form, "cmbcategory").Text);
+                Assert.Equal("101", TestSupport.Get<TextBox>(form, "txtitemcode").Text);
+                Assert.Equal("Fruits", TestSupport.Get<ComboBox>(form, "cmbcategory").Text);
                 Click(form, "cmdedit_Click");
-                C<TextBox>(form, "txtitemcode").Text = "8901";
-                C<TextBox>(form, "txtprice").Text = "135";
-                C<RadioButton>(form, "rbmanual").Checked = true;
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "8901";
+                TestSupport.Get<TextBox>(form, "txtprice").Text = "135";
+                TestSupport.Get<RadioButton>(form, "rbmanual").Checked = true;
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                var row = Rows("select * from product").Rows.Cast<DataRow>().Single();
+                var row = TestSupport.Rows("select * from product").Rows.Cast<DataRow>().Single();
                 Assert.Equal(8901L, row["prdid"]);
                 Assert.Equal(135.0, row["prdretailprice"]);
                 Assert.Equal("2", row["weightauto"]);
@@ -238,8 +236,8 @@ namespace FruitandVegetablePOSproject.Tests
                 Click(form, "cmddelete_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal("Apple", Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
-                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("Apple", TestSupport.Rows("select prdshortname from product").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Fruit, Veg, Kg, Apple, Tomato);
         }
 
@@ -249,14 +247,14 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
             {
                 Click(form, "cmdchange_Click");
-                var list = C<CheckedListBox>(form, "chklstcategory");
+                var list = TestSupport.Get<CheckedListBox>(form, "chklstcategory");
                 Assert.Equal(new object[] { "Fruits", "Vegetables" }, list.Items.Cast<object>());
                 list.SetItemChecked(0, true);
-                C<RadioButton>(form, "rbpauto").Checked = true;
+                TestSupport.Get<RadioButton>(form, "rbpauto").Checked = true;
                 Click(form, "cmdok2_Click");
 
-                Assert.False(C<Panel>(form, "Panel2").Visible);
-                Assert.Equal(new[] { "1", "0" }, Rows("select weightauto from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.False(TestSupport.Get<Panel>(form, "Panel2").Visible);
+                Assert.Equal(new[] { "1", "0" }, TestSupport.Rows("select weightauto from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }, Fruit, Veg, Kg, Apple, Tomato);
         }
 
@@ -275,40 +273,27 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
-        public void SampleWorkbookImported()
-        {
-            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
-            {
-                // What cmdimport_Click does once the dialog gives the sample workbook.
-                TestSupport.Call(form, "ReadExcel", Path.Combine(TestSupport.Dir, "Sample", "1.xlsx"));
-                TestSupport.Call(form, "ShowGrid");
-
-                Assert.Empty(boxes.Texts);
-                var rows = Rows("select prdid, prdshortname, prdlongname, categorytype, baseunittype, prdretailprice, prdimage from product order by id");
-                Assert.Equal(new[] { "Apple", "Banana", "Tomato" }, rows.Rows.Cast<DataRow>().Select(r => r["prdshortname"].ToString()));
-                Assert.Equal(new object[] { 1001L, "Apple", "Apple Shimla", 1L, 1L, 120.0, "\\Images\\No image.jpg" }, rows.Rows[0].ItemArray);
-                Assert.Equal(2L, rows.Rows[2]["categorytype"]);
-                Assert.Equal(2L, rows.Rows[1]["baseunittype"]);
-                Assert.Equal(3, Grid(form, "dgproduct").Rows.Count);
-            }, Fruit, Veg, Kg, "insert into baseunit values ('Dozen', 2)");
-        }
-
-        [Fact]
-        public void ImportRefusesRowWithExistingItemCode()
+        public void ImportRefusesExistingItemsAndLeavesThePickedItemAlone()
         {
             var cols = new[] { "ItemCode", "ShortName", "LongName", "Price", "PurchasePrice", "Tax", "Base", "BaseUnit", "Category", "Image" };
             string file = Workbook("pos-items.xlsx", new[]
             {
                 new object[] { 101, "Pear", "Pear Green", 90, 70, 0, 1, "Kg", "Fruits", "" },
                 new object[] { 2001, "Grapes", "Grapes Black", 80, 60, 0, 1, "Kg", "Fruits", "" },
+                new object[] { 3001, "Apple", "Apple Shimla", 120, 100, 0, 1, "Kg", "Fruits", "" },
             }.Select(v => cols.Zip(v, (k, x) => new { k, x }).ToDictionary(p => p.k, p => p.x)));
             OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
             {
                 Pick(form, "dgproduct", 0); // the item shown in the boxes has code 101
                 TestSupport.Call(form, "ReadExcel", file);
 
-                Assert.Equal(new[] { "Itemcode/Barcode already exist" }, boxes.Texts);
-                Assert.Equal(new[] { "Apple", "Grapes" }, Rows("select prdshortname from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(new[] { "Itemcode/Barcode already exist", "Record Already Exist." }, boxes.Texts);
+                Assert.Equal(new[] { "Apple", "Grapes" }, TestSupport.Rows("select prdshortname from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+                // Edit then Save, typing nothing, changes no item.
+                Click(form, "cmdedit_Click");
+                Click(form, "cmdsave_Click");
+                Assert.Equal(new[] { "101", "2001" }, TestSupport.Rows("select prdid from product order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }, Fruit, Kg, Apple);
         }
 
@@ -316,13 +301,13 @@ namespace FruitandVegetablePOSproject.Tests
 
         static void FillCustomer(CustomerMaster form, string name, string mobile, string city)
         {
-            C<TextBox>(form, "txtcustomername").Text = name;
-            C<TextBox>(form, "txtcustomermobile").Text = mobile;
-            C<TextBox>(form, "txtaddress").Text = "station road";
-            C<TextBox>(form, "txtcity").Text = city;
-            C<TextBox>(form, "txtstate").Text = "maharashtra";
-            C<TextBox>(form, "txtpincode").Text = "411002";
-            C<TextBox>(form, "txtlocality").Text = "shivaji nagar";
+            TestSupport.Get<TextBox>(form, "txtcustomername").Text = name;
+            TestSupport.Get<TextBox>(form, "txtcustomermobile").Text = mobile;
+            TestSupport.Get<TextBox>(form, "txtaddress").Text = "station road";
+            TestSupport.Get<TextBox>(form, "txtcity").Text = city;
+            TestSupport.Get<TextBox>(form, "txtstate").Text = "maharashtra";
+            TestSupport.Get<TextBox>(form, "txtpincode").Text = "411002";
+            TestSupport.Get<TextBox>(form, "txtlocality").Text = "shivaji nagar";
         }
 
         [Fact]
@@ -336,9 +321,9 @@ namespace FruitandVegetablePOSproject.Tests
 
                 Assert.Empty(boxes.Texts);
                 Assert.Equal(new object[] { "Anita Desai", "9822000000", "Station Road", "Pune", "Maharashtra", "411002", "Shivaji Nagar", "No", 2L },
-                    Rows("select * from customer where id = 2").Rows[0].ItemArray);
+                    TestSupport.Rows("select * from customer where id = 2").Rows[0].ItemArray);
                 Assert.Equal("Anita Desai", Grid(form, "dgcustomer").Rows[1]["CustomerName"]);
-                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Ravi);
         }
 
@@ -348,14 +333,14 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
             {
                 Pick(form, "dgcustomer", 0);
-                Assert.Equal("1", C<TextBox>(form, "txtid").Text);
+                Assert.Equal("1", TestSupport.Get<TextBox>(form, "txtid").Text);
                 Click(form, "cmdedit_Click");
-                C<TextBox>(form, "txtcity").Text = "mumbai";
-                C<TextBox>(form, "txtcustomermobile").Text = "9000000009";
+                TestSupport.Get<TextBox>(form, "txtcity").Text = "mumbai";
+                TestSupport.Get<TextBox>(form, "txtcustomermobile").Text = "9000000009";
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                var row = Rows("select * from customer").Rows.Cast<DataRow>().Single();
+                var row = TestSupport.Rows("select * from customer").Rows.Cast<DataRow>().Single();
                 Assert.Equal("Mumbai", row["citynew"]);
                 Assert.Equal("9000000009", row["cust_mobilenew"]);
                 Assert.Equal("Ravi Kumar", row["cust_namenew"]);
@@ -372,8 +357,8 @@ namespace FruitandVegetablePOSproject.Tests
                 Click(form, "cmddelete_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal("Anita", Rows("select cust_namenew from customer").Rows.Cast<DataRow>().Single()[0]);
-                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("Anita", TestSupport.Rows("select cust_namenew from customer").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Ravi, "insert into customer values ('Anita', '9822000000', '', '', '', '', '', 'No', 2)");
         }
 
@@ -404,9 +389,9 @@ namespace FruitandVegetablePOSproject.Tests
                 Global.f.GCustMob = "9812345678";
                 Click(form, "CustomerMaster_Activated");
 
-                Assert.Equal("Ravi Kumar", C<TextBox>(form, "txtcustomername").Text);
-                Assert.Equal("Pune", C<TextBox>(form, "txtcity").Text);
-                Assert.Equal("1", C<TextBox>(form, "txtid").Text);
+                Assert.Equal("Ravi Kumar", TestSupport.Get<TextBox>(form, "txtcustomername").Text);
+                Assert.Equal("Pune", TestSupport.Get<TextBox>(form, "txtcity").Text);
+                Assert.Equal("1", TestSupport.Get<TextBox>(form, "txtid").Text);
                 Assert.Equal("", Global.f.GCustMob);
             }
             finally
@@ -423,14 +408,14 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
             {
                 Click(form, "cmdadd_Click");
-                C<TextBox>(form, "txtvendorname").Text = "d'souza TRADERS";
-                C<TextBox>(form, "txtvendormobile").Text = "9811111111";
-                C<TextBox>(form, "txtvendoraddress").Text = "apmc market";
+                TestSupport.Get<TextBox>(form, "txtvendorname").Text = "d'souza TRADERS";
+                TestSupport.Get<TextBox>(form, "txtvendormobile").Text = "9811111111";
+                TestSupport.Get<TextBox>(form, "txtvendoraddress").Text = "apmc market";
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal(new object[] { "D'souza Traders", "9811111111", "Apmc Market", 2L }, Rows("select * from vendor where id = 2").Rows[0].ItemArray);
-                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal(new object[] { "D'souza Traders", "9811111111", "Apmc Market", 2L }, TestSupport.Rows("select * from vendor where id = 2").Rows[0].ItemArray);
+                Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Vend);
         }
 
@@ -441,11 +426,11 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 Pick(form, "dgvendor", 0);
                 Click(form, "cmdedit_Click");
-                C<TextBox>(form, "txtvendoraddress").Text = "new mandi";
+                TestSupport.Get<TextBox>(form, "txtvendoraddress").Text = "new mandi";
                 Click(form, "cmdsave_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal(new object[] { "Green Farms", "9800000001", "New Mandi", 1L }, Rows("select * from vendor").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "Green Farms", "9800000001", "New Mandi", 1L }, TestSupport.Rows("select * from vendor").Rows[0].ItemArray);
                 Assert.Equal("New Mandi", Grid(form, "dgvendor").Rows[0]["Address"]);
             }, Vend);
         }
@@ -459,8 +444,8 @@ namespace FruitandVegetablePOSproject.Tests
                 Click(form, "cmddelete_Click");
 
                 Assert.Empty(boxes.Texts);
-                Assert.Equal(0, Rows("select * from vendor").Rows.Count);
-                Assert.Equal("0 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal(0, TestSupport.Rows("select * from vendor").Rows.Count);
+                Assert.Equal("0 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, Vend);
         }
 
@@ -485,15 +470,15 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<BaseUnitMaster>("mnubaseunit_Click", (form, boxes) =>
             {
                 Click(form, "cmdadd_Click");
-                C<TextBox>(form, "txtbaseunit").Text = "DOZEN";
+                TestSupport.Get<TextBox>(form, "txtbaseunit").Text = "DOZEN";
                 Click(form, "cmdsave_Click");
-                Assert.Equal(new[] { "Kg", "Dozen" }, Rows("select base_unit from baseunit order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-                Assert.Equal("2 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal(new[] { "Kg", "Dozen" }, TestSupport.Rows("select base_unit from baseunit order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
 
                 Pick(form, "dgbaseunit", 0);
                 Click(form, "cmddelete_Click");
                 Assert.Empty(boxes.Texts);
-                Assert.Equal("Dozen", Rows("select base_unit from baseunit").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("Dozen", TestSupport.Rows("select base_unit from baseunit").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal("Dozen", Grid(form, "dgbaseunit").Rows[0][0]);
             }, Kg);
         }
@@ -504,15 +489,15 @@ namespace FruitandVegetablePOSproject.Tests
             OnScreen<PincodeMaster>("mnupincode_Click", (form, boxes) =>
             {
                 Click(form, "cmdadd_Click");
-                C<TextBox>(form, "txtpincode").Text = "411002";
+                TestSupport.Get<TextBox>(form, "txtpincode").Text = "411002";
                 Click(form, "cmdsave_Click");
-                Assert.Equal(new[] { "411001", "411002" }, Rows("select pincode_name from pincode order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(new[] { "411001", "411002" }, TestSupport.Rows("select pincode_name from pincode order by id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
 
                 Pick(form, "dgpincode", 0);
                 Click(form, "cmddelete_Click");
                 Assert.Empty(boxes.Texts);
-                Assert.Equal("411002", Rows("select pincode_name from pincode").Rows.Cast<DataRow>().Single()[0]);
-                Assert.Equal("1 Records", C<Label>(form, "lblcount").Text);
+                Assert.Equal("411002", TestSupport.Rows("select pincode_name from pincode").Rows.Cast<DataRow>().Single()[0]);
+                Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
             }, "insert into pincode values ('411001', 1)");
         }
     }

@@ -68,17 +68,6 @@ namespace FruitandVegetablePOSproject.Tests
             return TestSupport.Get<DataGridView>(till, "dgvSellItems");
         }
 
-        static bool WaitFor(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
         /// <summary>Closes the windows and waits for the reader, which checks RFlag after its next reading.</summary>
         static void CloseAndJoinReader()
         {
@@ -150,10 +139,10 @@ namespace FruitandVegetablePOSproject.Tests
                 try
                 {
                     OpenMainWindow(scale.Port);
-                    Assert.True(WaitFor(() => Global.f.AutoWeight == 1.25f),
+                    Assert.True(TestSupport.WaitFor(() => Global.f.AutoWeight == 1.25f),
                         "AutoWeight is " + Global.f.AutoWeight + "; LD_PRELOAD=" + Environment.GetEnvironmentVariable("LD_PRELOAD"));
                     var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
-                    Assert.True(WaitFor(() => shown.Text == "1.25"), "the till shows " + shown.Text);
+                    Assert.True(TestSupport.WaitFor(() => shown.Text == "1.25"), "the till shows " + shown.Text);
                     var grid = TapApple();
                     Assert.Equal("Apple|40.00|1.25|50.00", string.Join("|", grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value, grid.Rows[0].Cells[3].Value));
                 }
@@ -190,7 +179,7 @@ namespace FruitandVegetablePOSproject.Tests
                 try
                 {
                     OpenMainWindow(scale.Port);
-                    Assert.True(WaitFor(() => Global.f.AutoWeight == 1.25f));
+                    Assert.True(TestSupport.WaitFor(() => Global.f.AutoWeight == 1.25f));
                     var reader = Global.f.thrWeight;
                     TestSupport.Call(Global.mainform, "ExitToolStripMenuItem_Click");
                     Application.DoEvents();
@@ -214,7 +203,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.True(Global.f.thrWeight.Join(10000));
                 Assert.Equal(0f, Global.f.AutoWeight);
                 var shown = TestSupport.Get<TextBox>(Global.MSellEntry, "txtautoweight");
-                Assert.True(WaitFor(() => shown.Text == "0.00"), "the till shows " + shown.Text);
+                Assert.True(TestSupport.WaitFor(() => shown.Text == "0.00"), "the till shows " + shown.Text);
                 // With no reading, the auto-weighed item asks for its weight by hand.
                 var grid = TapApple();
                 Assert.True(TestSupport.Get<Panel>(Global.MSellEntry, "panelmanual").Visible);

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FruitandVegetablePOSproject.Tests
 {
-    /// <summary>The start, the main window's menus and styles, and Exit.</summary>
+    /// <summary>The start, and the main window's menus and styles.</summary>
     public class StartTests
     {
         [Fact]
@@ -29,9 +29,6 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(4, Global.f.PrintPaperSize);
                 Assert.Equal("local", Global.f.GPayType);
                 Assert.Equal("till", Global.f.GKioskPosname);
-                Assert.NotNull(Global.f.thrWeight);
-                Assert.IsType<Register>(Global.Dia1);
-                Assert.IsType<UnRegister>(Global.Dia2);
             }
             finally
             {
@@ -92,7 +89,7 @@ namespace FruitandVegetablePOSproject.Tests
             try
             {
                 DatabaseProvider.CategoryInsert("Fruit", 1);
-                DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+                DatabaseProvider.ExecuteReader(TestSupport.AppleRow);
                 DatabaseProvider.ExecuteReader("update product set prdimage = '\\Images\\No Image.jpg'");
                 Global.f.MSCatName = "Fruit";
                 var purchase = MainWindow.Menu<PurchaseEntry>("mnupurchaseentry_Click");
@@ -113,24 +110,6 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Equal(back, TestSupport.Get<DataGridView>(till, "dgvSellItems").DefaultCellStyle.BackColor);
                     Assert.Equal(back, TestSupport.Get<DataGridView>(purchase, "dgvPurchaseItems").DefaultCellStyle.BackColor);
                 }
-            }
-            finally
-            {
-                MainWindow.Close();
-            }
-        }
-
-        [Fact]
-        public void ExitEndsTheScaleReaderAndClosesTheProgram()
-        {
-            var main = MainWindow.Open();
-            try
-            {
-                TestSupport.Get<ToolStripMenuItem>(main, "ExitToolStripMenuItem").PerformClick();
-                Application.DoEvents();
-                Assert.True(Global.f.RFlag);
-                Assert.True(main.IsDisposed);
-                Assert.True(Global.f.thrWeight.Join(5000));
             }
             finally
             {

@@ -44,15 +44,13 @@ namespace FruitandVegetablePOSproject.Tests
             return till;
         }
 
-        static T C<T>(SellEntry till, string name) => TestSupport.Get<T>(till, name);
-
-        static DataGridView Grid(SellEntry till) => C<DataGridView>(till, "dgvSellItems");
+        static DataGridView Grid(SellEntry till) => TestSupport.Get<DataGridView>(till, "dgvSellItems");
 
         static string Cell(SellEntry till, int row, int col) => Grid(till).Rows[row].Cells[col].Value?.ToString();
 
         static void Enter(SellEntry till, string box, string text)
         {
-            C<TextBox>(till, box).Text = text;
+            TestSupport.Get<TextBox>(till, box).Text = text;
             TestSupport.Call(till, box + "_KeyDown", null, new KeyEventArgs(Keys.Return));
         }
 
@@ -60,9 +58,7 @@ namespace FruitandVegetablePOSproject.Tests
 
         static void CellClick(SellEntry till, int col, int row) => TestSupport.Call(till, "dgvSellItems_CellClick", null, new DataGridViewCellEventArgs(col, row));
 
-        static bool Shown(SellEntry till, string panel) => C<Control>(till, panel).Visible;
-
-        static string Scalar(string sql) => TestSupport.Rows(sql).Rows[0][0].ToString();
+        static bool Shown(SellEntry till, string panel) => TestSupport.Get<Control>(till, panel).Visible;
 
         static string InvoiceText()
         {
@@ -85,13 +81,13 @@ namespace FruitandVegetablePOSproject.Tests
             try
             {
                 SellEntry till = OpenTill();
-                Button veg = C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Veg");
+                Button veg = TestSupport.Get<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Veg");
                 TestSupport.Call(till, "CategoryButton_Click", veg, EventArgs.Empty);
-                var tiles = C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name).ToList();
+                var tiles = TestSupport.Get<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name).ToList();
                 Assert.Equal(new[] { "3", "4" }, tiles);
 
-                TestSupport.Call(till, "CategoryButton_Click", C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Fruit"), EventArgs.Empty);
-                PictureBox banana = C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Single(p => p.Name == "1");
+                TestSupport.Call(till, "CategoryButton_Click", TestSupport.Get<Panel>(till, "PanelCategory").Controls.OfType<Button>().Single(b => b.Text == "Fruit"), EventArgs.Empty);
+                PictureBox banana = TestSupport.Get<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Single(p => p.Name == "1");
                 TestSupport.Call(till, "CustomPic_Click", banana, EventArgs.Empty);
                 Assert.Equal(new[] { "Banana", "60.00", "1.00", "60.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 0, c)));
 
@@ -100,10 +96,10 @@ namespace FruitandVegetablePOSproject.Tests
                 Enter(till, "txtitemcode", "101");
                 Assert.Equal("3.00", Cell(till, 0, 2));
                 Assert.Equal(2, Grid(till).Rows.Count);
-                Assert.Equal("180.00", C<Label>(till, "lblsubtotal").Text);
-                Assert.Equal("9.00", C<Label>(till, "lbltax").Text);
-                Assert.Equal("189.00", C<Label>(till, "lbltotal").Text);
-                Assert.Equal("", C<TextBox>(till, "txtitemcode").Text);
+                Assert.Equal("180.00", TestSupport.Get<Label>(till, "lblsubtotal").Text);
+                Assert.Equal("9.00", TestSupport.Get<Label>(till, "lbltax").Text);
+                Assert.Equal("189.00", TestSupport.Get<Label>(till, "lbltotal").Text);
+                Assert.Equal("", TestSupport.Get<TextBox>(till, "txtitemcode").Text);
 
                 using (var boxes = new MessageBoxes())
                 {
@@ -126,7 +122,7 @@ namespace FruitandVegetablePOSproject.Tests
                 // The scale reader's value reaches the box on Timer1's tick.
                 Global.f.AutoWeight = 1.25f;
                 Click(till, "Timer1_Tick");
-                Assert.Equal("1.25", C<TextBox>(till, "txtautoweight").Text);
+                Assert.Equal("1.25", TestSupport.Get<TextBox>(till, "txtautoweight").Text);
                 Enter(till, "txtitemname", "Apple");
                 Assert.Equal(new[] { "Apple", "120.00", "1.25", "150.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 0, c)));
 
@@ -142,10 +138,10 @@ namespace FruitandVegetablePOSproject.Tests
                 // A manually weighed item: the price keypad works out the weight.
                 Enter(till, "txtitemname", "Tomato");
                 Assert.True(Shown(till, "panelmanual"));
-                Assert.Equal("Rs. 40 Per & 1 Kg", C<Label>(till, "lblpmanprice").Text);
+                Assert.Equal("Rs. 40 Per & 1 Kg", TestSupport.Get<Label>(till, "lblpmanprice").Text);
                 Click(till, "btn2_Click");
                 Click(till, "btn0_Click");
-                Assert.Equal("0.5", C<TextBox>(till, "txtpmankg").Text);
+                Assert.Equal("0.5", TestSupport.Get<TextBox>(till, "txtpmankg").Text);
                 Click(till, "cmdpmanok_Click");
                 Assert.Equal(new[] { "Tomato", "40.00", "0.50", "20.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 1, c)));
                 Enter(till, "txtitemname", "Tomato");
@@ -155,13 +151,13 @@ namespace FruitandVegetablePOSproject.Tests
                 // A price-entry item goes in at the typed price.
                 Enter(till, "txtitemcode", "104");
                 Assert.True(Shown(till, "Panel5"));
-                Assert.Equal("100", C<TextBox>(till, "txtprice").Text);
-                C<TextBox>(till, "txtprice").Text = "80";
+                Assert.Equal("100", TestSupport.Get<TextBox>(till, "txtprice").Text);
+                TestSupport.Get<TextBox>(till, "txtprice").Text = "80";
                 Click(till, "cmdp5save_Click");
                 Assert.False(Shown(till, "Panel5"));
                 Assert.Equal(new[] { "Basket", "80.00", "1.00", "80.00" }, Enumerable.Range(0, 4).Select(c => Cell(till, 2, c)));
                 Assert.Equal("100", Cell(till, 2, 13));
-                Assert.Equal("254.00", C<Label>(till, "lblsubtotal").Text);
+                Assert.Equal("254.00", TestSupport.Get<Label>(till, "lblsubtotal").Text);
             }
             finally
             {
@@ -182,33 +178,33 @@ namespace FruitandVegetablePOSproject.Tests
 
                 CellClick(till, 5, 0);
                 Assert.True(Shown(till, "Panel2"));
-                C<TextBox>(till, "txtp2discount").Text = "10";
+                TestSupport.Get<TextBox>(till, "txtp2discount").Text = "10";
                 Click(till, "cmdp2save_Click");
                 Assert.Equal(new[] { "54.00", "108.00", "12.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3), Cell(till, 0, 14) });
 
                 CellClick(till, 5, 0);
-                C<RadioButton>(till, "rbp2amt").Checked = true;
-                C<TextBox>(till, "txtp2discount").Text = "8";
+                TestSupport.Get<RadioButton>(till, "rbp2amt").Checked = true;
+                TestSupport.Get<TextBox>(till, "txtp2discount").Text = "8";
                 Click(till, "cmdp2save_Click");
                 Assert.Equal(new[] { "50.00", "100.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3) });
 
                 CellClick(till, 5, 0);
-                C<RadioButton>(till, "rbp2change").Checked = true;
-                C<TextBox>(till, "txtp2discount").Text = "45";
+                TestSupport.Get<RadioButton>(till, "rbp2change").Checked = true;
+                TestSupport.Get<TextBox>(till, "txtp2discount").Text = "45";
                 Click(till, "cmdp2save_Click");
                 Assert.Equal(new[] { "45.00", "90.00" }, new[] { Cell(till, 0, 1), Cell(till, 0, 3) });
                 Assert.False(Shown(till, "Panel2"));
 
                 CellClick(till, 6, 0);
                 Assert.True(Shown(till, "Panel4"));
-                C<TextBox>(till, "txtinfo").Text = "ripe";
+                TestSupport.Get<TextBox>(till, "txtinfo").Text = "ripe";
                 Click(till, "cmdp4save_Click");
                 Assert.Equal("ripe", Cell(till, 0, 16));
                 Assert.False(Shown(till, "Panel4"));
 
                 CellClick(till, 4, 1);
                 Assert.Equal(2, Grid(till).Rows.Count);
-                Assert.Equal("90.00", C<Label>(till, "lblsubtotal").Text);
+                Assert.Equal("90.00", TestSupport.Get<Label>(till, "lblsubtotal").Text);
             }
             finally
             {
@@ -226,22 +222,22 @@ namespace FruitandVegetablePOSproject.Tests
                 Click(till, "btnkg2_Click");
                 TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.D));
                 Assert.True(Shown(till, "Panel3"));
-                C<TextBox>(till, "txtp3discount").Text = "10";
+                TestSupport.Get<TextBox>(till, "txtp3discount").Text = "10";
                 Click(till, "cmdp3save_Click");
-                Assert.Equal(new[] { "8.00", "72.00" }, new[] { C<Label>(till, "lbldiscount").Text, C<Label>(till, "lbltotal").Text });
+                Assert.Equal(new[] { "8.00", "72.00" }, new[] { TestSupport.Get<Label>(till, "lbldiscount").Text, TestSupport.Get<Label>(till, "lbltotal").Text });
 
                 Click(till, "cmddiscount_Click");
-                C<RadioButton>(till, "rbp3amt").Checked = true;
-                C<TextBox>(till, "txtp3discount").Text = "5";
+                TestSupport.Get<RadioButton>(till, "rbp3amt").Checked = true;
+                TestSupport.Get<TextBox>(till, "txtp3discount").Text = "5";
                 TestSupport.Call(till, "txtp3discount_KeyDown", null, new KeyEventArgs(Keys.Return));
-                Assert.Equal(new[] { "5.00", "75.00" }, new[] { C<Label>(till, "lbldiscount").Text, C<Label>(till, "lbltotal").Text });
+                Assert.Equal(new[] { "5.00", "75.00" }, new[] { TestSupport.Get<Label>(till, "lbldiscount").Text, TestSupport.Get<Label>(till, "lbltotal").Text });
 
                 TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.C));
                 Assert.True(Shown(till, "Paneld"));
-                C<TextBox>(till, "txtpaneldcharge").Text = "30";
+                TestSupport.Get<TextBox>(till, "txtpaneldcharge").Text = "30";
                 TestSupport.Call(till, "txtpaneldcharge_KeyDown", null, new KeyEventArgs(Keys.Return));
                 Assert.False(Shown(till, "Paneld"));
-                Assert.Equal(new[] { "30.00", "105.00" }, new[] { C<Label>(till, "lbldeliverycharge").Text, C<Label>(till, "lbltotal").Text });
+                Assert.Equal(new[] { "30.00", "105.00" }, new[] { TestSupport.Get<Label>(till, "lbldeliverycharge").Text, TestSupport.Get<Label>(till, "lbltotal").Text });
 
                 using (var boxes = new MessageBoxes())
                 {
@@ -266,21 +262,21 @@ namespace FruitandVegetablePOSproject.Tests
             try
             {
                 SellEntry till = OpenTill();
-                Assert.Equal(new object[] { "Market Road" }, C<ComboBox>(till, "cmbarea").Items.Cast<object>());
-                Assert.Equal(new object[] { "400001" }, C<ComboBox>(till, "cmbpincode").Items.Cast<object>());
+                Assert.Equal(new object[] { "Market Road" }, TestSupport.Get<ComboBox>(till, "cmbarea").Items.Cast<object>());
+                Assert.Equal(new object[] { "400001" }, TestSupport.Get<ComboBox>(till, "cmbpincode").Items.Cast<object>());
 
-                C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
                 Click(till, "txtcustname_Leave");
-                Assert.Equal(new[] { "9800000001", "Market Road", "400001" }, new[] { C<TextBox>(till, "txtcustmobile").Text, C<ComboBox>(till, "cmbarea").Text, C<ComboBox>(till, "cmbpincode").Text });
-                Assert.False(C<Button>(till, "cmdaddres").Visible);
+                Assert.Equal(new[] { "9800000001", "Market Road", "400001" }, new[] { TestSupport.Get<TextBox>(till, "txtcustmobile").Text, TestSupport.Get<ComboBox>(till, "cmbarea").Text, TestSupport.Get<ComboBox>(till, "cmbpincode").Text });
+                Assert.False(TestSupport.Get<Button>(till, "cmdaddres").Visible);
 
                 Click(till, "cmdclear_Click");
-                Assert.Equal("", C<TextBox>(till, "txtcustname").Text + C<TextBox>(till, "txtcustmobile").Text + C<ComboBox>(till, "cmbarea").Text);
-                C<TextBox>(till, "txtcustmobile").Text = "9800000003";
+                Assert.Equal("", TestSupport.Get<TextBox>(till, "txtcustname").Text + TestSupport.Get<TextBox>(till, "txtcustmobile").Text + TestSupport.Get<ComboBox>(till, "cmbarea").Text);
+                TestSupport.Get<TextBox>(till, "txtcustmobile").Text = "9800000003";
                 Click(till, "txtcustmobile_Leave");
-                Assert.Equal("Meena", C<TextBox>(till, "txtcustname").Text);
-                Assert.Equal("Address Not Found", C<Label>(till, "lbladdress").Text);
-                Assert.True(C<Button>(till, "cmdaddres").Visible);
+                Assert.Equal("Meena", TestSupport.Get<TextBox>(till, "txtcustname").Text);
+                Assert.Equal("Address Not Found", TestSupport.Get<Label>(till, "lbladdress").Text);
+                Assert.True(TestSupport.Get<Button>(till, "cmdaddres").Visible);
 
                 // Add Address opens the customer's record.
                 Click(till, "cmdaddres_Click");
@@ -313,19 +309,19 @@ namespace FruitandVegetablePOSproject.Tests
                         Enter(till, "txtitemname", "Banana");
                         if (size == 2)
                         {
-                            C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                            TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
                             Click(till, "txtcustname_Leave");
                         }
                         else if (size == 3)
                         {
                             // A customer typed at the till is saved with the sale.
-                            C<TextBox>(till, "txtcustname").Text = "asha rao";
-                            C<TextBox>(till, "txtcustmobile").Text = "9800000002";
-                            C<ComboBox>(till, "cmbarea").Text = "Lake View";
+                            TestSupport.Get<TextBox>(till, "txtcustname").Text = "asha rao";
+                            TestSupport.Get<TextBox>(till, "txtcustmobile").Text = "9800000002";
+                            TestSupport.Get<ComboBox>(till, "cmbarea").Text = "Lake View";
                         }
                         Pay(till, boxes);
                         Assert.Equal(1, Grid(till).Rows.Count);
-                        Assert.Equal("", C<TextBox>(till, "txtcustname").Text);
+                        Assert.Equal("", TestSupport.Get<TextBox>(till, "txtcustname").Text);
                         string pdf = Path.Combine(invoices, string.Format("Sale Invoice_{0}_{1:d-M-yyyy}.pdf", size - 1, DateTime.Now));
                         using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
                         {
@@ -339,9 +335,9 @@ namespace FruitandVegetablePOSproject.Tests
                 var sales = TestSupport.Rows("select id, cust_name, cust_mobile, custaddress, grand_total, remarks from sale order by id");
                 Assert.Equal(new[] { "1|Ravi Kumar|9800000001|Market Road|63|Cash", "2|Asha Rao|9800000002|Lake View|63|Cash", "3||||63|Cash" },
                     sales.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
-                Assert.Equal("3", Scalar("select count(*) from saleproduct where item_name = 'Banana' and item_qty = 1 and item_ttl_price = 60"));
-                Assert.Equal("3", Scalar("select count(*) from ladger where ladger_type = 'Sale' and ladgerpr_id = 101 and qty_minus = 1"));
-                Assert.Equal("-3", Scalar("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("3", TestSupport.Value("select count(*) from saleproduct where item_name = 'Banana' and item_qty = 1 and item_ttl_price = 60"));
+                Assert.Equal("3", TestSupport.Value("select count(*) from ladger where ladger_type = 'Sale' and ladgerpr_id = 101 and qty_minus = 1"));
+                Assert.Equal("-3", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
                 Assert.Equal("Asha Rao|9800000002|Lake View|||||No|3", string.Join("|", TestSupport.Rows("select * from customer where id = 3").Rows[0].ItemArray));
                 var cash = TestSupport.Rows("select ladgercust_id, srauto_no, qty_minus from cashladger where ladger_type = 'Sell' order by id");
                 Assert.Equal(new[] { "1|1|63", "3|2|63" }, cash.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
@@ -369,7 +365,7 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     foreach (string name in new[] { "Meena", "ravi kumar" })
                     {
-                        C<TextBox>(till, "txtcustname").Text = name;
+                        TestSupport.Get<TextBox>(till, "txtcustname").Text = name;
                         Click(till, "txtcustname_Leave");
                         Enter(till, "txtitemname", "Banana");
                         Pay(till, boxes);
@@ -377,7 +373,7 @@ namespace FruitandVegetablePOSproject.Tests
                 }
                 var cash = TestSupport.Rows("select ladgercust_id, ladgercust_name from cashladger where ladger_type = 'Sell' order by id");
                 Assert.Equal(new[] { "2|Meena", "1|Ravi Kumar" }, cash.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
-                Assert.Equal("2", Scalar("select count(*) from customer"));
+                Assert.Equal("2", TestSupport.Value("select count(*) from customer"));
             }
             finally
             {
@@ -386,11 +382,11 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
-        public void ReceiptSizeThreePrintsWeightsWithTwoDecimals()
+        public void FirstSaleOnAFreshDatabaseGetsAWholeInvoiceWithWeightsToTwoDecimals()
         {
             try
             {
-                SellEntry till = OpenTill();
+                SellEntry till = OpenTill(shopDetails: false);
                 Global.f.AutoWeight = 0.45f;
                 Click(till, "Timer1_Tick");
                 Enter(till, "txtitemname", "Apple");
@@ -398,26 +394,9 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     Pay(till, boxes);
                 }
-                Assert.Contains("0.45 Kg", InvoiceText());
-            }
-            finally
-            {
-                MainWindow.Close();
-            }
-        }
-
-        [Fact]
-        public void FirstSaleOnAFreshDatabaseGetsAWholeInvoice()
-        {
-            try
-            {
-                SellEntry till = OpenTill(shopDetails: false);
-                Enter(till, "txtitemname", "Banana");
-                using (var boxes = new MessageBoxes())
-                {
-                    Pay(till, boxes);
-                }
-                Assert.Contains("Banana", InvoiceText());
+                string text = InvoiceText();
+                Assert.Contains("Apple", text);
+                Assert.Contains("0.45 Kg", text);
             }
             finally
             {
@@ -431,13 +410,13 @@ namespace FruitandVegetablePOSproject.Tests
             try
             {
                 SellEntry till = OpenTill();
-                C<TextBox>(till, "txtcustname").Focus();
+                TestSupport.Get<TextBox>(till, "txtcustname").Focus();
                 MainWindow.Menu<CategoryMaster>("mnucategory_Click");
                 DatabaseProvider.ExecuteReader("insert into category values ('Herbs', 3)");
                 DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 2, 1, '\\Images\\No image.jpg', 'Mint Bunch', 'no', 10, 8, 'Mint', 0, '0', 5, 3, 105)");
                 Assert.Same(till, MainWindow.Menu<SellEntry>("mnusellentry_Click"));
-                Assert.Contains("Herbs", C<Panel>(till, "PanelCategory").Controls.OfType<Button>().Select(b => b.Text));
-                Assert.Contains("5", C<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name));
+                Assert.Contains("Herbs", TestSupport.Get<Panel>(till, "PanelCategory").Controls.OfType<Button>().Select(b => b.Text));
+                Assert.Contains("5", TestSupport.Get<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name));
 
                 // A pincode added through the till's "+".
                 using (new MessageBoxes())
@@ -449,7 +428,7 @@ namespace FruitandVegetablePOSproject.Tests
                     Global.MPincode.Close();
                 }
                 MainWindow.Menu<SellEntry>("mnusellentry_Click");
-                Assert.Equal(new object[] { "400001", "411002" }, C<ComboBox>(till, "cmbpincode").Items.Cast<object>());
+                Assert.Equal(new object[] { "400001", "411002" }, TestSupport.Get<ComboBox>(till, "cmbpincode").Items.Cast<object>());
             }
             finally
             {
@@ -467,24 +446,24 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     TestSupport.Call(till, "SellEntry_KeyDown", null, new KeyEventArgs(Keys.Alt | Keys.S));
                     Assert.True(Shown(till, "panelpay"));
-                    Assert.False(C<Button>(till, "cmdpay").Enabled);
+                    Assert.False(TestSupport.Get<Button>(till, "cmdpay").Enabled);
                     Click(till, "cmdpanelpaycancel_Click");
                     Assert.False(Shown(till, "panelpay"));
-                    Assert.True(C<Button>(till, "cmdpay").Enabled);
+                    Assert.True(TestSupport.Get<Button>(till, "cmdpay").Enabled);
 
                     Pay(till, boxes);
                     Assert.Contains("Select Customer and Enter Items", boxes.Texts);
-                    Assert.Equal("0", Scalar("select count(*) from sale"));
+                    Assert.Equal("0", TestSupport.Value("select count(*) from sale"));
                 }
 
                 Enter(till, "txtitemname", "Banana");
-                C<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
                 Click(till, "cmdclear_Click");
-                Assert.Equal("", C<TextBox>(till, "txtcustname").Text);
+                Assert.Equal("", TestSupport.Get<TextBox>(till, "txtcustname").Text);
                 Assert.Equal(2, Grid(till).Rows.Count);
                 Click(till, "cmdcancel_Click");
                 Assert.Equal(1, Grid(till).Rows.Count);
-                Assert.Equal("0.00", C<Label>(till, "lbltotal").Text);
+                Assert.Equal("0.00", TestSupport.Get<Label>(till, "lbltotal").Text);
 
                 Click(till, "cmdclose_Click");
                 Application.DoEvents();

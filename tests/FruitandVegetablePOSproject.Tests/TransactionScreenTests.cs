@@ -79,8 +79,6 @@ namespace FruitandVegetablePOSproject.Tests
             return (DataTable)g.GetType().GetProperty("DataSource").GetValue(g);
         }
 
-        static string Val(string sql) => TestSupport.Rows(sql).Rows[0][0].ToString();
-
         static List<IDictionary<string, object>> Sheet(string file, string sheet = null) =>
             MiniExcel.Query(file, true, sheet).Cast<IDictionary<string, object>>().ToList();
 
@@ -104,7 +102,7 @@ namespace FruitandVegetablePOSproject.Tests
 
                     var grid = Bound(form, "dgopenstock");
                     Assert.Equal(new object[] { "101", "Apple", "25" }, grid.Rows[0].ItemArray.Select(v => v.ToString()));
-                    Assert.Equal("Opening", Val("select ladger_type from ladger where ladgerpr_id = 101"));
+                    Assert.Equal("Opening", TestSupport.Value("select ladger_type from ladger where ladgerpr_id = 101"));
 
                     // The same item a second time is refused.
                     TestSupport.Call(form, "cmdadd_Click");
@@ -149,7 +147,7 @@ namespace FruitandVegetablePOSproject.Tests
                 act(3, "1.5", false);
                 act(4, "0.5", true);
                 Assert.Equal("12.0", stock.Rows[0].Cells[2].Value);
-                Assert.Equal("12", Val("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("12", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
 
                 TestSupport.Call(form, "dgvstockmanage_CellClick", stock, new DataGridViewCellEventArgs(5, 0));
                 var ledger = TestSupport.Get<DataGridView>(form, "dgvladger");
@@ -191,7 +189,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new object[] { "2026-03-05", "Asha", "1", "200", "Cash", "", "", "ref-7", "1" },
                     TestSupport.Rows("select * from receipt").Rows[0].ItemArray.Select(v => v.ToString()));
                 Assert.Equal("Receipt 200 -240 -40", string.Join(" ", TestSupport.Rows("select ladger_type, qty_plus, propen_bal, prclose_bal from cashladger where id = 2").Rows[0].ItemArray));
-                Assert.Equal("-40", Val("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal("-40", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
                 var grid = TestSupport.Get<DataGridView>(form, "DgvReceipt");
                 Assert.Equal("Asha", grid.Rows[0].Cells[3].Value);
 
@@ -342,11 +340,11 @@ namespace FruitandVegetablePOSproject.Tests
                 ClickRow(form, "dgsell", 0);
                 TestSupport.Call(form, "cmddelete_Click");
                 Assert.Contains("Record Deleted", boxes.Texts);
-                Assert.Equal("2", Val("select group_concat(id) from sale"));
-                Assert.Equal("0", Val("select count(*) from saleproduct where sale = 1"));
-                Assert.Equal("9", Val("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("2", TestSupport.Value("select group_concat(id) from sale"));
+                Assert.Equal("0", TestSupport.Value("select count(*) from saleproduct where sale = 1"));
+                Assert.Equal("9", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
                 Assert.Equal("Sell--Delete 240 -200", string.Join(" ", TestSupport.Rows("select ladger_type, qty_plus, prclose_bal from cashladger order by id desc").Rows[0].ItemArray));
-                Assert.Equal("-200", Val("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal("-200", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
 
                 ClickRow(form, "dgsell", 0);
                 TestSupport.Call(form, "cmdedit_Click");
@@ -401,7 +399,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("7 0 -1", string.Join(" ", TestSupport.Rows("select osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => r[0])));
                 var cash = TestSupport.Rows("select ladger_type, qty_plus, qty_minus from cashladger order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 428" }, cash);
-                Assert.Equal("-428", Val("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal("-428", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
             }
             finally
             {
@@ -457,7 +455,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "101 Apple 80 5 400 Kg 1", "102 Pear 60 2 120 Kg 1", "103 Plum 40 1 40 Kg 1" }, lines);
                 var stock = TestSupport.Rows("select ospr_id, osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "101 5", "102 2", "103 1" }, stock);
-                Assert.Equal("Purchase", Val("select distinct ladger_type from ladger"));
+                Assert.Equal("Purchase", TestSupport.Value("select distinct ladger_type from ladger"));
                 Assert.Equal(1, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
             }
             finally
@@ -523,8 +521,8 @@ namespace FruitandVegetablePOSproject.Tests
                 ClickRow(form, "dgsell", 0);
                 TestSupport.Call(form, "cmddelete_Click");
                 Assert.Contains("Record Deleted", boxes.Texts);
-                Assert.Equal("0", Val("select count(*) from sale"));
-                Assert.Equal("0", Val("select osclosing_bal from openstock where ospr_id = 101"));
+                Assert.Equal("0", TestSupport.Value("select count(*) from sale"));
+                Assert.Equal("0", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
                 Assert.Equal(0, Bound(form, "dgsell").Rows.Count);
             }
             finally

@@ -53,8 +53,6 @@ namespace FruitandVegetablePOSproject.Tests
 
     public class UpiPaymentTests
     {
-        static T Field<T>(object form, string name) => TestSupport.Get<T>(form, name);
-
         /// <summary>Opens the till on a fresh database, with one item on the bill, paying through the stand-in.</summary>
         internal static SellEntry TillWithApple(string payType, StandIn gateway, Action setup = null)
         {
@@ -62,7 +60,7 @@ namespace FruitandVegetablePOSproject.Tests
             setup?.Invoke();
             DatabaseProvider.ExecuteReader("insert into category values ('Fruit', 1)");
             DatabaseProvider.ExecuteReader("insert into baseunit values ('Kg', 1)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+            DatabaseProvider.ExecuteReader(TestSupport.AppleRow);
             DatabaseProvider.AppsettingInsertUpdate("Pune", "Me", "India", "INR", "123", "411001", "MH", "Green Grocer", "Main Road", "", "", "1", "", "", "Thank you", "GST1", "2");
             DatabaseProvider.LoadAppSetting();
             Global.f.GPayType = payType;
@@ -73,8 +71,8 @@ namespace FruitandVegetablePOSproject.Tests
             }
             Global.f.GApiKey = Global.f.GKioskkey = "key";
             var till = Global.MSellEntry;
-            Field<TextBox>(till, "txtcustname").Text = "Ravi";
-            Field<TextBox>(till, "txtitemcode").Text = "101";
+            TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi";
+            TestSupport.Get<TextBox>(till, "txtitemcode").Text = "101";
             TestSupport.Call(till, "txtitemcode_KeyDown", null, new KeyEventArgs(Keys.Return));
             return till;
         }
@@ -83,9 +81,9 @@ namespace FruitandVegetablePOSproject.Tests
         internal static string PayByUpi(SellEntry till)
         {
             TestSupport.Call(till, "cmdpay_Click");
-            Field<RadioButton>(till, "rbbhimupi").Checked = true;
+            TestSupport.Get<RadioButton>(till, "rbbhimupi").Checked = true;
             TestSupport.Call(till, "cmbpanelpayok_Click");
-            return Field<string>(till, "bhimsaleid");
+            return TestSupport.Get<string>(till, "bhimsaleid");
         }
 
         static int InvoiceCount() => Directory.GetFiles(Path.Combine(TestSupport.Dir, "Invoice")).Length;
@@ -93,7 +91,7 @@ namespace FruitandVegetablePOSproject.Tests
         static void AssertInvoiceWritten(SellEntry till, int invoicesBefore)
         {
             Assert.Equal(invoicesBefore + 1, InvoiceCount());
-            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(Field<string>(till, "fname")))
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(TestSupport.Get<string>(till, "fname")))
             {
                 Assert.Contains("Apple", pdf.GetPage(1).Text);
             }
@@ -101,9 +99,9 @@ namespace FruitandVegetablePOSproject.Tests
 
         static void AssertQrShown(SellEntry till, string qr)
         {
-            Assert.True(Field<Panel>(till, "Panelbhimupi").Visible);
-            Assert.NotNull(Field<PictureBox>(till, "PictureBox1").Image);
-            Assert.Contains(qr.Replace("&", "&&"), Field<Label>(till, "lblreply").Text);
+            Assert.True(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
+            Assert.NotNull(TestSupport.Get<PictureBox>(till, "PictureBox1").Image);
+            Assert.Contains(qr.Replace("&", "&&"), TestSupport.Get<Label>(till, "lblreply").Text);
         }
 
         // Each gateway with the status checks its panel shows: one leaves the unpaid order
@@ -126,7 +124,7 @@ namespace FruitandVegetablePOSproject.Tests
                     AssertQrShown(till, (string)issued["qr"]);
 
                     TestSupport.Call(till, pendingCheck);
-                    Assert.True(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.True(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
                     Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
 
                     gateway.Get("control/mark?order=" + order + "&status=paid&name=Ann&vpa=ann@upi&rrn=998877");
@@ -141,9 +139,9 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Contains("PayerVPA:ann@upi", remarks);
                     Assert.Contains("PayerName:Ann", remarks);
                     AssertInvoiceWritten(till, invoices);
-                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
-                    Assert.True(Field<Panel>(till, "Panel6").Visible);
-                    Assert.True(Field<Button>(till, "cmdp6viewpdf").Visible);
+                    Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.True(TestSupport.Get<Panel>(till, "Panel6").Visible);
+                    Assert.True(TestSupport.Get<Button>(till, "cmdp6viewpdf").Visible);
                     Assert.DoesNotContain(boxes.Texts, t => t.Contains("Error"));
                 }
                 finally
@@ -169,10 +167,10 @@ namespace FruitandVegetablePOSproject.Tests
                     gateway.Get("control/mark?order=" + order + "&status=failed");
                     TestSupport.Call(till, check);
                     Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
-                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
-                    Assert.True(Field<Panel>(till, "Panel6").Visible);
-                    Assert.False(Field<Button>(till, "cmdp6viewpdf").Visible);
-                    Assert.Equal("Payment Failed", Field<Label>(till, "lblreply").Text);
+                    Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.True(TestSupport.Get<Panel>(till, "Panel6").Visible);
+                    Assert.False(TestSupport.Get<Button>(till, "cmdp6viewpdf").Visible);
+                    Assert.Equal("Payment Failed", TestSupport.Get<Label>(till, "lblreply").Text);
                 }
                 finally
                 {
@@ -194,10 +192,10 @@ namespace FruitandVegetablePOSproject.Tests
                     DatabaseProvider.ExecuteReader("update VPATbl set Active = 'active'");
                     string order = PayByUpi(till);
                     AssertQrShown(till, "upi://pay?pa=shop@bank&pn=Green Grocer&am=126.00&tr=" + order);
-                    Assert.False(Field<Timer>(till, "Timer2").Enabled);
+                    Assert.False(TestSupport.Get<Timer>(till, "Timer2").Enabled);
 
                     TestSupport.Call(till, "cmbpanelbhimfail_Click");
-                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
                     Assert.Equal(0, TestSupport.Rows("select * from sale").Rows.Count);
 
                     PayByUpi(till);
@@ -207,7 +205,7 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Equal(1, sale.Rows.Count);
                     Assert.NotEqual("Cash", sale.Rows[0]["remarks"].ToString());
                     AssertInvoiceWritten(till, invoices);
-                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
                 }
                 finally
                 {
@@ -232,7 +230,7 @@ namespace FruitandVegetablePOSproject.Tests
                     Global.f.GApiKey = Global.f.GKioskkey = "wrong";
                     PayByUpi(till);
                     Assert.Contains(boxes.Texts, t => t.Contains(message));
-                    Assert.False(Field<Panel>(till, "Panelbhimupi").Visible);
+                    Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
                     Assert.Empty(gateway.Get("control/orders"));
                 }
                 finally
@@ -251,12 +249,12 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     MainWindow.Open();
                     var form = MainWindow.Menu<PaymentGateway>("mnupayment_Click");
-                    Field<ComboBox>(form, "cmbpaytype").Text = "bonrixkiosk";
-                    Field<TextBox>(form, "txtapiurl").Text = "http://127.0.0.1:8052/pg/";
-                    Field<TextBox>(form, "txtkioskapi").Text = "http://127.0.0.1:8052/kiosk/";
-                    Field<TextBox>(form, "txtkioskkey").Text = "k1";
+                    TestSupport.Get<ComboBox>(form, "cmbpaytype").Text = "bonrixkiosk";
+                    TestSupport.Get<TextBox>(form, "txtapiurl").Text = "http://127.0.0.1:8052/pg/";
+                    TestSupport.Get<TextBox>(form, "txtkioskapi").Text = "http://127.0.0.1:8052/kiosk/";
+                    TestSupport.Get<TextBox>(form, "txtkioskkey").Text = "k1";
                     TestSupport.Call(form, "cmdsave_Click");
-                    Field<TextBox>(form, "txtkioskkey").Text = "k2";
+                    TestSupport.Get<TextBox>(form, "txtkioskkey").Text = "k2";
                     TestSupport.Call(form, "cmdsave_Click");
 
                     var row = TestSupport.Rows("select * from payment");
@@ -269,29 +267,29 @@ namespace FruitandVegetablePOSproject.Tests
 
                     form.Close();
                     form = MainWindow.Menu<PaymentGateway>("mnupayment_Click");
-                    Assert.Equal("bonrixkiosk", Field<ComboBox>(form, "cmbpaytype").Text);
-                    Assert.Equal("http://127.0.0.1:8052/pg/", Field<TextBox>(form, "txtapiurl").Text);
+                    Assert.Equal("bonrixkiosk", TestSupport.Get<ComboBox>(form, "cmbpaytype").Text);
+                    Assert.Equal("http://127.0.0.1:8052/pg/", TestSupport.Get<TextBox>(form, "txtapiurl").Text);
 
                     // Two VPA records; a duplicate name is refused.
                     foreach (var name in new[] { "Main", "Second", "Main" })
                     {
                         TestSupport.Call(form, "cmdvpaadd_Click");
-                        Field<TextBox>(form, "txtname").Text = name;
-                        Field<TextBox>(form, "txtvpa").Text = name.ToLower() + "@upi";
-                        Field<TextBox>(form, "txtvpn").Text = name + " Shop";
-                        Field<TextBox>(form, "txtqrstring").Text = "upi://pay?pa=<vpa>&pn=<vpn>&am=<amount>&tr=<txid>";
+                        TestSupport.Get<TextBox>(form, "txtname").Text = name;
+                        TestSupport.Get<TextBox>(form, "txtvpa").Text = name.ToLower() + "@upi";
+                        TestSupport.Get<TextBox>(form, "txtvpn").Text = name + " Shop";
+                        TestSupport.Get<TextBox>(form, "txtqrstring").Text = "upi://pay?pa=<vpa>&pn=<vpn>&am=<amount>&tr=<txid>";
                         TestSupport.Call(form, "cmdvpasave_Click");
                     }
                     Assert.Contains("Record Already Exist.", boxes.Texts);
-                    Assert.Equal("2 Records", Field<Label>(form, "lblcount").Text);
+                    Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
                     Assert.Equal(0, TestSupport.Rows("select * from VPATbl where Active = 'active'").Rows.Count);
 
                     // Pick the first record, edit it, and make it the active one; then the second.
-                    var grid = Field<DataGrid>(form, "dgvpa");
+                    var grid = TestSupport.Get<DataGrid>(form, "dgvpa");
                     grid.CurrentCell = new DataGridCell(0, 0);
                     TestSupport.Call(form, "dgvpa_Click");
-                    Assert.Equal("Main", Field<TextBox>(form, "txtname").Text);
-                    Field<TextBox>(form, "txtvpa").Text = "till@bank";
+                    Assert.Equal("Main", TestSupport.Get<TextBox>(form, "txtname").Text);
+                    TestSupport.Get<TextBox>(form, "txtvpa").Text = "till@bank";
                     TestSupport.Call(form, "cmdvpasave_Click");
                     grid.CurrentCell = new DataGridCell(0, 0);
                     TestSupport.Call(form, "dgvpa_Click");
