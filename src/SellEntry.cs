@@ -746,9 +746,9 @@ namespace FruitandVegetablePOSproject.Forms
                 // Applied after the grid is built so the style and the main-menu check marks match
                 // the stored style id; any other id leaves the defaults.
                 SellLeftStyle();
-                // Mono raises Activated only on the first Show (and not at all while a box of
-                // the till has the focus), so the till also refreshes whenever the main window
-                // makes it the active screen again.
+                // SellEntry_Activated runs whenever the main window makes the till its active
+                // screen. Mono raises the till's own Activated only on the first Show, and not
+                // at all while a box of the till has the focus; MdiChildActivate comes each time.
                 MdiParent.MdiChildActivate += (s, a) => { if (((Form)s).ActiveMdiChild == this) SellEntry_Activated(s, a); };
             }
             catch (Exception)

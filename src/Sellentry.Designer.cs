@@ -2264,7 +2264,6 @@ namespace FruitandVegetablePOSproject.Forms {
             this.Name = "SellEntry";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Sell Entry";
-            this.Activated += new System.EventHandler(this.SellEntry_Activated);
             this.Load += new System.EventHandler(this.SellEntry_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SellEntry_KeyDown);
             this.Panel1.ResumeLayout(false);
