@@ -345,8 +345,9 @@ namespace FruitandVegetablePOSproject.Forms
         }
 
         /// <summary>
-        /// A picked date reaches its box only on close-up. The queries use the box text, not the
-        /// picker value. The pickers are 17 pixels wide, showing just the drop-down button.
+        /// The picker's date reaches its box when the calendar opens, when the day changes and on
+        /// close-up. The queries use the box text, not the picker value. The pickers are 17 pixels
+        /// wide, showing just the drop-down button.
         /// </summary>
         private void dtpdatefrom_CloseUp(object sender, EventArgs e) => txtdatefrom.Text = dtpdatefrom.Text.ToString();
         private void dtpdateto_CloseUp(object sender, EventArgs e) => txtdateto.Text = dtpdateto.Text.ToString();
@@ -665,6 +666,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdateto.TabIndex = 149;
             this.dtpdateto.CloseUp += new EventHandler(this.dtpdateto_CloseUp);
             this.dtpdateto.ValueChanged += new EventHandler(this.dtpdateto_CloseUp);
+            this.dtpdateto.DropDown += new EventHandler(this.dtpdateto_CloseUp);
             // 
             // txtdateto
             // 
@@ -696,6 +698,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdatefrom.TabIndex = 146;
             this.dtpdatefrom.CloseUp += new EventHandler(this.dtpdatefrom_CloseUp);
             this.dtpdatefrom.ValueChanged += new EventHandler(this.dtpdatefrom_CloseUp);
+            this.dtpdatefrom.DropDown += new EventHandler(this.dtpdatefrom_CloseUp);
             // 
             // txtdatefrom
             // 

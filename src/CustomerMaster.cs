@@ -403,6 +403,8 @@ namespace FruitandVegetablePOSproject.Forms
                                 { "@id", txtid.Text.ToString() }
                             });
                     }
+                    CheckArea();
+                    CheckPincode();
                 }
 
                 // ClearText runs after the write so any new city, state or pincode is picked up as

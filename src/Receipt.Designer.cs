@@ -351,6 +351,7 @@ namespace FruitandVegetablePOSproject.Forms
             this.dtpdate.TabIndex = 128;
             this.dtpdate.CloseUp += new System.EventHandler(this.dtpdate_CloseUp);
             this.dtpdate.ValueChanged += new System.EventHandler(this.dtpdate_CloseUp);
+            this.dtpdate.DropDown += new System.EventHandler(this.dtpdate_CloseUp);
             // 
             // txtdate
             // 

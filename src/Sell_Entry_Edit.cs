@@ -22,8 +22,8 @@ namespace FruitandVegetablePOSproject.Forms
         double taxtot;
         double disctot;
         /// <summary>
-        /// dcharge is read once on load and added to every recalculated total. oldtotal is what the
-        /// customer ledger reverses on save.
+        /// dcharge and disctot are read once on load; every recalculated total adds dcharge and
+        /// takes off disctot. oldtotal is what the customer ledger reverses on save.
         /// </summary>
         double dcharge;
         double discamt, taxamt;
@@ -92,6 +92,7 @@ namespace FruitandVegetablePOSproject.Forms
                             txtcustmobile.Text = dt.Rows[i]["cust_mobile"].ToString();
                             lbltotal.Text = dt.Rows[i]["grand_total"].ToString();
                             dcharge = Convert.ToDouble(dt.Rows[i]["deliverycharge"].ToString());
+                            disctot = Convert.ToDouble(dt.Rows[i]["discount_total"].ToString());
                             oldtotal = Convert.ToDouble(dt.Rows[i]["grand_total"].ToString());
                         }
                     }

@@ -324,6 +324,9 @@ namespace FruitandVegetablePOSproject.Tests
                     TestSupport.Rows("select * from customer where id = 2").Rows[0].ItemArray);
                 Assert.Equal("Anita Desai", Grid(form, "dgcustomer").Rows[1]["CustomerName"]);
                 Assert.Equal("2 Records", TestSupport.Get<Label>(form, "lblcount").Text);
+                var till = MainWindow.Menu<SellEntry>("mnusellentry_Click");
+                Assert.Equal(new object[] { "Station Road" }, TestSupport.Get<ComboBox>(till, "cmbarea").Items.Cast<object>());
+                Assert.Equal(new object[] { "411002" }, TestSupport.Get<ComboBox>(till, "cmbpincode").Items.Cast<object>());
             }, Ravi);
         }
 

@@ -79,6 +79,14 @@ namespace FruitandVegetablePOSproject.Tests
             return (DataTable)g.GetType().GetProperty("DataSource").GetValue(g);
         }
 
+        /// <summary>Opens a date picker's calendar as its button does, and closes it with its day unchanged.</summary>
+        static void OpenAndCloseCalendar(Form form, string picker)
+        {
+            var dtp = TestSupport.Get<DateTimePicker>(form, picker);
+            TestSupport.Call(dtp, "DropDownMonthCalendar");
+            TestSupport.Call(dtp, "HideMonthCalendar");
+        }
+
         static List<IDictionary<string, object>> Sheet(string file, string sheet = null) =>
             MiniExcel.Query(file, true, sheet).Cast<IDictionary<string, object>>().ToList();
 
@@ -179,6 +187,8 @@ namespace FruitandVegetablePOSproject.Tests
                 using var boxes = new MessageBoxes();
                 var form = MainWindow.Menu<Receipt>("mnureceipt_Click");
                 TestSupport.Call(form, "cmdadd_Click");
+                OpenAndCloseCalendar(form, "dtpdate");
+                Assert.Equal(Today, TestSupport.Get<TextBox>(form, "txtdate").Text);
                 TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 5);
                 TestSupport.Get<TextBox>(form, "txtcustomername").Text = "ASHA";
                 TestSupport.Get<TextBox>(form, "txtamount").Text = "200";
@@ -258,6 +268,10 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Contains("Purchase of 240.0", text);
                 Assert.Contains("Payment of 200.0", text);
                 Assert.Contains("Closing Balance : 40.0 Dr", text);
+                OpenAndCloseCalendar(form, "dtpdatefrom");
+                OpenAndCloseCalendar(form, "dtpdateto");
+                TestSupport.Call(form, "cmdsearch_Click");
+                Assert.Equal("Receipt", types());
             }
             finally
             {
@@ -368,6 +382,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Masters();
                 DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
                 Sale(1, Today, (101, "Apple", 120, 2), (102, "Pear", 80, 1));
+                DatabaseProvider.ExecuteReader("update sale set discount_total = 10");
                 using var boxes = new MessageBoxes();
                 var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
                 ClickRow(report, "dgsell", 0);
@@ -388,18 +403,18 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "dgvSellItems_CellClick", grid, new DataGridViewCellEventArgs(4, 1));
                 TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Plum";
                 TestSupport.Call(form, "cmdadditem_Click");
-                Assert.Equal("428.00", TestSupport.Get<Label>(form, "lbltotal").Text);
+                Assert.Equal("418.00", TestSupport.Get<Label>(form, "lbltotal").Text);
                 TestSupport.Call(form, "cmdpay_Click");
 
                 Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
-                Assert.Equal("410 18 0 428", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
+                Assert.Equal("410 18 10 418", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
                 var lines = TestSupport.Rows("select itemcode, item_qty, item_ttl_price, item_mainprice, item_tax from saleproduct where sale = 1 order by id").Rows.Cast<DataRow>()
                     .Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "101 3 360 120 0", "103 1 50 50 0" }, lines);
                 Assert.Equal("7 0 -1", string.Join(" ", TestSupport.Rows("select osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => r[0])));
                 var cash = TestSupport.Rows("select ladger_type, qty_plus, qty_minus from cashladger order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
-                Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 428" }, cash);
-                Assert.Equal("-428", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 418" }, cash);
+                Assert.Equal("-418", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
             }
             finally
             {
