@@ -83,7 +83,7 @@ namespace FruitandVegetablePOSproject.Forms
                 string query = "SELECT * FROM baseunit WHERE base_unit = @unit";
                 var parameters = new Dictionary<string, object>
                 {
-                    { "@unit", txtbaseunit.Text.ToString() }
+                    { "@unit", txtbaseunit.Text.ToString().Trim() }
                 };
 
                 DataTable dt = DatabaseProvider.ExecuteSelectQuery(query, parameters);

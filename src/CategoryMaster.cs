@@ -126,7 +126,7 @@ namespace FruitandVegetablePOSproject.Forms
                 filename = str;
                 try
                 {
-                    if (str.EndsWith(".xls") || str.EndsWith(".xlsx"))
+                    if (str.ToLower().EndsWith(".xls") || str.ToLower().EndsWith(".xlsx"))
                     {
                         ReadExcel();
                     }
@@ -153,7 +153,7 @@ namespace FruitandVegetablePOSproject.Forms
                     // CheckAlready only ever sets the flag to true, so it has to be cleared before
                     // each check, or an earlier match would block this insert.
                     flag = false;
-                    CheckAlready(txtcategory.Text.ToString().ToString());
+                    CheckAlready(txtcategory.Text.ToString().Trim());
                     if (!flag)
                     {
                         txtcategory.Text = txtcategory.Text.ToString().Trim();
@@ -213,7 +213,7 @@ namespace FruitandVegetablePOSproject.Forms
                     catname = dt.Rows[k][0].ToString();
                     catname = textInfo.ToTitleCase(catname.ToLower());
                     CheckAlready(catname);
-                    if (!flag)
+                    if (!flag && !string.IsNullOrWhiteSpace(catname))
                     {
                         myid = DatabaseProvider.FindNextNo("category");
                         if (myid >= 0)

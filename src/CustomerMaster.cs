@@ -103,7 +103,7 @@ namespace FruitandVegetablePOSproject.Forms
         private TextInfo textInfo = CultureInfo.CurrentCulture.TextInfo;
 
         /// <summary>
-        /// dc1 holds city suggestions, dc2 state and dc3 pincode, each filled by ClearText.
+        /// dc1 holds city suggestions, dc2 state and dc3 pincode, each refilled by ClearText.
         /// </summary>
         private AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
 
@@ -153,10 +153,14 @@ namespace FruitandVegetablePOSproject.Forms
             txtstate.Clear();
             txtlocality.Clear();
             txtpincode.Clear();
+            txtid.Clear();
+            dc1.Clear();
             FillCity(dc1);
             txtcity.AutoCompleteCustomSource = dc1;
+            dc2.Clear();
             FillState(dc2);
             txtstate.AutoCompleteCustomSource = dc2;
+            dc3.Clear();
             FillPincode(dc3);
             txtpincode.AutoCompleteCustomSource = dc3;
         }
@@ -508,8 +512,10 @@ namespace FruitandVegetablePOSproject.Forms
                 txtpincode.Text = dgcustomer[row, 5].ToString();
                 txtlocality.Text = dgcustomer[row, 6].ToString();
                 // The grid does not show id, so the row is looked up again by the exact name and
-                // mobile, and the first match supplies txtid.
-                DataTable dt = DatabaseProvider.ExecuteSelectQuery("select * from customer where cust_namenew=@name and cust_mobilenew=@mobile",
+                // mobile (an empty cell also matches a stored NULL), and the first match supplies
+                // txtid; with no match txtid stays empty.
+                txtid.Clear();
+                DataTable dt = DatabaseProvider.ExecuteSelectQuery("select * from customer where ifnull(cust_namenew, '')=@name and ifnull(cust_mobilenew, '')=@mobile",
                     new Dictionary<string, object>
                     {
                         { "@name", txtcustomername.Text.ToString() },
@@ -540,10 +546,15 @@ namespace FruitandVegetablePOSproject.Forms
 
         /// <summary>
         /// Keeps the current box contents and txtid, so the row being edited is the one last
-        /// selected.
+        /// selected; with none selected it does nothing.
         /// </summary>
         private void cmdedit_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(txtid.Text))
+            {
+                MessageBox.Show("Select a customer first.", "Edit", MessageBoxButtons.OK);
+                return;
+            }
             context = "Edit";
             EnableText(true);
             EnableButton(false);

@@ -58,6 +58,12 @@ namespace FruitandVegetablePOSproject.Forms
 				{
 					if (!string.IsNullOrWhiteSpace(this.txtitemname.Text.ToString()))
 					{
+						// prdid is 0 when txtitemname_Leave found no product of this name.
+						if (this.prdid == 0)
+						{
+							MessageBox.Show("Product Not Found", "Not Found", MessageBoxButtons.OK);
+							return;
+						}
 						// CheckExist only ever sets exist to true, so it must be reset before each
 						// check.
 						this.exist = false;
@@ -66,8 +72,7 @@ namespace FruitandVegetablePOSproject.Forms
 						{
 							return;
 						}
-						// prdid and unitid come from the last lookup in txtitemname_Leave. A name
-						// with no product match leaves the previous values in place.
+						// prdid and unitid come from the last lookup in txtitemname_Leave.
 						this.myid = DatabaseProvider.FindNextNo("openstock");
 						// Parsed with the current culture. Empty or non-numeric text throws here,
 						// before anything is written, and the catch shows it.
@@ -194,6 +199,11 @@ namespace FruitandVegetablePOSproject.Forms
 						this.unitid = Convert.ToInt32(dataTable.Rows[0]["baseunittype"].ToString());
 						this.unitname = this.FindUnit(this.unitid);
 						this.txtunit.Text = this.unitname.ToString();
+					}
+					else
+					{
+						this.prdid = 0;
+						this.txtunit.Clear();
 					}
 				}
 			}

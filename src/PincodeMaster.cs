@@ -73,7 +73,7 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 // Single quotes are doubled, so O'Hara becomes O''Hara inside the SQL literal.
-                DataTable dt = DatabaseProvider.Select("select * from pincode where pincode_name='" + txtpincode.Text.ToString().Replace("'", "''") + "'");
+                DataTable dt = DatabaseProvider.Select("select * from pincode where pincode_name='" + txtpincode.Text.ToString().Trim().Replace("'", "''") + "'");
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     flag = true;

@@ -13,7 +13,7 @@ namespace FruitandVegetablePOSproject.Forms
 {
     /// <summary>
     /// Item master form. Context "Add" or "Edit" decides whether Save inserts or updates. The
-    /// hidden txtid holds the database id of the row last clicked in the grid.
+    /// hidden txtid holds the database id of the row last clicked in the grid, until ClearText.
     /// </summary>
     public class ProductMaster : Form
     {
@@ -161,6 +161,7 @@ namespace FruitandVegetablePOSproject.Forms
             txtshortname.Clear();
             txtlongname.Clear();
             txtimage.Clear();
+            txtid.Clear();
             txtprice.Clear();
             txtpurprice.Clear();
             chkeditprice.Checked = false;
@@ -484,6 +485,8 @@ namespace FruitandVegetablePOSproject.Forms
                             string filepath = Path.Combine(imagedir, "Images", filename);
                             File.Copy(txtimage.Text.ToString(), filepath, true);
                             txtimage.Text = "\\Images\\" + filename;
+                            // A save refused below then finds the copy already made.
+                            oldimagepath = txtimage.Text.ToString();
                         }
 
                         // On edit, only the item code is checked, excluding this row's own id, so
@@ -851,10 +854,12 @@ namespace FruitandVegetablePOSproject.Forms
                         // The stored prdimage is relative, for example "\Images\x.jpg"; its file
                         // name is looked up under the Images folder of the startup folder.
                         picstr = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
-                        System.Drawing.Image img = System.Drawing.Image.FromFile(picstr);
                         // Copying into a new Bitmap gives the picture box its own pixels, apart
-                        // from the image loaded from the file.
-                        PictureBox1.Image = new System.Drawing.Bitmap(img);
+                        // from the image loaded from the file, which is then closed.
+                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(picstr))
+                        {
+                            PictureBox1.Image = new System.Drawing.Bitmap(img);
+                        }
                         PictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                     }
                     // The panel opens even when no product matched, and then still shows the

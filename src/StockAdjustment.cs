@@ -179,10 +179,10 @@ namespace FruitandVegetablePOSproject.Forms
                 // empty catch, so nothing is recorded and the panel stays open.
                 if (!string.IsNullOrWhiteSpace(txtpqty.Text.ToString()))
                 {
-                    // The unit is found by matching the product short name to the item name. If no
-                    // product matches, unitid keeps the value from the previous save, or 0 on the
-                    // first.
-                    DataTable dt = DatabaseProvider.Select("select * from product where prdshortname='" + (itm_name ?? "").Replace("'", "''") + "' ");
+                    // The unit is found from the product with this item code, which a renamed
+                    // product keeps. If no product has the code, unitid is 0.
+                    unitid = 0;
+                    DataTable dt = DatabaseProvider.ExecuteSelectQuery("select * from product where prdid=@prdid", new Dictionary<string, object> { { "@prdid", itm_code } });
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         unitid = Convert.ToInt32(dt.Rows[0]["baseunittype"].ToString());

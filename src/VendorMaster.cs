@@ -79,6 +79,7 @@ namespace FruitandVegetablePOSproject.Forms
             txtvendorname.Clear();
             txtvendormobile.Clear();
             txtvendoraddress.Clear();
+            txtid.Clear();
         }
 
         private void ShowGrid()
@@ -212,6 +213,8 @@ namespace FruitandVegetablePOSproject.Forms
                 txtvendormobile.Text = dgvendor[pos, 1]?.ToString();
                 txtvendoraddress.Text = dgvendor[pos, 2]?.ToString();
 
+                // With no match no id is kept, so Edit and Delete act on no other vendor.
+                txtid.Clear();
                 var result = DatabaseProvider.Select("SELECT * FROM vendor WHERE vend_namenew='" + SqlText(txtvendorname.Text) + "' AND vend_mobilenew='" + SqlText(txtvendormobile.Text) + "'");
                 if (result != null && result.Rows.Count > 0)
                 {
@@ -242,6 +245,12 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void cmdedit_Click(object sender, EventArgs e)
         {
+            // Save updates the vendor whose id a grid click put in txtid.
+            if (string.IsNullOrEmpty(txtid.Text))
+            {
+                MessageBox.Show("Select a vendor first.", "Edit", MessageBoxButtons.OK);
+                return;
+            }
             context = "Edit";
             EnableText(true);
             EnableButton(false);

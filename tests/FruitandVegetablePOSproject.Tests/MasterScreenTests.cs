@@ -110,6 +110,12 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "Record Already Exists." }, boxes.Texts);
                 Assert.Equal(1, TestSupport.Rows("select * from category").Rows.Count);
                 Assert.True(TestSupport.Get<Button>(form, "cmdadd").Enabled);
+
+                Click(form, "cmdadd_Click");
+                TestSupport.Get<TextBox>(form, "txtcategory").Text = "fruits ";
+                Click(form, "cmdsave_Click");
+                Assert.Equal(2, boxes.Texts.Count);
+                Assert.Equal(1, TestSupport.Rows("select * from category").Rows.Count);
             }, Fruit);
         }
 
@@ -225,6 +231,29 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("\\Images\\No image.jpg", row["prdimage"]);
                 Assert.Equal(8901L, Grid(form, "dgproduct").Rows[0]["ItemCode"]);
             }, Fruit, Kg, Apple);
+        }
+
+        [Fact]
+        public void ItemEditedWithANewPictureAfterARefusedCode()
+        {
+            string pic = Path.Combine(Path.GetTempPath(), "pos-apple.jpg");
+            using (var bmp = new Bitmap(16, 12))
+            {
+                bmp.Save(pic, ImageFormat.Jpeg);
+            }
+            OnScreen<ProductMaster>("mnuproduct_Click", (form, boxes) =>
+            {
+                Pick(form, "dgproduct", 0);
+                Click(form, "cmdedit_Click");
+                TestSupport.Get<TextBox>(form, "txtimage").Text = pic;
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "102";
+                Click(form, "cmdsave_Click");
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "8901";
+                Click(form, "cmdsave_Click");
+
+                Assert.Equal(new[] { "Itemcode/Barcode already exist" }, boxes.Texts);
+                Assert.Equal("\\Images\\pos-apple.jpg", TestSupport.Value("select prdimage from product where prdid = 8901"));
+            }, Fruit, Veg, Kg, Apple, Tomato);
         }
 
         [Fact]
@@ -366,6 +395,20 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
+        public void CustomerWithNoMobileDeletedAlone()
+        {
+            OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
+            {
+                Pick(form, "dgcustomer", 0);
+                Pick(form, "dgcustomer", 1);
+                Click(form, "cmddelete_Click");
+
+                Assert.Empty(boxes.Texts);
+                Assert.Equal("Ravi Kumar", TestSupport.Rows("select cust_namenew from customer").Rows.Cast<DataRow>().Single()[0]);
+            }, Ravi, "insert into customer values ('Anita', NULL, '', '', '', '', '', 'No', 2)");
+        }
+
+        [Fact]
         public void CustomersExported()
         {
             OnScreen<CustomerMaster>("mnucustomer_Click", (form, boxes) =>
@@ -435,6 +478,11 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Empty(boxes.Texts);
                 Assert.Equal(new object[] { "Green Farms", "9800000001", "New Mandi", 1L }, TestSupport.Rows("select * from vendor").Rows[0].ItemArray);
                 Assert.Equal("New Mandi", Grid(form, "dgvendor").Rows[0]["Address"]);
+
+                // The save cleared the boxes; Edit with no vendor picked is refused.
+                Click(form, "cmdedit_Click");
+                Assert.Equal(new[] { "Select a vendor first." }, boxes.Texts);
+                Assert.True(TestSupport.Get<Button>(form, "cmdadd").Enabled);
             }, Vend);
         }
 
@@ -443,6 +491,13 @@ namespace FruitandVegetablePOSproject.Tests
         {
             OnScreen<VendorMaster>("mnuvendor_Click", (form, boxes) =>
             {
+                // Cancel clears the boxes, so Delete then removes nothing.
+                Pick(form, "dgvendor", 0);
+                Click(form, "cmdedit_Click");
+                Click(form, "cmdcancel_Click");
+                Click(form, "cmddelete_Click");
+                Assert.Equal(1, TestSupport.Rows("select * from vendor").Rows.Count);
+
                 Pick(form, "dgvendor", 0);
                 Click(form, "cmddelete_Click");
 
@@ -483,6 +538,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Empty(boxes.Texts);
                 Assert.Equal("Dozen", TestSupport.Rows("select base_unit from baseunit").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal("Dozen", Grid(form, "dgbaseunit").Rows[0][0]);
+
+                // A stored name typed with a space around it is the same unit.
+                Click(form, "cmdadd_Click");
+                TestSupport.Get<TextBox>(form, "txtbaseunit").Text = "dozen ";
+                Click(form, "cmdsave_Click");
+                Assert.Equal(new[] { "Record Already Exists." }, boxes.Texts);
+                Assert.Equal(1, TestSupport.Rows("select * from baseunit").Rows.Count);
             }, Kg);
         }
 
@@ -501,6 +563,12 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Empty(boxes.Texts);
                 Assert.Equal("411002", TestSupport.Rows("select pincode_name from pincode").Rows.Cast<DataRow>().Single()[0]);
                 Assert.Equal("1 Records", TestSupport.Get<Label>(form, "lblcount").Text);
+
+                Click(form, "cmdadd_Click");
+                TestSupport.Get<TextBox>(form, "txtpincode").Text = " 411002";
+                Click(form, "cmdsave_Click");
+                Assert.Equal(new[] { "Record Already Exist." }, boxes.Texts);
+                Assert.Equal(1, TestSupport.Rows("select * from pincode").Rows.Count);
             }, "insert into pincode values ('411001', 1)");
         }
     }

@@ -121,6 +121,18 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Contains("Product Already Exist", boxes.Texts);
                     Assert.Equal(1, TestSupport.Rows("select * from openstock").Rows.Count);
 
+                    // A name no product has is refused, though Pear was looked up before it.
+                    TestSupport.Call(form, "cmdcancel_Click");
+                    TestSupport.Call(form, "cmdadd_Click");
+                    TestSupport.Get<TextBox>(form, "txtitemname").Text = "Pear";
+                    TestSupport.Call(form, "txtitemname_Leave");
+                    TestSupport.Get<TextBox>(form, "txtitemname").Text = "Mango";
+                    TestSupport.Call(form, "txtitemname_Leave");
+                    TestSupport.Get<TextBox>(form, "txtqty").Text = "5";
+                    TestSupport.Call(form, "cmdsave_Click");
+                    Assert.Contains("Product Not Found", boxes.Texts);
+                    Assert.Equal(1, TestSupport.Rows("select * from openstock").Rows.Count);
+
                     TestSupport.Call(form, "cmdexcel_Click");
                 }
                 var rows = Sheet(TestSupport.NewestFile(desk, "OpeningStock"));
@@ -169,6 +181,28 @@ namespace FruitandVegetablePOSproject.Tests
                 }
                 Assert.Equal("Wastage", Sheet(TestSupport.NewestFile(desk, "Ledger")).Last()["Type"]);
                 Assert.Equal("12", Sheet(TestSupport.NewestFile(desk, "CurrentStock")).Single()["Current Stock"].ToString());
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void StockAdjustmentOfARenamedItemKeepsItsUnit()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
+                DatabaseProvider.ExecuteReader("update product set prdshortname = 'Apple Royal' where prdid = 101");
+                var form = MainWindow.Menu<StockAdjustment>("mnustockadjust_Click");
+                var stock = TestSupport.Get<DataGridView>(form, "dgvstockmanage");
+                TestSupport.Call(form, "dgvstockmanage_CellClick", stock, new DataGridViewCellEventArgs(4, 0));
+                TestSupport.Get<TextBox>(form, "txtpqty").Text = "1";
+                TestSupport.Call(form, "cmdpadd_Click");
+                Assert.Equal("1", TestSupport.Value("select prbase_unit from ladger where ladger_type = 'Wastage'"));
             }
             finally
             {
