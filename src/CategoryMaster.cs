@@ -208,8 +208,8 @@ namespace FruitandVegetablePOSproject.Forms
                     // in the sheet is caught as existing, because its first occurrence has already
                     // been inserted.
                     flag = false;
-                    // Only the first column of each row is read, and every existing name shows its
-                    // own warning box.
+                    // Only the first column of each row is read, every existing name shows its
+                    // own warning box, and a blank name is skipped.
                     catname = dt.Rows[k][0].ToString();
                     catname = textInfo.ToTitleCase(catname.ToLower());
                     CheckAlready(catname);
