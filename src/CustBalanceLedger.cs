@@ -153,13 +153,14 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CreatePanel3()
         {
+            custmobile = "";
             var dt1 = DatabaseProvider.Select($"select * from customer where id={cust_id}");
             if (dt1 != null)
             {
                 for (int k = 0; k < dt1.Rows.Count; k++)
                 {
-                    // With several matches the last row wins. With none, custmobile keeps whatever
-                    // the previously opened customer set.
+                    // With several matches the last row wins. With none, custmobile stays blank,
+                    // not the previously opened customer's number.
                     custmobile = dt1.Rows[k]["cust_mobilenew"].ToString();
                 }
             }
@@ -387,7 +388,7 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 CreatePDF();
-                // fname is blank when CreatePDF found no data, so nothing is opened.
+                // fname is blank when CreatePDF found no data or failed, so nothing is opened.
                 if (!string.IsNullOrWhiteSpace(fname) && File.Exists(fname))
                 {
                     System.Diagnostics.Process.Start(fname);
@@ -447,12 +448,13 @@ namespace FruitandVegetablePOSproject.Forms
                 fname = Path.Combine(Application.StartupPath, "Receipt", fname + ".pdf");
 
                 // Page height grows with the ledger: 80 points for each row counted in totrow1,
-                // which CreatePanel3 sets from the grid. Width is PrintPaperSize times 72, and
-                // iTextSharp works in points at 72 to the inch. A value of 3 with 10 rows gives a
-                // 216 by 800 point page.
-                var t = 80 * totrow1;
+                // which CreatePanel3 sets from the grid, and at least 80 for an empty ledger's
+                // header. Width is PrintPaperSize times 72, and iTextSharp works in points at 72
+                // to the inch. A value of 3 with 10 rows gives a 216 by 800 point page.
+                var t = 80 * Math.Max(totrow1, 1);
                 Document document = new Document(new Rectangle((float)(Global.f.PrintPaperSize * 72), t), 5, 5, 5, 5);
-                PdfWriter.GetInstance(document, new FileStream(fname, FileMode.Create));
+                using var stream = new FileStream(fname, FileMode.Create);
+                PdfWriter.GetInstance(document, stream);
                 document.Open();
 
                 var tmp = true;
@@ -528,6 +530,7 @@ namespace FruitandVegetablePOSproject.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                fname = "";
             }
         }
         #endregion

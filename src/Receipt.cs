@@ -113,9 +113,13 @@ namespace FruitandVegetablePOSproject.Forms
                 custid = Convert.ToInt32(DgvReceipt.Rows[e.RowIndex].Cells[2].Value);
                 
                 CreatePDF();
-                // CreatePDF sets fname to the full path of the file it wrote. Its using block has
-                // already closed the document, so the file is finished before it is read back
-                // here.
+                // CreatePDF sets fname to the full path of the file it wrote, or blanks it when it
+                // failed and showed why. Its using block has already closed the document, so the
+                // file is finished before it is read back here.
+                if (string.IsNullOrEmpty(fname))
+                {
+                    return;
+                }
                 using (UglyToad.PdfPig.PdfDocument pdfReader = UglyToad.PdfPig.PdfDocument.Open(fname))
                 {
                     string text = "";
@@ -124,6 +128,7 @@ namespace FruitandVegetablePOSproject.Forms
                         text+= pdfReader.GetPage(page).Text;
                     }
 
+                    this.custmobile = "";
                     DataTable mydt = DatabaseProvider.Select("SELECT * FROM customer WHERE id = " + custid);
                     if (mydt != null)
                     {
@@ -280,6 +285,9 @@ namespace FruitandVegetablePOSproject.Forms
                     // float.Parse uses the current culture. An empty or non-numeric amount throws
                     // here, before anything is written, and the catch below shows the message.
                     float amount = float.Parse(txtamount.Text.ToString());
+                    // The share button reads the date back the same way, so a blank or unreadable
+                    // date is refused here too, before anything is written.
+                    Convert.ToDateTime(txtdate.Text.ToString());
                     // The column list is omitted, so the values must follow the receipt table's
                     // column order: date, name, customer id, amount, method, account name, account
                     // no, reference, id. The amount uses the invariant culture so 1250.5 is
@@ -446,8 +454,10 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error in CreatePDF", MessageBoxButtons.OK);
+                fname = "";
             }
         }
         /// <summary>

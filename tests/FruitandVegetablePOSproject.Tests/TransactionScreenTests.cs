@@ -219,6 +219,41 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Contains("Received From", text);
                 Assert.Contains("Asha", text);
                 Assert.Contains("40.00 Dr", text);
+
+                // A receipt needs its date. Ravi is not in the customer list, so his receipt
+                // keeps customer id 0; shared after Asha's, it goes to no number rather than hers.
+                TestSupport.Call(form, "cmdadd_Click");
+                TestSupport.Get<TextBox>(form, "txtcustomername").Text = "Ravi";
+                TestSupport.Get<TextBox>(form, "txtamount").Text = "50";
+                TestSupport.Call(form, "cmdsave_Click");
+                Assert.Single(boxes.Texts);
+                Assert.Equal("1", TestSupport.Value("select count(*) from receipt"));
+                boxes.Texts.Clear();
+                TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 6);
+                TestSupport.Call(form, "cmdsave_Click");
+                Assert.Equal("0", grid.Rows[1].Cells[2].Value);
+                try
+                {
+                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 1));
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
+                Assert.Equal("", TestSupport.Get<string>(form, "custmobile"));
+
+                // Without the Receipt folder no PDF can be written: the error is shown and nothing
+                // is shared.
+                string folder = Path.Combine(TestSupport.Dir, "Receipt");
+                Directory.Move(folder, folder + "-away");
+                try
+                {
+                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
+                    Assert.Single(boxes.Texts);
+                }
+                finally
+                {
+                    Directory.Move(folder + "-away", folder);
+                }
             }
             finally
             {
@@ -272,6 +307,23 @@ namespace FruitandVegetablePOSproject.Tests
                 OpenAndCloseCalendar(form, "dtpdateto");
                 TestSupport.Call(form, "cmdsearch_Click");
                 Assert.Equal("Receipt", types());
+
+                // Ravi has a balance row but no ledger rows and no customer row; his statement
+                // after Asha's has a page of some height and does not carry her mobile.
+                DatabaseProvider.ExecuteReader("insert into custbalance values (0, 0, 'Ravi', 2, 2)");
+                TestSupport.Call(form, "CreateStockData");
+                TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 1));
+                Assert.Equal("", types());
+                before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
+                TestSupport.Call(form, "cmdwhatsapp_Click");
+                pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                {
+                    Assert.True(doc.GetPage(1).Height > 0);
+                }
+                text = Clipboard.GetText();
+                Assert.Contains("Customer Name : Ravi", text);
+                Assert.DoesNotContain("9876543210", text);
             }
             finally
             {
