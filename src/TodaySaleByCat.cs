@@ -140,7 +140,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Export failed: " + ex.Message);
             }
         }
 
@@ -188,6 +188,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -245,6 +246,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

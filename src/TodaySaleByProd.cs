@@ -146,8 +146,9 @@ namespace FruitandVegetablePOSproject.Forms
                 // fields.
                 CreateSalesGrid();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -203,8 +204,9 @@ namespace FruitandVegetablePOSproject.Forms
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
