@@ -519,6 +519,13 @@ namespace FruitandVegetablePOSproject.Forms
                         document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
+                    else if (type == "Sell--Delete")
+                    {
+                        // A deleted sale gives its amount back in qty_plus.
+                        document.Add(new Paragraph($"Purchase Delete of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
+                    }
                     para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
                     para.Alignment = 1;
                     document.Add(para);

@@ -142,8 +142,16 @@ namespace FruitandVegetablePOSproject.Forms
 
                     // The mobile number is appended to a fixed prefix as stored. The text is
                     // URL-encoded so that line breaks, '&' and spaces in the extracted PDF text do
-                    // not break the query string.
-                    Process.Start("whatsapp://send?phone=91"+custmobile+"&text="+ System.Web.HttpUtility.UrlEncode(text));
+                    // not break the query string. Without a whatsapp: handler the start fails, and
+                    // that is shown; the text stays on the clipboard.
+                    try
+                    {
+                        Process.Start("whatsapp://send?phone=91"+custmobile+"&text="+ System.Web.HttpUtility.UrlEncode(text));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                     
             }

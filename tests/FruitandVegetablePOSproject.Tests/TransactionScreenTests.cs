@@ -204,17 +204,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("Asha", grid.Rows[0].Cells[3].Value);
 
                 string[] before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
-                try
-                {
-                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                    // No whatsapp: handler here; the PDF and the clipboard are the job's result.
-                }
+                TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
                 string pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
                 Assert.StartsWith(DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year + "_1", Path.GetFileName(pdf));
-                Assert.Empty(boxes.Texts);
+                // No whatsapp: handler here, which the one box says; the PDF and the clipboard
+                // are the job's result.
+                Assert.Single(boxes.Texts);
+                boxes.Texts.Clear();
                 string text = Clipboard.GetText();
                 Assert.Contains("Received From", text);
                 Assert.Contains("Asha", text);
@@ -232,14 +228,9 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 6);
                 TestSupport.Call(form, "cmdsave_Click");
                 Assert.Equal("0", grid.Rows[1].Cells[2].Value);
-                try
-                {
-                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 1));
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                }
+                TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 1));
                 Assert.Equal("", TestSupport.Get<string>(form, "custmobile"));
+                boxes.Texts.Clear();
 
                 // Without the Receipt folder no PDF can be written: the error is shown and nothing
                 // is shared.
@@ -324,6 +315,14 @@ namespace FruitandVegetablePOSproject.Tests
                 text = Clipboard.GetText();
                 Assert.Contains("Customer Name : Ravi", text);
                 Assert.DoesNotContain("9876543210", text);
+
+                // Deleting Asha's sale gives its amount back, and her statement says so.
+                DatabaseProvider.CreateCustLedgerEntry(1, "Asha", 240, "Sell--Delete", "1", "Plus", "");
+                TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 0));
+                TestSupport.Call(form, "cmdwhatsapp_Click");
+                text = Clipboard.GetText();
+                Assert.Contains("Purchase Delete of 240.0", text);
+                Assert.Contains("Closing Balance : 200.0 Cr", text);
             }
             finally
             {
