@@ -453,6 +453,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // to the inch. A value of 3 with 10 rows gives a 216 by 800 point page.
                 var t = 80 * Math.Max(totrow1, 1);
                 Document document = new Document(new Rectangle((float)(Global.f.PrintPaperSize * 72), t), 5, 5, 5, 5);
+                // The stream is closed on leaving, also when a row fails, so no file stays locked.
                 using var stream = new FileStream(fname, FileMode.Create);
                 PdfWriter.GetInstance(document, stream);
                 document.Open();
