@@ -296,7 +296,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     MessageBox.Show("Select Vendor and Enter Items", "No Data", MessageBoxButtons.OK);
                 }
-                else if (string.IsNullOrWhiteSpace(txtvendname.Text.ToString()) && string.IsNullOrWhiteSpace(txtinvoiceno.Text.ToString()))
+                else if (string.IsNullOrWhiteSpace(txtvendname.Text.ToString()))
                 {
                     MessageBox.Show("Select Vendor", "No Data", MessageBoxButtons.OK);
                 }
@@ -333,6 +333,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -392,6 +393,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 Panel1.Hide();
                 uprice = Convert.ToSingle(txtperitmprice.Text.ToString());
+                float qty = Convert.ToSingle(txtpqty.Text.ToString());
                 j = dgvPurchaseItems.Rows.Add();
 
                 dgvPurchaseItems[0, j].Value = itmcode;
@@ -400,7 +402,6 @@ namespace FruitandVegetablePOSproject.Forms
                 dgvPurchaseItems[3, j].Value = string.Format("{0:N2}", uprice);
                 dgvPurchaseItems[4, j].Value = txtpqty.Text.ToString();
 
-                float qty = Convert.ToSingle(txtpqty.Text.ToString());
                 dgvPurchaseItems[5, j].Value = string.Format("{0:N2}", uprice * qty);
 
                 dgvPurchaseItems[8, j].Value = itmlngname;
@@ -414,6 +415,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -528,10 +530,15 @@ namespace FruitandVegetablePOSproject.Forms
                         tb.Name = dtl.Rows[i]["id"].ToString();
                         if (Global.f.MyRStyleId == 1 || Global.f.MyRStyleId == 2)
                         {
-                            gr.DrawString(outString, new Font("Tahoma", 14f), new SolidBrush(Color.Blue), 5f, 165f);
-                            gr.Dispose();
+                            using (Font font = new Font("Tahoma", 14f))
+                            using (SolidBrush brush = new SolidBrush(Color.Blue))
+                            {
+                                gr.DrawString(outString, font, brush, 5f, 165f);
+                            }
                         }
+                        gr.Dispose();
                         tb.Image = new Bitmap(objImage);
+                        objImage.Dispose();
 
                         cnt++;
                         this.PanelItems.Controls.Add(tb);
@@ -853,7 +860,7 @@ namespace FruitandVegetablePOSproject.Forms
             if (!this.printgrid)
             {
                 DataTable dtlP = DatabaseProvider.Select("select * from product where prdid=" + this.printicode);
-                if (this.rb5label.Checked)
+                if (this.rb5label.Checked && dtlP.Rows.Count > 0)
                 {
                     if (this.rbpnameprice.Checked)
                     {
@@ -901,7 +908,7 @@ namespace FruitandVegetablePOSproject.Forms
                         }
                     }
                 }
-                else if (this.rb3label.Checked)
+                else if (this.rb3label.Checked && dtlP.Rows.Count > 0)
                 {
                     if (this.rbpnameprice.Checked)
                     {
@@ -949,9 +956,9 @@ namespace FruitandVegetablePOSproject.Forms
                         }
                     }
                 }
-                else if (this.rb2label.Checked)
+                else if (this.rb2label.Checked && dtlP.Rows.Count > 0)
                 {
-                    qty = this.printqty / 2;
+                    qty = this.printqty;
                     if (this.rbpnameprice.Checked)
                     {
                         this.report2 = new Label5by25();
@@ -1012,7 +1019,7 @@ namespace FruitandVegetablePOSproject.Forms
                     this.printqty = Convert.ToInt32(this.dgvPurchaseItems.Rows[i].Cells[4].Value.ToString());
                     qty = this.printqty;
                     DataTable dtlP = DatabaseProvider.Select("select * from product where prdid=" + this.printicode);
-                    if (dtlP != null)
+                    if (dtlP != null && dtlP.Rows.Count > 0)
                     {
                         for (int j = 0; j <= qty - 1; j++)
                         {

@@ -92,9 +92,8 @@ namespace FruitandVegetablePOSproject.Tests
                     ("rb5label", false, Sheet(5, Enumerable.Repeat(named, 7).ToArray())),
                     ("rb3label", true, Sheet(3, Enumerable.Repeat(priced, 7).ToArray())),
                     ("rb3label", false, Sheet(3, Enumerable.Repeat(named, 7).ToArray())),
-                    // Two a row: half the quantity of records (7 / 2 = 3).
-                    ("rb2label", true, Sheet(2, Enumerable.Repeat(priced, 3).ToArray())),
-                    ("rb2label", false, Sheet(2, Enumerable.Repeat(named, 3).ToArray())),
+                    ("rb2label", true, Sheet(2, Enumerable.Repeat(priced, 7).ToArray())),
+                    ("rb2label", false, Sheet(2, Enumerable.Repeat(named, 7).ToArray())),
                 };
                 foreach (var (layout, price, expected) in layouts)
                 {
@@ -120,7 +119,7 @@ namespace FruitandVegetablePOSproject.Tests
                 string apple = "Apple" + NL + "38", banana = "Banana" + NL + "41";
                 string applePrice = apple + NL + "Price : 120.00", bananaPrice = banana + NL + "Price : 40.00";
 
-                // The whole grid is not halved: each line's quantity in labels, two a row.
+                // The whole grid: each line's quantity in labels, two a row.
                 TestSupport.Call(form, "cmdprint_Click");
                 Assert.Equal(Sheet(2, applePrice, applePrice, applePrice, bananaPrice, bananaPrice), PrintLabels(form, "rb2label", true));
                 TestSupport.Call(form, "cmdprint_Click");
@@ -131,6 +130,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Null(PrintLabels(form, "rb5label", true));
                 TestSupport.Call(form, "cmdprint_Click");
                 Assert.Null(PrintLabels(form, "rb3label", false));
+
+                // A line whose item has since been deleted prints no labels; the other lines print theirs.
+                DatabaseProvider.ExecuteReader("delete from product where prdid=41");
+                TestSupport.Call(form, "cmdprint_Click");
+                Assert.Equal(Sheet(2, applePrice, applePrice, applePrice), PrintLabels(form, "rb2label", true));
+                TestSupport.Call(form, "dgvPurchaseItems_CellClick", null, new DataGridViewCellEventArgs(7, 1));
+                Assert.Null(PrintLabels(form, "rb5label", true));
             }
             finally
             {

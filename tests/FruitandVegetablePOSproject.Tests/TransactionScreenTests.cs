@@ -458,10 +458,22 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Get<TextBox>(form, "txtitemcode").Text = "999";
                 TestSupport.Call(form, "txtitemcode_Leave");
                 Assert.Equal(new[] { "Item not exist." }, boxes.Texts);
+                // An empty quantity is refused with its error and adds no line.
+                TestSupport.Get<TextBox>(form, "txtitemcode").Clear();
+                TestSupport.Get<TextBox>(form, "txtitemname").Text = "Pear";
+                TestSupport.Call(form, "txtitemname_Leave");
+                addLine("");
+                Assert.Equal(new[] { "Item not exist.", "Input string was not in a correct format." }, boxes.Texts);
+                Assert.Equal(4, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
                 Assert.Equal("560.00", TestSupport.Get<Label>(form, "lbltotal").Text);
 
-                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                // An invoice number without a vendor is not saved.
                 TestSupport.Get<TextBox>(form, "txtinvoiceno").Text = "INV-9";
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal("Select Vendor", boxes.Texts.Last());
+                Assert.Equal(0, TestSupport.Rows("select * from purchase").Rows.Count);
+
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
                 TestSupport.Call(form, "cmdpay_Click");
 
                 Assert.Equal("Fresh Farms 1", string.Join(" ", TestSupport.Rows("select vend_namenew, id from vendor").Rows[0].ItemArray));
@@ -472,6 +484,19 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "101 5", "102 2", "103 1" }, stock);
                 Assert.Equal("Purchase", TestSupport.Value("select distinct ladger_type from ladger"));
                 Assert.Equal(1, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
+
+                // A line whose rate was edited to text fails the save: the error shows and the line stays.
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "102";
+                TestSupport.Call(form, "txtitemcode_Leave");
+                addLine("1");
+                var grid = TestSupport.Get<DataGridView>(form, "dgvPurchaseItems");
+                grid[3, 0].Value = "abc";
+                TestSupport.Call(form, "dgvPurchaseItems_CellEndEdit", null, new DataGridViewCellEventArgs(3, 0));
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                int shown = boxes.Texts.Count;
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(shown + 1, boxes.Texts.Count);
+                Assert.Equal(2, grid.Rows.Count);
             }
             finally
             {
