@@ -221,7 +221,7 @@ namespace FruitandVegetablePOSproject.Forms
                 if (e.ColumnIndex == 7)
                 {
                     this.printicode = dgvPurchaseItems.Rows[e.RowIndex].Cells[0].Value.ToString();
-                    this.printqty = Convert.ToInt32(dgvPurchaseItems.Rows[e.RowIndex].Cells[4].Value.ToString());
+                    this.printqty = (int)Convert.ToDouble(dgvPurchaseItems.Rows[e.RowIndex].Cells[4].Value.ToString());
                     this.printgrid = false;
                     Panel2.Show();
                 }
@@ -1016,7 +1016,7 @@ namespace FruitandVegetablePOSproject.Forms
                 for (int i = 0; i <= dgvPurchaseItems.Rows.Count - 2; i++)
                 {
                     this.printicode = this.dgvPurchaseItems.Rows[i].Cells[0].Value.ToString();
-                    this.printqty = Convert.ToInt32(this.dgvPurchaseItems.Rows[i].Cells[4].Value.ToString());
+                    this.printqty = (int)Convert.ToDouble(this.dgvPurchaseItems.Rows[i].Cells[4].Value.ToString());
                     qty = this.printqty;
                     DataTable dtlP = DatabaseProvider.Select("select * from product where prdid=" + this.printicode);
                     if (dtlP != null && dtlP.Rows.Count > 0)

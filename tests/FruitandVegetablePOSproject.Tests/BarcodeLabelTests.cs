@@ -137,6 +137,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(Sheet(2, applePrice, applePrice, applePrice), PrintLabels(form, "rb2label", true));
                 TestSupport.Call(form, "dgvPurchaseItems_CellClick", null, new DataGridViewCellEventArgs(7, 1));
                 Assert.Null(PrintLabels(form, "rb5label", true));
+
+                // A weighed quantity prints a label for each whole unit, from the grid and from its line.
+                AddLine(form, "38", "1.5");
+                TestSupport.Call(form, "cmdprint_Click");
+                Assert.Equal(Sheet(2, applePrice, applePrice, applePrice, applePrice), PrintLabels(form, "rb2label", true));
+                TestSupport.Call(form, "dgvPurchaseItems_CellClick", null, new DataGridViewCellEventArgs(7, 2));
+                Assert.Equal(Sheet(2, applePrice), PrintLabels(form, "rb2label", true));
             }
             finally
             {
