@@ -22,11 +22,11 @@ namespace FruitandVegetablePOSproject.Tests
             readonly Process process;
             public readonly string Port;
 
-            /// <summary>With com8, the stand-in also links COM8 in the working folder, where the Weight button opens it.</summary>
-            public Scale(string grams, bool com8 = false)
+            /// <summary>With com8, the stand-in also links COM8 in the working folder, where the Weight button opens it; seconds is the time between readings.</summary>
+            public Scale(string grams, bool com8 = false, string seconds = "0.2")
             {
                 string script = Path.GetFullPath(Path.Combine(TestSupport.Dir, "..", "..", "..", "..", "..", "stubs", "scale", "scale.py"));
-                string args = "\"" + script + "\" " + grams + (com8 ? " --com8 \"" + Directory.GetCurrentDirectory() + "\"" : "");
+                string args = "\"" + script + "\" " + grams + " " + seconds + (com8 ? " --com8 \"" + Directory.GetCurrentDirectory() + "\"" : "");
                 process = Process.Start(new ProcessStartInfo("python3", args) { UseShellExecute = false, RedirectStandardOutput = true });
                 Port = process.StandardOutput.ReadLine();
                 if (com8)
@@ -191,6 +191,48 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     CloseAndJoinReader();
                 }
+            }
+        }
+
+        [Fact]
+        public void ExitEndsTheReaderOnAScaleThatSendsNoNumber()
+        {
+            // One scale sends a single reading and then nothing for a minute; the other sends only
+            // lines that are not numbers.
+            foreach (var (grams, seconds) in new[] { ("1250", "60"), ("abc", "0.2") })
+            {
+                using (var scale = new Scale(grams, seconds: seconds))
+                {
+                    try
+                    {
+                        OpenMainWindow(scale.Port);
+                        System.Threading.Thread.Sleep(1000);
+                    }
+                    finally
+                    {
+                        CloseAndJoinReader();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void ScaleThatStopsEndsTheReaderAndItsWeight()
+        {
+            try
+            {
+                using (var scale = new Scale("1250"))
+                {
+                    OpenMainWindow(scale.Port);
+                    Assert.True(TestSupport.WaitFor(() => Global.f.AutoWeight == 1.25f));
+                }
+                Assert.True(Global.f.thrWeight.Join(10000), "the scale reader did not end when its port failed");
+                Assert.False(Global.f.RFlag);
+                Assert.Equal(0f, Global.f.AutoWeight);
+            }
+            finally
+            {
+                CloseAndJoinReader();
             }
         }
 

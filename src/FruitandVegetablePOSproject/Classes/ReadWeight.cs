@@ -87,7 +87,10 @@ namespace FruitandVegetablePOSproject.Classes
                     Handshake = GetHandshake(hand),
                     DtrEnable = true,
                     RtsEnable = true,
-                    NewLine = "\r"
+                    NewLine = "\r",
+                    // A silent scale ends each wait after half a second, so the stop flag is still
+                    // checked.
+                    ReadTimeout = 500
                 };
 
                 comSerial.Open();
@@ -105,23 +108,27 @@ namespace FruitandVegetablePOSproject.Classes
                         tmp = (float)(Convert.ToDouble(s1) / 1000);
 
                         Global.f.AutoWeight = tmp;
-
-                        // The stop flag is checked only after a reading parses and is stored, so
-                        // the loop ends on the next good reading after the flag is set.
-                        if (Global.f.RFlag == true)
-                        {
-                            comSerial.Close(); return;
-                        }
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (ex is TimeoutException || ex is FormatException || ex is OverflowException)
                     {
-
+                        // No line in time, or a line that is not a number. A failing port throws
+                        // anything else, which ends the loop through the catch below. Mono reads a
+                        // port that has gone as empty lines; asking for its waiting bytes throws.
+                        _ = comSerial.BytesToRead;
                     }
 
+                    // The stop flag is checked after every line and every timeout.
+                    if (Global.f.RFlag == true)
+                    {
+                        comSerial.Close(); return;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                // A port that failed gives no weight, so the till asks for it by hand instead of
+                // keeping the last reading.
+                Global.f.AutoWeight = 0;
                 // Close has its own try, so a second failure while closing does not escape this
                 // method.
                 try { comSerial.Close(); } catch { }
