@@ -135,6 +135,10 @@ namespace FruitandVegetablePOSproject.Forms
                             dgvSellItems[14, j].Value = dt2.Rows[r]["item_tax_ttl"].ToString();
                             dgvSellItems[15, j].Value = dt2.Rows[r]["id"].ToString();
                             dgvSellItems[16, j].Value = dt2.Rows[r]["extrainfo"].ToString();
+                            // The stored totals stand until an edit recalculates them, so a save
+                            // without edits keeps them.
+                            subtot += amt;
+                            taxtot += Convert.ToDouble(dt2.Rows[r]["item_tax_ttl"].ToString());
                             // Base and tax rate come from the product's current record, not from
                             // the saved sale, so recalculation uses the product's current tax
                             // rate. If the product is gone, cells 9 and 11 stay empty and count as
@@ -251,7 +255,11 @@ namespace FruitandVegetablePOSproject.Forms
         }
         private void cmdpay_Click(object sender, EventArgs e)
         {
-            SaveInvoice();
+            // A failed save has shown its error and keeps the sale id.
+            if (!SaveInvoice())
+            {
+                return;
+            }
             MessageBox.Show("Record Saved", "Edit----Save", MessageBoxButtons.OK);
             // Load fills nothing while GSellId is zero, so clearing it keeps a later opening of
             // the form from reloading this sale.
@@ -299,9 +307,9 @@ namespace FruitandVegetablePOSproject.Forms
         /// The order matters. First the customer ledger is reversed with the old total. Then the
         /// sale header is updated and a new ledger entry is made. Last, stock for the stored items
         /// is returned, the stored items are deleted, and each grid row is inserted and taken out
-        /// of stock again.
+        /// of stock again. A step that throws shows its error and gives false.
         /// </summary>
-        private void SaveInvoice()
+        private bool SaveInvoice()
         {
             try
             {
@@ -309,7 +317,8 @@ namespace FruitandVegetablePOSproject.Forms
                 //delete old ledger
                 DataTable dt1 = DatabaseProvider.Select(string.Format("select * from cashladger where ladgercust_id={0} and ladger_type='Sell' and srauto_no={1}",mycustid,mysid));
                 // Only a customer who already has a 'Sell' ledger row for this sale gets the
-                // reversal. oldtotal is the grand total read on load, not the edited one.
+                // reversal. oldtotal is the grand total read on load or saved last, not the
+                // edited one.
                 if (dt1 != null && dt1.Rows.Count > 0)
                 {
                     //delete 
@@ -328,6 +337,8 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell--Edit", mysid.ToString(), "Minus", "");
                 }
+                // A second save from this form reverses what this one booked.
+                oldtotal = Convert.ToDouble(Global.f.Rep(lbltotal.Text.ToString()));
 
                 //delete old ledger
                 DataTable dt2 = DatabaseProvider.Select(string.Format("select * from saleproduct where sale={0} order by id",mysid));
@@ -391,10 +402,12 @@ namespace FruitandVegetablePOSproject.Forms
                     unitid = FindBaseUnitId(baseunitname);
                     DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Sale--Edit", unitid, mysid.ToString(), "Minus");
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + ex.Source, "Error in SaveInvoice", MessageBoxButtons.OK);
+                return false;
             }
         }
         private void cmdadditem_Click(object sender, EventArgs e)
@@ -415,6 +428,13 @@ namespace FruitandVegetablePOSproject.Forms
                     baseunitname = FindUnit(Convert.ToInt32(dt.Rows[0]["baseunittype"].ToString()));
                     taxrate = Convert.ToSingle(dt.Rows[0]["prdtaxrate"].ToString());
                     weighttype = dt.Rows[0]["weightauto"].ToString();
+                }
+                else
+                {
+                    // Without a product the row would take the last added item's code, price
+                    // and unit.
+                    MessageBox.Show("Item not found", "Not Found", MessageBoxButtons.OK);
+                    return;
                 }
 
                 //check new item

@@ -404,9 +404,14 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Plum";
                 TestSupport.Call(form, "cmdadditem_Click");
                 Assert.Equal("418.00", TestSupport.Get<Label>(form, "lbltotal").Text);
+                // A name that is no product adds no line.
+                TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Kiwi";
+                TestSupport.Call(form, "cmdadditem_Click");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("418.00", TestSupport.Get<Label>(form, "lbltotal").Text);
                 TestSupport.Call(form, "cmdpay_Click");
 
-                Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
+                Assert.Equal(new[] { "Item not found", "Record Saved" }, boxes.Texts);
                 Assert.Equal("410 18 10 418", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
                 var lines = TestSupport.Rows("select itemcode, item_qty, item_ttl_price, item_mainprice, item_tax from saleproduct where sale = 1 order by id").Rows.Cast<DataRow>()
                     .Select(r => string.Join(" ", r.ItemArray));
@@ -415,6 +420,47 @@ namespace FruitandVegetablePOSproject.Tests
                 var cash = TestSupport.Rows("select ladger_type, qty_plus, qty_minus from cashladger order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 418" }, cash);
                 Assert.Equal("-418", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
+
+                // Saving again from the same form reverses the 418 it booked.
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal("-418", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal("7 0 -1", string.Join(" ", TestSupport.Rows("select osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => r[0])));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void SellEditSavesAnUnchangedSaleAsItWasAndReportsAFailedSave()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, Today, (101, "Apple", 120, 2));
+                DatabaseProvider.ExecuteReader("update saleproduct set item_tax_ttl = 12");
+                DatabaseProvider.ExecuteReader("update sale set tax_total = 12, grand_total = 252");
+                using var boxes = new MessageBoxes();
+                var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
+                ClickRow(report, "dgsell", 0);
+                TestSupport.Call(report, "cmdedit_Click");
+                Application.DoEvents();
+                var form = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
+                Assert.Equal("240 12 0 252", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
+
+                // A quantity that is no number fails the save, which says so and not "Record Saved".
+                var grid = TestSupport.Get<DataGridView>(form, "dgvSellItems");
+                grid[2, 0].Value = "two";
+                TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
+                Global.f.GSellId = 1;
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(2, boxes.Texts.Count);
+                Assert.Single(boxes.Texts, "Record Saved");
+                Assert.Equal(1, Global.f.GSellId);
             }
             finally
             {
