@@ -86,8 +86,10 @@ namespace FruitandVegetablePOSproject.Forms
 				query = "select Sale.id as Id,sale.payment_date as SDate,sale.cust_name as CustName,sale.sub_total as SubTotal,sale.grand_total as GrandTotal from sale order by sale.id";
 				ShowGrid();
 			}
-			catch	
-			{}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Load Error");
+			}
 		}
 		private void ShowGrid()
 		{

@@ -6,7 +6,7 @@ namespace FruitandVegetablePOSproject.Classes
 {
     /// <summary>
     /// Loads the scale's port settings once when constructed, then streams readings into the
-    /// checkout form until that form raises its stop flag.
+    /// checkout form until that form raises its stop flag or the port fails.
     /// </summary>
     public class ReadWeight
     {
@@ -68,7 +68,7 @@ namespace FruitandVegetablePOSproject.Classes
             }
             catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
