@@ -318,8 +318,9 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 // The discount is zero unless a discount mode is checked and the discount box has
-                // text.
+                // text; the label shows that zero until a discount below replaces it.
                 disctot = 0;
+                lbldiscount.Text = disctot.ToString("N2");
 
                 // Check if discount percentage is selected
                 if (rbp3per.Checked == true)
@@ -419,10 +420,12 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void SaveInvoice()
         {
+            saleSaved = false;
             try
             {
-                // Check if customer name, mobile number, and item code are empty
-                if (string.IsNullOrWhiteSpace(txtcustname.Text.ToString()) && string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString()) && string.IsNullOrWhiteSpace(cmbarea.Text.ToString()) && string.IsNullOrWhiteSpace(cmbpincode.Text.ToString()) && dgvSellItems.Rows.Count == 1)
+                // A bill with no items is not saved, whether or not a customer is given; a sale
+                // without a customer is a counter sale.
+                if (dgvSellItems.Rows.Count == 1)
                 {
                     MessageBox.Show("Select Customer and Enter Items", "No Data", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -523,11 +526,13 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell", myid.ToString(), "Minus", remark);
                 }
+                saleSaved = true;
             }
             catch (Exception ex)
             {
                 // An error partway through leaves the sale row and any items already inserted in
-                // place; nothing is rolled back here.
+                // place; nothing is rolled back here. The bill stays on screen and no invoice is
+                // made for it.
                 MessageBox.Show(ex.Message + ex.Source, "Error in SaveInvoice", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -539,6 +544,10 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
+                // Every caller runs this right after SaveInvoice; a bill that was not saved keeps
+                // its items on screen and gets no invoice.
+                if (!saleSaved) return;
+
                 // Create the PDF report
                 CreatePDF();
 
@@ -1023,8 +1032,9 @@ namespace FruitandVegetablePOSproject.Forms
                         }
 
                         // A Bitmap copy is shown so the tile does not share the image loaded from
-                        // file.
+                        // file, which is then released.
                         custompic.Image = new Bitmap(imgsrc);
+                        imgsrc.Dispose();
                         PanelItems.Controls.Add(custompic);
 
                         xmb = xmb + 1;
@@ -1136,6 +1146,7 @@ namespace FruitandVegetablePOSproject.Forms
                         }
 
                         bb.Image = new Bitmap(imgsrc);
+                        imgsrc.Dispose();
                         PanelItems.Controls.Add(bb);
 
                         xmb = xmb + 1;
@@ -1171,8 +1182,8 @@ namespace FruitandVegetablePOSproject.Forms
         private void cmdpadd_Click(object sender, EventArgs e)
         {
             // The quantity must parse before the item check runs; an empty or non-numeric box
-            // throws here and the panel stays open.
-            qty = float.Parse(txtpqty.Text.ToString());
+            // adds nothing and the panel stays open.
+            if (!float.TryParse(txtpqty.Text.ToString(), out qty)) return;
             CheckSaleItemEntry();
 
             // Hide the panel after performing the necessary actions

@@ -157,6 +157,8 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private void cmdp2save_Click(object sender, EventArgs e)
 		{
+			// A discount that is not a number changes nothing and the panel stays open.
+			if (!string.IsNullOrEmpty(txtp2discount.Text.ToString()) && !float.TryParse(txtp2discount.Text.ToString(), out _)) return;
 			if (rbp2per.Checked)
 			{
 				if (!string.IsNullOrEmpty(txtp2discount.Text.ToString()))
@@ -209,7 +211,8 @@ namespace FruitandVegetablePOSproject.Forms
 		private void cmdp5save_Click(object sender, EventArgs e)
 		{
 			// The typed price replaces the retail price; the item then takes its weight type's path.
-			uprice = float.Parse(txtprice.Text.ToString());
+			// A blank or non-numeric price adds nothing and the panel stays open.
+			if (!float.TryParse(txtprice.Text.ToString(), out uprice)) return;
 			Panel5.Hide();
 			float w = 0f;
 			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out w) && w != 0f))
@@ -278,8 +281,9 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
-			// The port is opened and read on the calling thread. The loop exits only once a stable
-			// reading is found, and read errors are swallowed so that reading simply continues.
+			// The port is opened and read on the calling thread. The loop exits once a stable
+			// reading is found, or after ten seconds without one; read errors are swallowed so
+			// that reading simply continues until then.
 			using (SerialPort serialPort = new SerialPort())
 			{
 				string dataIn = "";
@@ -298,11 +302,23 @@ namespace FruitandVegetablePOSproject.Forms
 
 				// Incoming CR LF pairs are normalised to LF below before splitting into lines.
 				serialPort.NewLine = Environment.NewLine;
+				// A read with nothing to read waits at most half a second (Mono's ReadExisting
+				// waits for data), so the loop below keeps to its time limit.
+				serialPort.ReadTimeout = 500;
 
-				// Open serial port
-				serialPort.Open();
+				// Open serial port; a port that cannot be opened is reported and nothing is read.
+				try
+				{
+					serialPort.Open();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message, "Weight", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 
-				while (true)
+				DateTime until = DateTime.Now.AddSeconds(10);
+				while (DateTime.Now < until)
 				{
 					try
 					{
@@ -567,10 +583,11 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private void txtpmankg_TextChanged(object sender, EventArgs e)
 		{
-			if (!string.IsNullOrEmpty(txtpmankg.Text.ToString()))
+			// Text that is not yet a number, such as a lone ".", leaves the gram box as it is.
+			if (decimal.TryParse(txtpmankg.Text.ToString(), out decimal kg))
 			{
 				// Kilograms to grams, for example 0.25 becomes 250.
-				txtpmangram.Text = (Convert.ToDecimal(txtpmankg.Text.ToString()) * 1000).ToString();
+				txtpmangram.Text = (kg * 1000).ToString();
 			}
 		}
 
@@ -620,8 +637,8 @@ namespace FruitandVegetablePOSproject.Forms
 		private void cmdpmanok_Click(object sender, EventArgs e)
 		{
 			// Takes the kilogram box, which Calweight rounds to three decimals. A blank or
-			// non-numeric box throws here.
-			qty = float.Parse(txtpmankg.Text.ToString());
+			// non-numeric box adds nothing and the panel stays open.
+			if (!float.TryParse(txtpmankg.Text.ToString(), out qty)) return;
 			CheckSaleItemEntry();
 			panelmanual.Hide();
 		}

@@ -128,6 +128,9 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private bool qrcode;
 
+		// Set by SaveInvoice once the sale and all its items are written; an invoice is made only then.
+		private bool saleSaved;
+
 		private string fname;
 
 		private System.ComponentModel.IContainer components;
@@ -618,8 +621,8 @@ namespace FruitandVegetablePOSproject.Forms
                 FillArea();
                 FillPincode();
                 // Index 1 must exist in cmbordertype's items, otherwise this throws and every step
-                // after it in the try is skipped.
-                cmbordertype.SelectedIndex = 1;              
+                // after it in the try is skipped. A type the cashier chose for this bill is kept.
+                if (cmbordertype.SelectedIndex < 0) cmbordertype.SelectedIndex = 1;
                 FillItemName(dc3);
                 txtitemname.AutoCompleteCustomSource = dc3;
                 FillItemCode(dc4);
@@ -751,9 +754,9 @@ namespace FruitandVegetablePOSproject.Forms
                 // at all while a box of the till has the focus; MdiChildActivate comes each time.
                 MdiParent.MdiChildActivate += (s, a) => { if (((Form)s).ActiveMdiChild == this) SellEntry_Activated(s, a); };
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message + ex.Source, "Error in SellEntry_Load", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -172,6 +172,33 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
+        public void WeightButtonEndsWithoutAStableReading()
+        {
+            try
+            {
+                OpenMainWindow("/dev/no-such-scale");
+                // No scale on COM8: the button says so.
+                File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "COM8"));
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Call(Global.MSellEntry, "Button1_Click");
+                    Assert.Single(boxes.Texts);
+                }
+                // One reading, then none for 1000 seconds.
+                using (var scale = new Scale("450 1000", com8: true))
+                {
+                    var click = new System.Threading.Thread(() => TestSupport.Call(Global.MSellEntry, "Button1_Click")) { IsBackground = true };
+                    click.Start();
+                    Assert.True(click.Join(30000), "the Weight button is still reading");
+                }
+            }
+            finally
+            {
+                CloseAndJoinReader();
+            }
+        }
+
+        [Fact]
         public void ExitEndsTheReader()
         {
             using (var scale = new Scale("1250"))

@@ -474,5 +474,117 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Close();
             }
         }
+
+        [Fact]
+        public void BillWithoutItemsIsNotSavedAndAFailedSaveKeepsTheBill()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                using (var boxes = new MessageBoxes())
+                {
+                    TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                    Click(till, "txtcustname_Leave");
+                    Pay(till, boxes);
+                    Assert.Contains("Select Customer and Enter Items", boxes.Texts);
+                    Assert.Equal("0", TestSupport.Value("select count(*) from sale"));
+
+                    // A quantity typed over with a letter stops the save at that line: the bill
+                    // stays on screen and no invoice is made for it.
+                    Enter(till, "txtitemname", "Banana");
+                    Enter(till, "txtitemname", "Tomato");
+                    Click(till, "btnkg1_Click");
+                    Grid(till).Rows[1].Cells[2].Value = "x";
+                    Pay(till, boxes);
+                    Assert.Equal(3, Grid(till).Rows.Count);
+                    Assert.Equal("Ravi Kumar", TestSupport.Get<TextBox>(till, "txtcustname").Text);
+                }
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void BoxesThatAreNotNumbersAddNothing()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Enter(till, "txtitemname", "Tomato");
+                TestSupport.Get<TextBox>(till, "txtpmankg").Text = ".";
+                Click(till, "cmdpmanok_Click");
+                TestSupport.Get<TextBox>(till, "txtpmankg").Text = "";
+                Click(till, "cmdpmanok_Click");
+                Assert.True(Shown(till, "panelmanual"));
+                TestSupport.Get<TextBox>(till, "txtpmankg").Text = "0.5";
+                Assert.Equal("500.0", TestSupport.Get<TextBox>(till, "txtpmangram").Text);
+                Click(till, "cmdpmanok_Click");
+                Assert.Equal("0.50", Cell(till, 0, 2));
+
+                TestSupport.Get<TextBox>(till, "txtpqty").Text = "";
+                Click(till, "cmdpadd_Click");
+                Enter(till, "txtitemcode", "104");
+                TestSupport.Get<TextBox>(till, "txtprice").Text = "";
+                Click(till, "cmdp5save_Click");
+                Assert.True(Shown(till, "Panel5"));
+                CellClick(till, 5, 0);
+                TestSupport.Get<TextBox>(till, "txtp2discount").Text = "x";
+                Click(till, "cmdp2save_Click");
+                Assert.Equal(2, Grid(till).Rows.Count);
+                Assert.Equal("40.00", Cell(till, 0, 1));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void ABillDiscountTakenOffIsNotSaved()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                Enter(till, "txtitemname", "Tomato");
+                Click(till, "btnkg2_Click");
+                Click(till, "cmddiscount_Click");
+                TestSupport.Get<TextBox>(till, "txtp3discount").Text = "10";
+                Click(till, "cmdp3save_Click");
+                Assert.Equal("8.00", TestSupport.Get<Label>(till, "lbldiscount").Text);
+                Click(till, "cmddiscount_Click");
+                Click(till, "cmdp3cancel_Click");
+                Assert.Equal(new[] { "0.00", "80.00" }, new[] { TestSupport.Get<Label>(till, "lbldiscount").Text, TestSupport.Get<Label>(till, "lbltotal").Text });
+                using (var boxes = new MessageBoxes())
+                {
+                    Pay(till, boxes);
+                }
+                Assert.Equal("0|80", string.Join("|", TestSupport.Rows("select discount_total, grand_total from sale").Rows[0].ItemArray));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void OrderTypeChosenForTheBillStaysOnReturn()
+        {
+            try
+            {
+                SellEntry till = OpenTill();
+                TestSupport.Get<ComboBox>(till, "cmbordertype").SelectedIndex = 0;
+                TestSupport.Get<TextBox>(till, "txtcustname").Text = "Ravi Kumar";
+                Click(till, "txtcustname_Leave");
+                MainWindow.Menu<CategoryMaster>("mnucategory_Click");
+                Assert.Same(till, MainWindow.Menu<SellEntry>("mnusellentry_Click"));
+                Assert.Equal(new[] { "Home Delivery", "Market Road", "400001" }, new[] { "cmbordertype", "cmbarea", "cmbpincode" }.Select(c => TestSupport.Get<ComboBox>(till, c).Text));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
     }
 }
