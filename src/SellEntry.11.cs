@@ -65,8 +65,8 @@ namespace FruitandVegetablePOSproject.Forms
                     MessageBox.Show("Print request sent successfully");
                 }
 
-                // This block has its own try with an empty catch. A failure here skips only the
-                // post, and the open prompt still runs.
+                // This block has its own try, whose catch shows the failure. A failure here skips
+                // only the post, and the open prompt still runs.
                 if ((Global.f.printStyle == "2") | (Global.f.printStyle == "3"))
                 {
                     try
@@ -105,7 +105,7 @@ namespace FruitandVegetablePOSproject.Forms
                         var slist = new System.Collections.Generic.List<TraySubmitItemItemModel>();
                         // Count - 1 leaves out the last grid row, which is the grid's blank entry
                         // row when users can add rows. Cells 0 to 3 must be name, price, quantity
-                        // and total, and none can be null, or the post is dropped.
+                        // and total, and none can be null, or the post fails.
                         for (int j = 0; j < dgvSellItems.Rows.Count - 1; j++)
                         {
                             slist.Add(new TraySubmitItemItemModel
@@ -138,7 +138,7 @@ namespace FruitandVegetablePOSproject.Forms
                         }
                         // The response body is read and then discarded. Calling GetResponse is
                         // what completes the request, and an HTTP error status throws into the
-                        // empty catch.
+                        // catch below.
                         using (HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse())
                         {
                             using (StreamReader reader = new StreamReader(response.GetResponseStream()))
@@ -147,7 +147,10 @@ namespace FruitandVegetablePOSproject.Forms
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message + ex.Source, "Error in Print", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 // This prompt runs after either output path. Answering Yes opens the PDF with its
@@ -158,7 +161,9 @@ namespace FruitandVegetablePOSproject.Forms
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message + ex.Source, "Error in CreatePDF", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -203,7 +208,9 @@ namespace FruitandVegetablePOSproject.Forms
             // PrintPaperSize doubles as the width in inches, at 72 points per inch.
             Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, p_h);
             Document pdfDoc = new Document(pageSize, 5f, 5f, 5f, 5f);
-            PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, new FileStream(fname, FileMode.Create));
+            // The file is released when the method ends, also when the layout below throws.
+            using FileStream stream = new FileStream(fname, FileMode.Create);
+            PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, stream);
             pdfDoc.Open();
             // Everything, including the sale rows, is written only when appsetting has a row.
             // Otherwise the PDF closes as a blank page.
@@ -506,7 +513,9 @@ namespace FruitandVegetablePOSproject.Forms
 
             Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, p_h);
             Document pdfDoc = new Document(pageSize, 5f, 5f, 5f, 5f);
-            PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, new FileStream(fname, FileMode.Create));
+            // The file is released when the method ends, also when the layout below throws.
+            using FileStream stream = new FileStream(fname, FileMode.Create);
+            PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, stream);
             pdfDoc.Open();
             DataTable dt1 = DatabaseProvider.Select("select * from appsetting");
             if (dt1 != null && dt1.Rows.Count > 0)

@@ -48,8 +48,10 @@ public partial class SellEntry : Form
         // PrintPaperSize is in inches and 72 converts it to points, so a width of 3 gives a
         // 216-point page. Margins are 5 points on each side.
         Document document = new Document(new Rectangle(Global.f.PrintPaperSize * 72, num2), 5f, 5f, 5f, 5f);
-        // FileMode.Create replaces any existing file at fname.
-        PdfWriter.GetInstance(document, new FileStream(fname, FileMode.Create));
+        // FileMode.Create replaces any existing file at fname. The file is released when the
+        // method ends, also when the layout below throws.
+        using FileStream stream = new FileStream(fname, FileMode.Create);
+        PdfWriter.GetInstance(document, stream);
         document.Open();
         DataTable dataTable2 = DatabaseProvider.Select("SELECT * FROM appsetting");
         // Store settings and the sale row are both needed. If either is missing, no content is

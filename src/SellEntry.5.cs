@@ -58,14 +58,14 @@ namespace FruitandVegetablePOSproject.Forms
                         WebReq1 = (HttpWebRequest)WebRequest.Create(URL1);
                         WebReq1.Timeout = 30000;
                         // GetResponse blocks the UI thread for up to the 30 second timeout. A
-                        // non-success HTTP status throws and lands in the silent catch.
+                        // non-success HTTP status throws and lands in the catch, which shows it.
                         Response1 = (HttpWebResponse)WebReq1.GetResponse();
                         st1 = Response1.GetResponseStream();
                         sr1 = new StreamReader(st1);
                         answer1 = sr1.ReadToEnd().Trim();
                         sr1.Close();
                         // Dynamic access below throws if ResponseMsg or QrString is absent, and
-                        // that also ends in the silent catch.
+                        // that also ends in the catch.
                         dynamic msg = JsonConvert.DeserializeObject(answer1);
                         qrcode = true;
 
@@ -74,8 +74,8 @@ namespace FruitandVegetablePOSproject.Forms
 
                         qrstr = msg.QrString.ToString().Replace("\"", "");
 
-                        // On any reply without "success" nothing is shown and the timer stays off,
-                        // yet the panel stays open.
+                        // On any reply without "success" its message is shown, the timer stays off
+                        // and the panel is hidden.
                         if (detail.Contains("success"))
                         {
                             ShowQr(qrstr, lbltotal.Text.ToString(), invno);
@@ -86,17 +86,24 @@ namespace FruitandVegetablePOSproject.Forms
                             Label23.Text = "Waiting for Payment...";
                             Timer2.Enabled = true;
                         }
+                        else
+                        {
+                            MessageBox.Show(detail.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            Panelbhimupi.Hide();
+                        }
                     }
                     else if (Global.f.GPayType == "staticvpa")
                     {
                         DataTable dt;
                         dt = DatabaseProvider.Select("select * from VPATbl where Active = 'active'");
                         // A null table and an empty table both mean no active VPA row, so the
-                        // panel is hidden and the method returns.
+                        // panel is hidden, the buttons come back and the method returns.
                         if (dt is null)
                         {
                             MessageBox.Show("current payment mode is static vpa were system does not find any vpa setting");
                             Panelbhimupi.Hide();
+                            cmbpanelpayok.Enabled = true;
+                            cmdpay.Enabled = true;
                             return;
                         }
 
@@ -104,6 +111,8 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             MessageBox.Show("current payment mode is static vpa were system does not find any vpa setting");
                             Panelbhimupi.Hide();
+                            cmbpanelpayok.Enabled = true;
+                            cmdpay.Enabled = true;
                             return;
                         }
 
@@ -252,13 +261,13 @@ namespace FruitandVegetablePOSproject.Forms
                 // error branches. An exception skips it and leaves the payment panel visible.
                 panelpay.Hide();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message + ex.Source, "Error in Payment", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            // Runs after the catch, which swallows any failure from network, JSON, database or
-            // printing without a message, so the buttons come back even when nothing was saved or
-            // shown.
+            // Runs after the catch, which shows any failure from network, JSON, database or
+            // printing, so the buttons come back even when nothing was saved or shown.
             cmbpanelpayok.Enabled = true;
             cmdpay.Enabled = true;
         }

@@ -183,13 +183,14 @@ namespace FruitandVegetablePOSproject.Forms
 					sr1.Close();
 					dynamic result = JsonConvert.DeserializeObject(answer1);
 					string isResponse = result.isresponse.ToString();
-					// data is also nested JSON text and is parsed again. If data or txnstatus is
-					// missing, the exception goes to the catch below and the next tick retries.
-					partjsonstr = result.data.ToString();
-					dynamic data = JsonConvert.DeserializeObject(partjsonstr);
-					string txnStatus = data.txnstatus.ToString();
 					if (isResponse.Contains("true"))
 					{
+						// data is also nested JSON text and is parsed again, only here, as a reply
+						// whose isresponse is false may carry none. If data or txnstatus is missing,
+						// the exception goes to the catch below and the next tick retries.
+						partjsonstr = result.data.ToString();
+						dynamic data = JsonConvert.DeserializeObject(partjsonstr);
+						string txnStatus = data.txnstatus.ToString();
 						if (txnStatus.Contains("success"))
 						{
 							try
@@ -254,9 +255,14 @@ namespace FruitandVegetablePOSproject.Forms
 			}
 			catch (Exception exc)
 			{
-				// Network, timeout or parse errors only show a message box. The timer stays
-				// enabled, so polling continues and the box can appear again on each tick.
+				// Network, timeout or parse errors show a message box. The timer is stopped while
+				// the box is open, as the box would run its ticks and open more boxes, and polling
+				// then goes on if it was running.
+				Response1?.Close();
+				bool polling = Timer2.Enabled;
+				Timer2.Enabled = false;
 				MessageBox.Show(exc.Message + exc.Source, "Error in Status Check", MessageBoxButtons.OK);
+				Timer2.Enabled = polling;
 			}
 		}
 	}

@@ -31,7 +31,7 @@ namespace FruitandVegetablePOSproject.Forms
                     URL1 = URL1.Replace("<apikey>", Global.f.GApiKey).Replace("<merchantid>", Global.f.GMerId).Replace("<posid>", Global.f.GPOSId).Replace("<orderid>", bhimsaleid);
                     var request = System.Net.WebRequest.Create(URL1);
                     request.Timeout = 50000;
-                    var reader = new StreamReader(request.GetResponse().GetResponseStream());
+                    using var reader = new StreamReader(request.GetResponse().GetResponseStream());
                     string output = reader.ReadToEnd().Trim();
                     reader.Close();
                     dynamic jpbem = JsonConvert.DeserializeObject(output);
@@ -86,19 +86,19 @@ namespace FruitandVegetablePOSproject.Forms
                     URL1 = URL1.Replace("<apikey>", Global.f.GKioskkey).Replace("<apiUsername>", Global.f.GKioskUname).Replace("<posname>", Global.f.GKioskPosname).Replace("<txid>", bhimsaleid);
                     var request = System.Net.WebRequest.Create(URL1);
                     request.Timeout = 30000;
-                    var reader = new StreamReader(request.GetResponse().GetResponseStream());
+                    using var reader = new StreamReader(request.GetResponse().GetResponseStream());
                     string output = reader.ReadToEnd().Trim();
                     reader.Close();
                     dynamic jpbem = JsonConvert.DeserializeObject(output);
                     string isresponse = jpbem["isresponse"].ToString();
-                    partjsonstr = jpbem["data"].ToString();
-                    // data holds JSON as a string, so it is parsed separately, before isresponse
-                    // is checked.
-                    dynamic jobject = JsonConvert.DeserializeObject(partjsonstr);
                     // isresponse "true" only means the lookup found the transaction. The payment
                     // result is read from txnstatus.
                     if (isresponse.Contains("true"))
                     {
+                        partjsonstr = jpbem["data"].ToString();
+                        // data holds JSON as a string, so it is parsed separately, once isresponse
+                        // is true; a reply whose isresponse is false may carry no data.
+                        dynamic jobject = JsonConvert.DeserializeObject(partjsonstr);
                         string transstatus = jobject["txnstatus"].ToString();
                         if (transstatus.Contains("success"))
                         {

@@ -86,7 +86,7 @@ class Handler(BaseHTTPRequestHandler):
                                "data": json.dumps({"usertxid": o["order"], "upilink": o["qr"]})})
         if path.endswith("statuscheck/usertxid"):
             if q.get("apikey") != args.kiosk_key:
-                return self.reply({"isresponse": "false", "message": "Invalid apikey", "data": json.dumps({"txnstatus": "fail"})})
+                return self.reply({"isresponse": "false", "message": "Invalid apikey"})
             return self.kiosk_status(find(q.get("txid", "")))
         self.reply({"error": "unknown path " + u.path}, 404)
 

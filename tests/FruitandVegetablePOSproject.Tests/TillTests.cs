@@ -348,6 +348,16 @@ namespace FruitandVegetablePOSproject.Tests
                     Click(till, "cmdlastbill_Click");
                 }
                 Assert.True(File.Exists(Path.Combine(invoices, string.Format("Sale Invoice_3_{0:d-M-yyyy}_1.pdf", DateTime.Now))));
+
+                // A local print that fails (nothing here prints a PDF) is reported.
+                Global.f.printStyle = "1";
+                Enter(till, "txtitemname", "Banana");
+                using (var boxes = new MessageBoxes())
+                {
+                    Pay(till, boxes);
+                    Assert.NotEqual("Print request sent successfully", Assert.Single(boxes.Texts));
+                }
+                Global.f.printStyle = "0";
             }
             finally
             {

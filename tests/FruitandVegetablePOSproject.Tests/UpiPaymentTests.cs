@@ -179,7 +179,74 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        // Static VPA: the QR comes from the active record; only the manual buttons finish it.
+        // A kiosk that refuses a status check (here a wrong key) sends no data: the payment fails.
+        [Fact]
+        public void KioskRefusalWithoutDataShowsTheFailPanel()
+        {
+            using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
+            using (var boxes = new MessageBoxes())
+            {
+                try
+                {
+                    var till = TillWithApple("bonrixkiosk", gateway);
+                    PayByUpi(till);
+                    Global.f.GKioskkey = "wrong";
+                    TestSupport.Call(till, "Timer2_Tick");
+                    Assert.Empty(boxes.Texts);
+                    Assert.False(TestSupport.Get<Timer>(till, "Timer2").Enabled);
+                    Assert.True(TestSupport.Get<Panel>(till, "Panel6").Visible);
+                    Assert.Equal("Payment Failed", TestSupport.Get<Label>(till, "lblreply").Text);
+                }
+                finally
+                {
+                    MainWindow.Close();
+                }
+            }
+        }
+
+        // An unreachable gateway is reported; while its box is open the status poll is stopped,
+        // and it goes on after.
+        [Fact]
+        public void UnreachableGatewayIsReportedAndThePollWaitsForTheBox()
+        {
+            try
+            {
+                SellEntry till;
+                using (var boxes = new MessageBoxes())
+                {
+                    till = TillWithApple("local", null);
+                    PayByUpi(till);
+                    Assert.Single(boxes.Texts);
+                    using (new StandIn("payment-gateway/gateway.py", 8052))
+                    {
+                        PayByUpi(till);
+                    }
+                }
+                var timer2 = TestSupport.Get<Timer>(till, "Timer2");
+                Assert.True(timer2.Enabled);
+                var pollingWhileBoxOpen = new System.Collections.Generic.List<bool>();
+                using (var watch = new Timer { Interval = 50 })
+                {
+                    watch.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            pollingWhileBoxOpen.Add(timer2.Enabled);
+                            box.Close();
+                        }
+                    };
+                    watch.Start();
+                    TestSupport.Call(till, "Timer2_Tick");
+                }
+                Assert.Equal(new[] { false }, pollingWhileBoxOpen);
+                Assert.True(timer2.Enabled);
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
         [Fact]
         public void StaticVpaQrAndTheManualSuccessAndFailButtons()
         {
@@ -232,6 +299,8 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Contains(boxes.Texts, t => t.Contains(message));
                     Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
                     Assert.Empty(gateway.Get("control/orders"));
+                    Assert.True(TestSupport.Get<Button>(till, "cmbpanelpayok").Enabled);
+                    Assert.True(TestSupport.Get<Button>(till, "cmdpay").Enabled);
                 }
                 finally
                 {
