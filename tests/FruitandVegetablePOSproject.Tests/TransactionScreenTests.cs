@@ -238,21 +238,47 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal("Asha", grid.Rows[0].Cells[3].Value);
 
                 string[] before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
-                try
-                {
-                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
-                }
-                catch (System.ComponentModel.Win32Exception)
-                {
-                    // No whatsapp: handler here; the PDF and the clipboard are the job's result.
-                }
+                TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
                 string pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
                 Assert.StartsWith(DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year + "_1", Path.GetFileName(pdf));
-                Assert.Empty(boxes.Texts);
+                // No whatsapp: handler here, which the one box says; the PDF and the clipboard
+                // are the job's result.
+                Assert.Single(boxes.Texts);
+                boxes.Texts.Clear();
                 string text = Clipboard.GetText();
                 Assert.Contains("Received From", text);
                 Assert.Contains("Asha", text);
                 Assert.Contains("40.00 Dr", text);
+
+                // A receipt needs its date. Ravi is not in the customer list, so his receipt
+                // keeps customer id 0; shared after Asha's, it goes to no number rather than hers.
+                TestSupport.Call(form, "cmdadd_Click");
+                TestSupport.Get<TextBox>(form, "txtcustomername").Text = "Ravi";
+                TestSupport.Get<TextBox>(form, "txtamount").Text = "50";
+                TestSupport.Call(form, "cmdsave_Click");
+                Assert.Single(boxes.Texts);
+                Assert.Equal("1", TestSupport.Value("select count(*) from receipt"));
+                boxes.Texts.Clear();
+                TestSupport.Get<DateTimePicker>(form, "dtpdate").Value = new DateTime(2026, 3, 6);
+                TestSupport.Call(form, "cmdsave_Click");
+                Assert.Equal("0", grid.Rows[1].Cells[2].Value);
+                TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 1));
+                Assert.Equal("", TestSupport.Get<string>(form, "custmobile"));
+                boxes.Texts.Clear();
+
+                // Without the Receipt folder no PDF can be written: the error is shown and nothing
+                // is shared.
+                string folder = Path.Combine(TestSupport.Dir, "Receipt");
+                Directory.Move(folder, folder + "-away");
+                try
+                {
+                    TestSupport.Call(form, "DgvReceipt_CellClick", grid, new DataGridViewCellEventArgs(9, 0));
+                    Assert.Single(boxes.Texts);
+                }
+                finally
+                {
+                    Directory.Move(folder + "-away", folder);
+                }
             }
             finally
             {
@@ -306,6 +332,31 @@ namespace FruitandVegetablePOSproject.Tests
                 OpenAndCloseCalendar(form, "dtpdateto");
                 TestSupport.Call(form, "cmdsearch_Click");
                 Assert.Equal("Receipt", types());
+
+                // Ravi has a balance row but no ledger rows and no customer row; his statement
+                // after Asha's has a page of some height and does not carry her mobile.
+                DatabaseProvider.ExecuteReader("insert into custbalance values (0, 0, 'Ravi', 2, 2)");
+                TestSupport.Call(form, "CreateStockData");
+                TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 1));
+                Assert.Equal("", types());
+                before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
+                TestSupport.Call(form, "cmdwhatsapp_Click");
+                pdf = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt")).Except(before).Single();
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                {
+                    Assert.True(doc.GetPage(1).Height > 0);
+                }
+                text = Clipboard.GetText();
+                Assert.Contains("Customer Name : Ravi", text);
+                Assert.DoesNotContain("9876543210", text);
+
+                // Deleting Asha's sale gives its amount back, and her statement says so.
+                DatabaseProvider.CreateCustLedgerEntry(1, "Asha", 240, "Sell--Delete", "1", "Plus", "");
+                TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 0));
+                TestSupport.Call(form, "cmdwhatsapp_Click");
+                text = Clipboard.GetText();
+                Assert.Contains("Purchase Delete of 240.0", text);
+                Assert.Contains("Closing Balance : 200.0 Cr", text);
             }
             finally
             {
@@ -438,9 +489,14 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Plum";
                 TestSupport.Call(form, "cmdadditem_Click");
                 Assert.Equal("418.00", TestSupport.Get<Label>(form, "lbltotal").Text);
+                // A name that is no product adds no line.
+                TestSupport.Get<ComboBox>(form, "cmbitem").Text = "Kiwi";
+                TestSupport.Call(form, "cmdadditem_Click");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("418.00", TestSupport.Get<Label>(form, "lbltotal").Text);
                 TestSupport.Call(form, "cmdpay_Click");
 
-                Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
+                Assert.Equal(new[] { "Item not found", "Record Saved" }, boxes.Texts);
                 Assert.Equal("410 18 10 418", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
                 var lines = TestSupport.Rows("select itemcode, item_qty, item_ttl_price, item_mainprice, item_tax from saleproduct where sale = 1 order by id").Rows.Cast<DataRow>()
                     .Select(r => string.Join(" ", r.ItemArray));
@@ -449,6 +505,47 @@ namespace FruitandVegetablePOSproject.Tests
                 var cash = TestSupport.Rows("select ladger_type, qty_plus, qty_minus from cashladger order by id").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray));
                 Assert.Equal(new[] { "Sell 0 320", "Sell--Edit 320 0", "Sell--Edit 0 418" }, cash);
                 Assert.Equal("-418", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
+
+                // Saving again from the same form reverses the 418 it booked.
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal("-418", TestSupport.Value("select custclosing_bal from custbalance where custid = 1"));
+                Assert.Equal("7 0 -1", string.Join(" ", TestSupport.Rows("select osclosing_bal from openstock order by ospr_id").Rows.Cast<DataRow>().Select(r => r[0])));
+            }
+            finally
+            {
+                MainWindow.Close();
+            }
+        }
+
+        [Fact]
+        public void SellEditSavesAnUnchangedSaleAsItWasAndReportsAFailedSave()
+        {
+            MainWindow.Open();
+            try
+            {
+                Masters();
+                Sale(1, Today, (101, "Apple", 120, 2));
+                DatabaseProvider.ExecuteReader("update saleproduct set item_tax_ttl = 12");
+                DatabaseProvider.ExecuteReader("update sale set tax_total = 12, grand_total = 252");
+                using var boxes = new MessageBoxes();
+                var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
+                ClickRow(report, "dgsell", 0);
+                TestSupport.Call(report, "cmdedit_Click");
+                Application.DoEvents();
+                var form = Global.mainform.MdiChildren.OfType<Sell_Entry_Edit>().Single();
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(new[] { "Record Saved" }, boxes.Texts);
+                Assert.Equal("240 12 0 252", string.Join(" ", TestSupport.Rows("select sub_total, tax_total, discount_total, grand_total from sale where id = 1").Rows[0].ItemArray));
+
+                // A quantity that is no number fails the save, which says so and not "Record Saved".
+                var grid = TestSupport.Get<DataGridView>(form, "dgvSellItems");
+                grid[2, 0].Value = "two";
+                TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
+                Global.f.GSellId = 1;
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(2, boxes.Texts.Count);
+                Assert.Single(boxes.Texts, "Record Saved");
+                Assert.Equal(1, Global.f.GSellId);
             }
             finally
             {
@@ -492,10 +589,22 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Get<TextBox>(form, "txtitemcode").Text = "999";
                 TestSupport.Call(form, "txtitemcode_Leave");
                 Assert.Equal(new[] { "Item not exist." }, boxes.Texts);
+                // An empty quantity is refused with its error and adds no line.
+                TestSupport.Get<TextBox>(form, "txtitemcode").Clear();
+                TestSupport.Get<TextBox>(form, "txtitemname").Text = "Pear";
+                TestSupport.Call(form, "txtitemname_Leave");
+                addLine("");
+                Assert.Equal(new[] { "Item not exist.", "Input string was not in a correct format." }, boxes.Texts);
+                Assert.Equal(4, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
                 Assert.Equal("560.00", TestSupport.Get<Label>(form, "lbltotal").Text);
 
-                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                // An invoice number without a vendor is not saved.
                 TestSupport.Get<TextBox>(form, "txtinvoiceno").Text = "INV-9";
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal("Select Vendor", boxes.Texts.Last());
+                Assert.Equal(0, TestSupport.Rows("select * from purchase").Rows.Count);
+
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
                 TestSupport.Call(form, "cmdpay_Click");
 
                 Assert.Equal("Fresh Farms 1", string.Join(" ", TestSupport.Rows("select vend_namenew, id from vendor").Rows[0].ItemArray));
@@ -506,6 +615,19 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "101 5", "102 2", "103 1" }, stock);
                 Assert.Equal("Purchase", TestSupport.Value("select distinct ladger_type from ladger"));
                 Assert.Equal(1, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
+
+                // A line whose rate was edited to text fails the save: the error shows and the line stays.
+                TestSupport.Get<TextBox>(form, "txtitemcode").Text = "102";
+                TestSupport.Call(form, "txtitemcode_Leave");
+                addLine("1");
+                var grid = TestSupport.Get<DataGridView>(form, "dgvPurchaseItems");
+                grid[3, 0].Value = "abc";
+                TestSupport.Call(form, "dgvPurchaseItems_CellEndEdit", null, new DataGridViewCellEventArgs(3, 0));
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                int shown = boxes.Texts.Count;
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(shown + 1, boxes.Texts.Count);
+                Assert.Equal(2, grid.Rows.Count);
             }
             finally
             {
