@@ -178,13 +178,13 @@ namespace FruitandVegetablePOSproject.Forms
                     answer1 = answer1.Trim();
                     dynamic data1 = JsonConvert.DeserializeObject(answer1);
                     string ansbal = data1.isresponse.ToString();
-                    // The data field is turned back into text and parsed again as its own JSON
-                    // object.
-                    partjsonstr = data1.data.ToString();
-                    dynamic data = JsonConvert.DeserializeObject(partjsonstr);
 
                     if (ansbal.Contains("true"))
                     {
+                        // The data field is turned back into text and parsed again as its own JSON
+                        // object, only here, as a reply whose isresponse is false may carry none.
+                        partjsonstr = data1.data.ToString();
+                        dynamic data = JsonConvert.DeserializeObject(partjsonstr);
                         string msgstr = data.txnstatus.ToString();
                         if (msgstr.Contains("success"))
                         {

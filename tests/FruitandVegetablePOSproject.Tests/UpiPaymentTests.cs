@@ -179,9 +179,12 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        // A kiosk that refuses a status check (here a wrong key) sends no data: the payment fails.
-        [Fact]
-        public void KioskRefusalWithoutDataShowsTheFailPanel()
+        // A kiosk that refuses a status check (here a wrong key) sends no data: the payment fails,
+        // by the poll and by the manual check alike.
+        [Theory]
+        [InlineData("Timer2_Tick")]
+        [InlineData("cmdpanelbhimmanual_Click")]
+        public void KioskRefusalWithoutDataShowsTheFailPanel(string check)
         {
             using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
             using (var boxes = new MessageBoxes())
@@ -191,7 +194,7 @@ namespace FruitandVegetablePOSproject.Tests
                     var till = TillWithApple("bonrixkiosk", gateway);
                     PayByUpi(till);
                     Global.f.GKioskkey = "wrong";
-                    TestSupport.Call(till, "Timer2_Tick");
+                    TestSupport.Call(till, check);
                     Assert.Empty(boxes.Texts);
                     Assert.False(TestSupport.Get<Timer>(till, "Timer2").Enabled);
                     Assert.True(TestSupport.Get<Panel>(till, "Panel6").Visible);
