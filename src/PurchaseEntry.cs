@@ -292,7 +292,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                if (string.IsNullOrWhiteSpace(txtvendname.Text.ToString()) && string.IsNullOrWhiteSpace(txtinvoiceno.Text.ToString()) && dgvPurchaseItems.Rows.Count == 1)
+                // A purchase with no items is not saved, whatever vendor is given.
+                if (dgvPurchaseItems.Rows.Count == 1)
                 {
                     MessageBox.Show("Select Vendor and Enter Items", "No Data", MessageBoxButtons.OK);
                 }

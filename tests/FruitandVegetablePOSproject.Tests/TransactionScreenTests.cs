@@ -615,6 +615,11 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(new[] { "101 5", "102 2", "103 1" }, stock);
                 Assert.Equal("Purchase", TestSupport.Value("select distinct ladger_type from ladger"));
                 Assert.Equal(1, TestSupport.Get<DataGridView>(form, "dgvPurchaseItems").Rows.Count);
+                // A vendor without items is not saved.
+                TestSupport.Get<TextBox>(form, "txtvendname").Text = "fresh farms";
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal("Select Vendor and Enter Items", boxes.Texts.Last());
+                Assert.Equal(1, TestSupport.Rows("select * from purchase").Rows.Count);
 
                 // A line whose rate was edited to text fails the save: the error shows and the line stays.
                 TestSupport.Get<TextBox>(form, "txtitemcode").Text = "102";
