@@ -304,6 +304,8 @@ namespace FruitandVegetablePOSproject.Forms
                 else
                 {
                     txtvendname.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(txtvendname.Text.ToString().ToLower());
+                    // The purchase's rows are written in one transaction, so a failed step keeps none.
+                    DatabaseProvider.BeginTransaction();
                     this.CheckVendor();
                     myid = DatabaseProvider.FindNextNo("purchase");
                     vendid = FindVendId(txtvendname.Text.ToString());
@@ -327,6 +329,7 @@ namespace FruitandVegetablePOSproject.Forms
                         unitid = this.FindBaseUnitId(baseunitname);
                         DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, myid.ToString(), "Plus");
                     }
+                    DatabaseProvider.EndTransaction(true);
                     this.ClearVendDetails();
                     this.dgvPurchaseItems.Rows.Clear();
                     this.CalculateTotal();
@@ -334,6 +337,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
             catch (Exception ex)
             {
+                DatabaseProvider.EndTransaction(false);
                 MessageBox.Show(ex.Message);
             }
         }

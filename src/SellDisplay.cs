@@ -73,6 +73,8 @@ namespace FruitandVegetablePOSproject.Forms
 		{
 			try
 			{
+				// A failed query is reported, not shown as an empty screen.
+				DatabaseProvider.ThrowErrors = true;
 				FillCustomer(dc1);
 				txtcustname.AutoCompleteCustomSource = dc1;
 
@@ -89,6 +91,10 @@ namespace FruitandVegetablePOSproject.Forms
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, "Load Error");
+			}
+			finally
+			{
+				DatabaseProvider.ThrowErrors = false;
 			}
 		}
 		private void ShowGrid()

@@ -433,6 +433,8 @@ namespace FruitandVegetablePOSproject.Forms
                 // The remark is "Cash" unless the QR payment flag is set, in which case it keeps
                 // the payer details a status check built (empty for a manual success).
                 remark = qrcode ? remark : "Cash";
+                // The sale's rows are written in one transaction, so a failed step keeps none.
+                DatabaseProvider.BeginTransaction();
                 Checkcustomer();
 
                 // The name is title-cased before saving so it matches how customers are stored and
@@ -526,13 +528,14 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell", myid.ToString(), "Minus", remark);
                 }
+                DatabaseProvider.EndTransaction(true);
                 saleSaved = true;
             }
             catch (Exception ex)
             {
-                // An error partway through leaves the sale row and any items already inserted in
-                // place; nothing is rolled back here. The bill stays on screen and no invoice is
-                // made for it.
+                // An error partway through rolls back what was written for the sale. The bill
+                // stays on screen and no invoice is made for it.
+                DatabaseProvider.EndTransaction(false);
                 MessageBox.Show(ex.Message + ex.Source, "Error in SaveInvoice", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

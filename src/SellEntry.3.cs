@@ -331,15 +331,16 @@ namespace FruitandVegetablePOSproject.Forms
 						// Split the data received from serial port
 						string[] dataParts = dataIn.Split('\n');
 
-						// Check if more than 20 parts of data received
-						if (dataParts.Length > 20)
+						// The last part is a line still arriving; the one before it is the newest
+						// whole line. Line 0 may have been cut when the port opened.
+						int last = dataParts.Length - 2;
+						if (last >= 20)
 						{
-							// Accept the reading when the lines at index 1, 10 and 20 agree
-							if (dataParts[1] == dataParts[10] && dataParts[1] == dataParts[20])
+							// Accept the reading when the newest whole line agrees with the lines 10
+							// and 19 before it, so a reading that settles is taken.
+							if (dataParts[last] == dataParts[last - 10] && dataParts[last] == dataParts[last - 19])
 							{
-								// A reading is accepted only when lines 1, 10 and 20 of the buffer
-								// agree, which requires at least 21 lines to have arrived.
-								txtautoweight.Text = dataParts[1];
+								txtautoweight.Text = dataParts[last];
 
 								break; // Exit loop as we got all data
 							}

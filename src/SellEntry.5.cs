@@ -64,20 +64,19 @@ namespace FruitandVegetablePOSproject.Forms
                         sr1 = new StreamReader(st1);
                         answer1 = sr1.ReadToEnd().Trim();
                         sr1.Close();
-                        // Dynamic access below throws if ResponseMsg or QrString is absent, and
-                        // that also ends in the catch.
+                        // Dynamic access below throws if ResponseMsg is absent, or QrString on a
+                        // success reply, and that also ends in the catch.
                         dynamic msg = JsonConvert.DeserializeObject(answer1);
                         qrcode = true;
 
                         string detail;
                         detail = msg.ResponseMsg.ToString();
 
-                        qrstr = msg.QrString.ToString().Replace("\"", "");
-
                         // On any reply without "success" its message is shown, the timer stays off
                         // and the panel is hidden.
                         if (detail.Contains("success"))
                         {
+                            qrstr = msg.QrString.ToString().Replace("\"", "");
                             ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                             // Ampersands are doubled because a Label treats a single & as a
                             // mnemonic prefix and would hide it.

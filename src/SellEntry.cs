@@ -702,6 +702,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
+                // A failed query is reported, not shown as an empty screen.
+                DatabaseProvider.ThrowErrors = true;
                 fromSuccess = false;
 
                 DatabaseProvider.AddGstCol();
@@ -757,6 +759,10 @@ namespace FruitandVegetablePOSproject.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + ex.Source, "Error in SellEntry_Load", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                DatabaseProvider.ThrowErrors = false;
             }
         }
 

@@ -307,13 +307,15 @@ namespace FruitandVegetablePOSproject.Forms
         /// The order matters. First the customer ledger is reversed with the old total. Then the
         /// sale header is updated and a new ledger entry is made. Last, stock for the stored items
         /// is returned, the stored items are deleted, and each grid row is inserted and taken out
-        /// of stock again. A step that throws shows its error and gives false.
+        /// of stock again. A step that fails undoes the steps before it, shows its error and gives
+        /// false.
         /// </summary>
         private bool SaveInvoice()
         {
             try
             {
-                
+                // The steps run in one transaction, so a failed step undoes those before it.
+                DatabaseProvider.BeginTransaction();
                 //delete old ledger
                 DataTable dt1 = DatabaseProvider.Select(string.Format("select * from cashladger where ladgercust_id={0} and ladger_type='Sell' and srauto_no={1}",mycustid,mysid));
                 // Only a customer who already has a 'Sell' ledger row for this sale gets the
@@ -337,8 +339,6 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell--Edit", mysid.ToString(), "Minus", "");
                 }
-                // A second save from this form reverses what this one booked.
-                oldtotal = Convert.ToDouble(Global.f.Rep(lbltotal.Text.ToString()));
 
                 //delete old ledger
                 DataTable dt2 = DatabaseProvider.Select(string.Format("select * from saleproduct where sale={0} order by id",mysid));
@@ -402,10 +402,14 @@ namespace FruitandVegetablePOSproject.Forms
                     unitid = FindBaseUnitId(baseunitname);
                     DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Sale--Edit", unitid, mysid.ToString(), "Minus");
                 }
+                DatabaseProvider.EndTransaction(true);
+                // A second save from this form reverses what this one booked.
+                oldtotal = Convert.ToDouble(Global.f.Rep(lbltotal.Text.ToString()));
                 return true;
             }
             catch (Exception ex)
             {
+                DatabaseProvider.EndTransaction(false);
                 MessageBox.Show(ex.Message + ex.Source, "Error in SaveInvoice", MessageBoxButtons.OK);
                 return false;
             }

@@ -153,6 +153,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
+                // A failed query is reported, not shown as an empty screen.
+                DatabaseProvider.ThrowErrors = true;
                 // The date is matched as text, so a sale counts only if its payment_date is stored
                 // in this same yyyy-MM-dd form.
                 datestr  = DateTime.Now.ToString("yyyy-MM-dd");
@@ -189,6 +191,10 @@ namespace FruitandVegetablePOSproject.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DatabaseProvider.ThrowErrors = false;
             }
         }
 

@@ -127,6 +127,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
+                // A failed query is reported, not shown as an empty screen.
+                DatabaseProvider.ThrowErrors = true;
                 // The filter compares payment_date as text, so sales only match if the date is
                 // stored in this same yyyy-MM-dd form.
                 datestr = DateTime.Now.ToString("yyyy-MM-dd");
@@ -149,6 +151,10 @@ namespace FruitandVegetablePOSproject.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DatabaseProvider.ThrowErrors = false;
             }
         }
 

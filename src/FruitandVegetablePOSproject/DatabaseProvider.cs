@@ -27,6 +27,64 @@ namespace FruitandVegetablePOSproject
         public static string file = Application.StartupPath + "\\Log\\";
 
         /// <summary>
+        /// While true on this thread, a call here that fails throws its error once it is logged,
+        /// where it would return 0, -1, false or an empty table or show a box, so that a screen's
+        /// load or a save can report it. A load sets it around its work; BeginTransaction sets it.
+        /// </summary>
+        [ThreadStatic]
+        public static bool ThrowErrors;
+
+        /// <summary>
+        /// The open transaction of a save on this thread, or null. Select, ExecuteSelectQuery,
+        /// ExecuteReader and FindNextNo run on its connection while it is open, so each step of
+        /// the save sees the rows of the steps before it, and a failed step undoes them all.
+        /// </summary>
+        [ThreadStatic]
+        static SQLiteTransaction saveTran;
+
+        /// <summary>
+        /// Opens a save's transaction; EndTransaction ends it.
+        /// </summary>
+        public static void BeginTransaction()
+        {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
+            conn.Open();
+            saveTran = conn.BeginTransaction();
+            ThrowErrors = true;
+        }
+
+        /// <summary>
+        /// Commits the open transaction, or with commit false rolls it back, and closes its
+        /// connection. It does nothing when none is open.
+        /// </summary>
+        public static void EndTransaction(bool commit)
+        {
+            SQLiteTransaction tran = saveTran;
+            saveTran = null;
+            ThrowErrors = false;
+            if (tran == null) return;
+            SQLiteConnection conn = tran.Connection;
+            try
+            {
+                if (commit) tran.Commit(); else tran.Rollback();
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        /// <summary>
+        /// The connection a call runs on: the open save's, or else its own, opened here.
+        /// </summary>
+        static SQLiteConnection Use(SQLiteConnection own)
+        {
+            if (saveTran != null) return saveTran.Connection;
+            own.Open();
+            return own;
+        }
+
+        /// <summary>
         /// Creates the Data folder and the database file when none exists, and applies
         /// schema.sql (beside the program) when its tables are missing.
         /// </summary>
@@ -145,6 +203,7 @@ namespace FruitandVegetablePOSproject
                         log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
+                    if (ThrowErrors) throw;
 
                 }
 
@@ -251,7 +310,7 @@ namespace FruitandVegetablePOSproject
                     }
                 }
             }
-            catch { }
+            catch { if (ThrowErrors) throw; }
         }
 
         /// <summary>
@@ -331,7 +390,7 @@ namespace FruitandVegetablePOSproject
 
 
             }
-            catch { }
+            catch { if (ThrowErrors) throw; }
         }
 
 
@@ -374,6 +433,7 @@ namespace FruitandVegetablePOSproject
                     log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
+                if (ThrowErrors) throw;
 
 
                 return false;
@@ -413,7 +473,7 @@ namespace FruitandVegetablePOSproject
                         catch { }
                     }
                     catch { }
-
+                    if (ThrowErrors) throw;
                 }
 
                 finally
@@ -428,7 +488,7 @@ namespace FruitandVegetablePOSproject
                     string q = "Update appsetting set gst = '' where gst is null";
                     ExecuteReader(q, null);
                 }
-                catch { }
+                catch { if (ThrowErrors) throw; }
 
 
             }
@@ -466,7 +526,7 @@ namespace FruitandVegetablePOSproject
                         catch { }
                     }
                     catch { }
-
+                    if (ThrowErrors) throw;
                 }
 
                 finally
@@ -481,7 +541,7 @@ namespace FruitandVegetablePOSproject
                     string q = "Update appsetting set printstyle = '1' where printstyle is null";
                     ExecuteReader(q, null);
                 }
-                catch { }
+                catch { if (ThrowErrors) throw; }
 
 
             }
@@ -521,6 +581,7 @@ namespace FruitandVegetablePOSproject
                     log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
+                if (ThrowErrors) throw;
 
                 return tableCount > 0;
 
@@ -590,7 +651,7 @@ namespace FruitandVegetablePOSproject
 
         /// <summary>
         /// Always returns a DataTable and never null. A failed query returns an empty table, so
-        /// callers cannot tell an error from no rows.
+        /// callers cannot tell an error from no rows, unless ThrowErrors is set.
         /// </summary>
         public static DataTable Select(string s)
         {
@@ -604,9 +665,8 @@ namespace FruitandVegetablePOSproject
 
                 // The query text is run as given with no parameters. Callers that build it from
                 // values must only pass numbers or known text.
-                using (SQLiteDataAdapter da = new SQLiteDataAdapter(s.ToString(), con))
+                using (SQLiteDataAdapter da = new SQLiteDataAdapter(s.ToString(), Use(con)))
                 {
-                    con.Open();
                     da.Fill(dt);
                     con.Close();
 
@@ -628,6 +688,7 @@ namespace FruitandVegetablePOSproject
                     log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
+                if (ThrowErrors) throw;
             }
             finally
             {
@@ -762,7 +823,7 @@ namespace FruitandVegetablePOSproject
 
         /// <summary>
         /// This is the parameterised form of Select. On failure it also returns an empty table and
-        /// logs the error.
+        /// logs the error (and throws it with ThrowErrors set).
         /// </summary>
         public static DataTable ExecuteSelectQuery(string query, Dictionary<string, object> parameters)
         {
@@ -772,7 +833,7 @@ namespace FruitandVegetablePOSproject
             {
                 try
                 {
-                    using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, conn))
+                    using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, Use(conn)))
                     {
                         if (parameters != null && parameters.Count > 0)
                         {
@@ -783,7 +844,6 @@ namespace FruitandVegetablePOSproject
                             }
                         }
 
-                        conn.Open();
                         adapter.Fill(dt);
                         conn.Close();
                     }
@@ -797,6 +857,7 @@ namespace FruitandVegetablePOSproject
                         log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
+                    if (ThrowErrors) throw;
                 }
                 finally
                 {
@@ -976,7 +1037,8 @@ namespace FruitandVegetablePOSproject
 
         /// <summary>
         /// Despite its name, this runs a non-query and returns the number of affected rows. It
-        /// returns 0 when the statement fails, and the failure is only logged.
+        /// returns 0 when the statement fails, and the failure is only logged, unless ThrowErrors
+        /// is set.
         /// </summary>
         public static int ExecuteReader(string query, Dictionary<string, object> parameters = null)
         {
@@ -987,9 +1049,8 @@ namespace FruitandVegetablePOSproject
 
                 try
                 {
-                    using (SQLiteCommand cmd = new SQLiteCommand(query.ToString(), conn))
+                    using (SQLiteCommand cmd = new SQLiteCommand(query.ToString(), Use(conn)))
                     {
-                        conn.Open();
                         if (parameters != null && parameters.Count > 0)
                         {
                             foreach (var item in parameters)
@@ -1014,6 +1075,7 @@ namespace FruitandVegetablePOSproject
                         log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
+                    if (ThrowErrors) throw;
 
                 }
 
@@ -1031,8 +1093,8 @@ namespace FruitandVegetablePOSproject
 
         /// <summary>
         /// Returns one more than the highest id in the table. An empty table gives 1, because MAX
-        /// is null and IFNULL makes it 0. Any failure gives -1, and callers store that as an id
-        /// unchecked.
+        /// is null and IFNULL makes it 0. Any failure gives -1 (or throws with ThrowErrors set),
+        /// and callers store that as an id unchecked.
         /// </summary>
         public static int FindNextNo(string tableName)
         {
@@ -1046,9 +1108,8 @@ namespace FruitandVegetablePOSproject
                 {
                     // The table name is concatenated into the SQL, so it must be a known table
                     // name and not user text.
-                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT IFNULL(MAX(id),0) as id FROM " + tableName, conn))
+                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT IFNULL(MAX(id),0) as id FROM " + tableName, Use(conn)))
                     {
-                        conn.Open();
                         using (SQLiteDataReader reader = cmd.ExecuteReader())
                         {
                             if (!reader.HasRows)
@@ -1078,6 +1139,7 @@ namespace FruitandVegetablePOSproject
                         log.Write(DatabaseProvider.file, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
+                    if (ThrowErrors) throw;
                 }
 
                 finally
@@ -1189,8 +1251,10 @@ namespace FruitandVegetablePOSproject
             }
             catch (Exception ex)
             {
-                // Errors go to a message box and are not logged. A failure after the ledger insert
-                // leaves the ledger row written while openstock keeps its old balance.
+                // Errors go to a message box and are not logged, or with ThrowErrors set to the
+                // caller. Outside a save's transaction, a failure after the ledger insert leaves
+                // the ledger row written while openstock keeps its old balance.
+                if (ThrowErrors) throw;
                 MessageBox.Show(ex.Message, "Create Ledger Entry", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -1292,7 +1356,8 @@ namespace FruitandVegetablePOSproject
             catch (Exception ex)
             {
                 // As with stock, a failure after the ledger insert can leave custbalance out of
-                // step with cashladger.
+                // step with cashladger outside a save's transaction.
+                if (ThrowErrors) throw;
                 MessageBox.Show(ex.Message, "Create Customer Ledger Entry", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

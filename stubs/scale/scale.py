@@ -3,11 +3,12 @@
 
 Opens a pseudo-terminal, prints the path of its terminal side (put it into settings.comport),
 then writes the weight in grams followed by "\r" every interval, as the scale does, until it is
-stopped. The terminal side is raw, so "\r" reaches the program unchanged.
+stopped. Weights given as a comma-separated list are written in turn, the last one from then on
+(a reading that settles). The terminal side is raw, so "\r" reaches the program unchanged.
 With --com8 DIR it also stands in for the scale on COM8 that the till's Weight button reads: a
 second pseudo-terminal, linked as DIR/COM8 (Mono opens "COM8" in the folder the program starts
 from), gets the weight in kilograms as lines ending in "\r\n"; the link's path is printed next.
-Usage: python3 stubs/scale/scale.py [grams=1250] [seconds between readings=0.2] [--com8 DIR]
+Usage: python3 stubs/scale/scale.py [grams=1250, or g1,g2,...] [seconds between readings=0.2] [--com8 DIR]
 The program must run with LD_PRELOAD=stubs/scale/libmodemlines.so (see modemlines.c).
 """
 import os
@@ -24,7 +25,7 @@ if "--com8" in args:
     at = args.index("--com8")
     com8_dir = args[at + 1]
     del args[at:at + 2]
-grams = args[0] if len(args) > 0 else "1250"
+grams = (args[0] if len(args) > 0 else "1250").split(",")
 interval = float(args[1]) if len(args) > 1 else 0.2
 
 
@@ -34,10 +35,10 @@ def open_port():
     return master, os.ttyname(slave)
 
 
-def feed(master, text):
+def feed(master, texts):
     # Each port has its own writer, so a port nobody reads (its buffer full) stalls only itself.
-    while True:
-        os.write(master, text.encode())
+    for at in range(sys.maxsize):
+        os.write(master, texts[min(at, len(texts) - 1)].encode())
         time.sleep(interval)
 
 
@@ -50,11 +51,11 @@ if com8_dir is not None:
     if os.path.islink(link):
         os.remove(link)
     os.symlink(com8_port, link)
-    threading.Thread(target=feed, args=(com8_master, "%.3f\r\n" % (float(grams) / 1000)), daemon=True).start()
+    threading.Thread(target=feed, args=(com8_master, ["%.3f\r\n" % (float(g) / 1000) for g in grams]), daemon=True).start()
     print(link, flush=True)
 signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
 try:
-    feed(master, grams + "\r")
+    feed(master, [g + "\r" for g in grams])
 finally:
     if link is not None and os.path.islink(link):
         os.remove(link)

@@ -153,10 +153,13 @@ namespace FruitandVegetablePOSproject.Tests
             }
         }
 
-        [Fact]
-        public void WeightButtonReadsTheScaleOnCom8()
+        [Theory]
+        [InlineData("450")]
+        // A reading that settles: 30 differing readings come first.
+        [InlineData("100,110,120,130,140,150,160,170,180,190,200,210,220,230,240,250,260,270,280,290,300,310,320,330,340,350,360,370,380,390,450")]
+        public void WeightButtonReadsTheScaleOnCom8(string grams)
         {
-            using (var scale = new Scale("450", com8: true))
+            using (var scale = new Scale(grams, com8: true, seconds: "0.05"))
             {
                 try
                 {

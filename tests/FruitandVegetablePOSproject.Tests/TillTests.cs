@@ -508,6 +508,13 @@ namespace FruitandVegetablePOSproject.Tests
                     Pay(till, boxes);
                     Assert.Equal(3, Grid(till).Rows.Count);
                     Assert.Equal("Ravi Kumar", TestSupport.Get<TextBox>(till, "txtcustname").Text);
+                    // Nothing of it is kept, and paying again once the line is mended saves it once.
+                    Assert.Equal("0", TestSupport.Value("select count(*) from sale"));
+                    Assert.Equal("0", TestSupport.Value("select count(*) from ladger where ladger_type='Sale'"));
+                    Grid(till).Rows[1].Cells[2].Value = "1.00";
+                    Pay(till, boxes);
+                    Assert.Equal("1", TestSupport.Value("select count(*) from sale"));
+                    Assert.Equal("2", TestSupport.Value("select count(*) from saleproduct"));
                 }
             }
             finally

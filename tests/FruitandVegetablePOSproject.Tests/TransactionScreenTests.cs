@@ -546,6 +546,18 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(2, boxes.Texts.Count);
                 Assert.Single(boxes.Texts, "Record Saved");
                 Assert.Equal(1, Global.f.GSellId);
+
+                // A failed insert of the items is reported too, and undoes the save: the sale
+                // keeps its item and its stock.
+                grid[2, 0].Value = "2.00";
+                TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
+                DatabaseProvider.ExecuteReader("create trigger full before insert on saleproduct begin select raise(fail, 'disk full'); end");
+                TestSupport.Call(form, "cmdpay_Click");
+                Assert.Equal(3, boxes.Texts.Count);
+                Assert.Single(boxes.Texts, "Record Saved");
+                Assert.Equal(1, Global.f.GSellId);
+                Assert.Equal("1", TestSupport.Value("select count(*) from saleproduct where sale = 1"));
+                Assert.Equal("2", TestSupport.Value("select count(*) from ladger where ladger_type = 'Sale--Edit'"));
             }
             finally
             {
@@ -633,6 +645,9 @@ namespace FruitandVegetablePOSproject.Tests
                 TestSupport.Call(form, "cmdpay_Click");
                 Assert.Equal(shown + 1, boxes.Texts.Count);
                 Assert.Equal(2, grid.Rows.Count);
+                // Nothing of the failed purchase is kept.
+                Assert.Equal(1, TestSupport.Rows("select * from purchase").Rows.Count);
+                Assert.Equal("2", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 102"));
             }
             finally
             {

@@ -24,6 +24,8 @@ namespace FruitandVegetablePOSproject.Classes
         {
             try
             {
+                // A failed settings query is reported, not left as a port with no settings.
+                DatabaseProvider.ThrowErrors = true;
                 // Only the first settings row is used. An empty column leaves its field at the
                 // default (null text, zero number), and null text falls back to the enum defaults
                 // below.
@@ -69,6 +71,10 @@ namespace FruitandVegetablePOSproject.Classes
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                DatabaseProvider.ThrowErrors = false;
             }
         }
 
