@@ -341,6 +341,9 @@ namespace FruitandVegetablePOSproject.Forms
 			{
 				try
 				{
+					// The reversals and deletes run in one transaction, so a failed step undoes
+					// those before it.
+					DatabaseProvider.BeginTransaction();
 					//First Remove Sale Entry From Ledger
 					DataTable dt;
 					int itemid;
@@ -413,11 +416,13 @@ namespace FruitandVegetablePOSproject.Forms
 					// Both deletes run only after both ledgers have been reversed.
 					DatabaseProvider.ExecuteReader("delete from sale where id=" + myid, null);
 					DatabaseProvider.ExecuteReader("delete from saleproduct where sale=" + myid, null);
+					DatabaseProvider.EndTransaction(true);
 					
 						MessageBox.Show("Record Deleted", "Delete Record");
 				}
 				catch (Exception ex)
 				{
+					DatabaseProvider.EndTransaction(false);
 					MessageBox.Show(ex.Message, "Delete Error");
 				}
 

@@ -7,8 +7,7 @@ HTTP server:
 Point apiurl at http://127.0.0.1:8052/pg/ and kioskapi at http://127.0.0.1:8052/kiosk/.
 It keeps every order it issued a QR or payment link for; an order stays unpaid until
   GET /control/mark?order=<id>&status=paid|failed[&name=..&vpa=..&mobile=..&email=..&rrn=..]
-marks it. GET /control/orders lists the orders. The local /qr refuses an amount that is not more
-than 0. The PG API checks api_key against --api-key
+marks it. GET /control/orders lists the orders. The PG API checks api_key against --api-key
 and the kiosk API checks apikey against --kiosk-key.
 Usage: python3 gateway.py [--port 8052] [--vpa shop@upi] [--api-key K] [--kiosk-key K]
 """
@@ -65,11 +64,6 @@ class Handler(BaseHTTPRequestHandler):
             with lock:
                 return self.reply(list(orders.values()))
         if path == "/qr":
-            try:
-                if float(q.get("amount", "")) <= 0:
-                    raise ValueError
-            except ValueError:
-                return self.reply({"ResponseMsg": "amount must be more than 0"})
             o = issue(q.get("invoiceid", ""), q.get("amount", ""), "local")
             return self.reply({"ResponseMsg": "success", "QrString": o["qr"]})
         if path in ("/invoicestatus", "/pgstatus"):

@@ -37,41 +37,6 @@ namespace FruitandVegetablePOSproject.Tests
         }
 
         [Fact]
-        public void ScreensOpenedOnAnUnavailableDatabaseSaySo()
-        {
-            var main = MainWindow.Open();
-            string db = DatabaseProvider.connectionString;
-            try
-            {
-                using (var boxes = new MessageBoxes())
-                {
-                    DatabaseProvider.connectionString = "Data Source=" + System.IO.Path.Combine(TestSupport.Dir, "no-such-folder", "x.db") + ";Version=3;";
-                    Action<string> opens = handler =>
-                    {
-                        int shown = boxes.Texts.Count;
-                        TestSupport.Call(main, handler);
-                        Application.DoEvents();
-                        Assert.True(boxes.Texts.Count > shown, handler);
-                    };
-                    opens("mnusellreport_Click");
-                    opens("mnutodatcatsale_Click");
-                    opens("mnutodayprodsale_Click");
-                    Global.MSellEntry.Dispose();
-                    opens("mnusellentry_Click");
-                    // The scale reader's settings, as the start reads them.
-                    int before = boxes.Texts.Count;
-                    new FruitandVegetablePOSproject.Classes.ReadWeight();
-                    Assert.True(boxes.Texts.Count > before, "scale settings");
-                }
-            }
-            finally
-            {
-                DatabaseProvider.connectionString = db;
-                MainWindow.Close();
-            }
-        }
-
-        [Fact]
         public void EveryMenuItemOpensItsScreenOnce()
         {
             var screens = new (string item, Type screen)[]

@@ -437,6 +437,13 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Equal(2, Bound(form, "dgsell").Rows.Count);
 
                 ClickRow(form, "dgsell", 0);
+                // A delete that fails partway is reported and undone.
+                DatabaseProvider.ExecuteReader("create trigger full before delete on saleproduct begin select raise(fail, 'disk full'); end");
+                TestSupport.Call(form, "cmddelete_Click");
+                Assert.DoesNotContain("Record Deleted", boxes.Texts);
+                Assert.Equal("1,2", TestSupport.Value("select group_concat(id) from sale"));
+                Assert.Equal("7", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
+                DatabaseProvider.ExecuteReader("drop trigger full");
                 TestSupport.Call(form, "cmddelete_Click");
                 Assert.Contains("Record Deleted", boxes.Texts);
                 Assert.Equal("2", TestSupport.Value("select group_concat(id) from sale"));

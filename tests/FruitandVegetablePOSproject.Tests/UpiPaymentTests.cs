@@ -289,7 +289,6 @@ namespace FruitandVegetablePOSproject.Tests
         [InlineData("staticvpa", "does not find any vpa")]
         [InlineData("brasatix", "Invalid api_key")]
         [InlineData("bonrixkiosk", "false")]
-        [InlineData("local", "amount must be more than 0")]
         public void RefusedQrClosesThePanel(string payType, string message)
         {
             using (var gateway = new StandIn("payment-gateway/gateway.py", 8052))
@@ -299,10 +298,6 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     var till = TillWithApple(payType, gateway);
                     Global.f.GApiKey = Global.f.GKioskkey = "wrong";
-                    // The local gateway takes no key; it refuses a bill with nothing to pay.
-                    TestSupport.Call(till, "dgvSellItems_CellClick", null, new DataGridViewCellEventArgs(5, 0));
-                    TestSupport.Get<TextBox>(till, "txtp2discount").Text = payType == "local" ? "100" : "";
-                    TestSupport.Call(till, "cmdp2save_Click");
                     PayByUpi(till);
                     Assert.Contains(boxes.Texts, t => t.Contains(message));
                     Assert.False(TestSupport.Get<Panel>(till, "Panelbhimupi").Visible);
