@@ -87,7 +87,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                DatabaseProvider.ExecuteReader("delete from area where area_name=@name", new Dictionary<string, object> { { "@name", txtarea.Text.ToString() } });
+                DatabaseProvider.ExecuteNonQuery("delete from area where area_name=@name", new Dictionary<string, object> { { "@name", txtarea.Text.ToString() } });
                 ClearText();
             }
             catch (Exception ex)

@@ -159,7 +159,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 // Removes every row whose base_unit equals the text box exactly, then reloads the
                 // grid.
-                DatabaseProvider.ExecuteReader(query, parameters);
+                DatabaseProvider.ExecuteNonQuery(query, parameters);
                 ClearText();
                 ShowGrid();
             }

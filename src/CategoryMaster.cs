@@ -77,8 +77,8 @@ namespace FruitandVegetablePOSproject.Forms
                     }
 
                     myid = Convert.ToInt32(dt.Rows[0]["id"].ToString());
-                    DatabaseProvider.ExecuteReader("DELETE FROM category WHERE category_name = @name", new Dictionary<string, object> { { "@name", txtcategory.Text.ToString() } });
-                    DatabaseProvider.ExecuteReader("DELETE FROM product WHERE categorytype = @id", new Dictionary<string, object> { { "@id", myid } });
+                    DatabaseProvider.ExecuteNonQuery("DELETE FROM category WHERE category_name = @name", new Dictionary<string, object> { { "@name", txtcategory.Text.ToString() } });
+                    DatabaseProvider.ExecuteNonQuery("DELETE FROM product WHERE categorytype = @id", new Dictionary<string, object> { { "@id", myid } });
                     MessageBox.Show("Record Deleted", "Delete Record", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ClearText();
                     ShowGrid();

@@ -376,7 +376,7 @@ namespace FruitandVegetablePOSproject.Forms
                             // mobile, address, city, state, pincode, locality, a column given
                             // 'No', then id.
                             myid = DatabaseProvider.FindNextNo("customer");
-                            DatabaseProvider.ExecuteReader("insert into customer values (@name, @mobile, @address, @city, @state, @pincode, @locality, 'No', @id)",
+                            DatabaseProvider.ExecuteNonQuery("insert into customer values (@name, @mobile, @address, @city, @state, @pincode, @locality, 'No', @id)",
                                 new Dictionary<string, object>
                                 {
                                     { "@name", txtcustomername.Text.ToString() },
@@ -394,7 +394,7 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // The update is keyed on txtid, which is filled by a grid click or by the
                         // Activated preload.
-                        DatabaseProvider.ExecuteReader("update customer set cust_namenew=@name, cust_mobilenew=@mobile, custaddressnew=@address, citynew=@city, statenew=@state, pincodenew=@pincode, locality=@locality where id=@id",
+                        DatabaseProvider.ExecuteNonQuery("update customer set cust_namenew=@name, cust_mobilenew=@mobile, custaddressnew=@address, citynew=@city, statenew=@state, pincodenew=@pincode, locality=@locality where id=@id",
                             new Dictionary<string, object>
                             {
                                 { "@name", txtcustomername.Text.ToString() },
@@ -434,13 +434,13 @@ namespace FruitandVegetablePOSproject.Forms
                 if (dt == null)
                 {
                     myid = DatabaseProvider.FindNextNo("area");
-                    DatabaseProvider.ExecuteReader("INSERT INTO area VALUES (@address, @id)",
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO area VALUES (@address, @id)",
                         new Dictionary<string, object> { { "@address", txtaddress.Text.ToString() }, { "@id", myid } });
                 }
                 else if (dt.Rows.Count <= 0)
                 {
                     myid = DatabaseProvider.FindNextNo("area");
-                    DatabaseProvider.ExecuteReader("INSERT INTO area VALUES (@address, @id)",
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO area VALUES (@address, @id)",
                         new Dictionary<string, object> { { "@address", txtaddress.Text.ToString() }, { "@id", myid } });
                 }
             }
@@ -456,13 +456,13 @@ namespace FruitandVegetablePOSproject.Forms
                 if (dt == null)
                 {
                     myid = DatabaseProvider.FindNextNo("pincode");
-                    DatabaseProvider.ExecuteReader("INSERT INTO pincode VALUES (@pincode, @id)",
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO pincode VALUES (@pincode, @id)",
                         new Dictionary<string, object> { { "@pincode", txtpincode.Text.ToString() }, { "@id", myid } });
                 }
                 else if (dt.Rows.Count <= 0)
                 {
                     myid = DatabaseProvider.FindNextNo("pincode");
-                    DatabaseProvider.ExecuteReader("INSERT INTO pincode VALUES (@pincode, @id)",
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO pincode VALUES (@pincode, @id)",
                         new Dictionary<string, object> { { "@pincode", txtpincode.Text.ToString() }, { "@id", myid } });
                 }
             }
@@ -483,7 +483,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                DatabaseProvider.ExecuteReader("delete from customer where id=@id",
+                DatabaseProvider.ExecuteNonQuery("delete from customer where id=@id",
                     new Dictionary<string, object> { { "@id", txtid.Text.ToString() } });
                 ClearText();
             }

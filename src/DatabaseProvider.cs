@@ -36,7 +36,7 @@ namespace FruitandVegetablePOSproject
 
         /// <summary>
         /// The open transaction of a save on this thread, or null. Select, ExecuteSelectQuery,
-        /// ExecuteReader and FindNextNo run on its connection while it is open, so each step of
+        /// ExecuteNonQuery and FindNextNo run on its connection while it is open, so each step of
         /// the save sees the rows of the steps before it, and a failed step undoes them all.
         /// </summary>
         [ThreadStatic]
@@ -486,7 +486,7 @@ namespace FruitandVegetablePOSproject
                 {
                     // Rows created before the column existed get an empty string instead of NULL.
                     string q = "Update appsetting set gst = '' where gst is null";
-                    ExecuteReader(q, null);
+                    ExecuteNonQuery(q, null);
                 }
                 catch { if (ThrowErrors) throw; }
 
@@ -539,7 +539,7 @@ namespace FruitandVegetablePOSproject
                 {
                     // Existing rows default to print style "1".
                     string q = "Update appsetting set printstyle = '1' where printstyle is null";
-                    ExecuteReader(q, null);
+                    ExecuteNonQuery(q, null);
                 }
                 catch { if (ThrowErrors) throw; }
 
@@ -839,7 +839,7 @@ namespace FruitandVegetablePOSproject
                         {
                             foreach (var item in parameters)
                             {
-                                // Null values are bound as DBNull, as in ExecuteReader.
+                                // Null values are bound as DBNull, as in ExecuteNonQuery.
                                 adapter.SelectCommand.Parameters.AddWithValue(item.Key, item.Value ?? DBNull.Value);
                             }
                         }
@@ -1036,11 +1036,10 @@ namespace FruitandVegetablePOSproject
         }
 
         /// <summary>
-        /// Despite its name, this runs a non-query and returns the number of affected rows. It
-        /// returns 0 when the statement fails, and the failure is only logged, unless ThrowErrors
-        /// is set.
+        /// Runs a non-query and returns the number of affected rows. It returns 0 when the
+        /// statement fails, and the failure is only logged, unless ThrowErrors is set.
         /// </summary>
-        public static int ExecuteReader(string query, Dictionary<string, object> parameters = null)
+        public static int ExecuteNonQuery(string query, Dictionary<string, object> parameters = null)
         {
             int n = 0;
 
@@ -1226,7 +1225,7 @@ namespace FruitandVegetablePOSproject
                 };
                 // The values are positional and must match the ladger column order. salepurno is
                 // bound twice, so it fills two consecutive columns with the same value.
-                DatabaseProvider.ExecuteReader("insert into ladger values (@date,@type,@name,@prdid,@salepurno,@salepurno,@addqty,@subqty,@clbal,@openingbal,@unitid,@nextid)", ledgerParams);
+                DatabaseProvider.ExecuteNonQuery("insert into ladger values (@date,@type,@name,@prdid,@salepurno,@salepurno,@addqty,@subqty,@clbal,@openingbal,@unitid,@nextid)", ledgerParams);
 
                 Dictionary<string, object> stockParams = new Dictionary<string, object>
                 {
@@ -1241,13 +1240,13 @@ namespace FruitandVegetablePOSproject
                 if (dt1 != null)
                 {
                     if (dt1.Rows.Count > 0)
-                        DatabaseProvider.ExecuteReader("update openstock set osclosing_bal=@clbal where ospr_id=@prdid", stockParams);
+                        DatabaseProvider.ExecuteNonQuery("update openstock set osclosing_bal=@clbal where ospr_id=@prdid", stockParams);
                     else
-                        DatabaseProvider.ExecuteReader("insert into openstock values (0,@clbal,@name,@nextid,@prdid)", stockParams);
+                        DatabaseProvider.ExecuteNonQuery("insert into openstock values (0,@clbal,@name,@nextid,@prdid)", stockParams);
 
                 }
                 else
-                    DatabaseProvider.ExecuteReader("insert into openstock values (0,@clbal,@name,@nextid,@prdid)", stockParams);
+                    DatabaseProvider.ExecuteNonQuery("insert into openstock values (0,@clbal,@name,@nextid,@prdid)", stockParams);
             }
             catch (Exception ex)
             {
@@ -1330,7 +1329,7 @@ namespace FruitandVegetablePOSproject
                 };
                 // The values are positional and must match the cashladger column order. The remark
                 // comes just before the id.
-                DatabaseProvider.ExecuteReader("INSERT INTO cashladger VALUES (@date,@type,@name,@custid,@salerecno,@addqty,@subqty,@clbal,@openingbal,@remark,@id)", ledgerParams);
+                DatabaseProvider.ExecuteNonQuery("INSERT INTO cashladger VALUES (@date,@type,@name,@custid,@salerecno,@addqty,@subqty,@clbal,@openingbal,@remark,@id)", ledgerParams);
 
                 Dictionary<string, object> balanceParams = new Dictionary<string, object>
                 {
@@ -1344,13 +1343,13 @@ namespace FruitandVegetablePOSproject
                 if (dt1 != null)
                 {
                     if (dt1.Rows.Count > 0)
-                        DatabaseProvider.ExecuteReader("UPDATE custbalance SET custclosing_bal = @clbal WHERE custid = @custid", balanceParams);
+                        DatabaseProvider.ExecuteNonQuery("UPDATE custbalance SET custclosing_bal = @clbal WHERE custid = @custid", balanceParams);
                     else
-                        DatabaseProvider.ExecuteReader("INSERT INTO custbalance VALUES (0, @clbal, @name, @id, @custid)", balanceParams);
+                        DatabaseProvider.ExecuteNonQuery("INSERT INTO custbalance VALUES (0, @clbal, @name, @id, @custid)", balanceParams);
                 }
                 else
                 {
-                    DatabaseProvider.ExecuteReader("INSERT INTO custbalance VALUES (0, @clbal, @name, @id, @custid)", balanceParams);
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO custbalance VALUES (0, @clbal, @name, @id, @custid)", balanceParams);
                 }
             }
             catch (Exception ex)

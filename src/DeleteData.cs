@@ -24,7 +24,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     foreach (string table in tables)
                     {
-                        DatabaseProvider.ExecuteReader("delete from " + table, null);
+                        DatabaseProvider.ExecuteNonQuery("delete from " + table, null);
                     }
                     MessageBox.Show("Records Deleted", "Delete Data", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

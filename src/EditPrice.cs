@@ -58,7 +58,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     if (row.RowState == DataRowState.Modified)
                     {
-                        DatabaseProvider.ExecuteReader("update product set prdretailprice = @price, prdpurchaseprice = @purchase where id = @id", new Dictionary<string, object> { { "@price", row["Price"] }, { "@purchase", row["PurchasePrice"] }, { "@id", row["id"] } });
+                        DatabaseProvider.ExecuteNonQuery("update product set prdretailprice = @price, prdpurchaseprice = @purchase where id = @id", new Dictionary<string, object> { { "@price", row["Price"] }, { "@purchase", row["PurchasePrice"] }, { "@id", row["id"] } });
                         count++;
                     }
                 }

@@ -103,7 +103,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DatabaseProvider.ExecuteReader("update product set seqid = @seqid where id = @id", new Dictionary<string, object> { { "@seqid", i + 1 }, { "@id", dt.Rows[i]["id"] } });
+                    DatabaseProvider.ExecuteNonQuery("update product set seqid = @seqid where id = @id", new Dictionary<string, object> { { "@seqid", i + 1 }, { "@id", dt.Rows[i]["id"] } });
                 }
                 MessageBox.Show("Item Sequence Saved", "Item Sequence", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ShowGrid();

@@ -276,7 +276,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             // The database is written first and the in-memory id next, so the refresh calls below
             // run after both hold the new style.
-            DatabaseProvider.ExecuteReader("update settings set rstyleid=1", null);
+            DatabaseProvider.ExecuteNonQuery("update settings set rstyleid=1", null);
             Global.f.MyRStyleId = 1;
 
             // Each screen gets its own empty catch. A screen that was never opened, or whose
@@ -307,7 +307,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void mnustyle2_Click(object sender, EventArgs e)
         {
-            DatabaseProvider.ExecuteReader("update settings set rstyleid=2", null);
+            DatabaseProvider.ExecuteNonQuery("update settings set rstyleid=2", null);
             Global.f.MyRStyleId = 2;
 
             try
@@ -335,7 +335,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void mnustyle3_Click(object sender, EventArgs e)
         {
-            DatabaseProvider.ExecuteReader("update settings set rstyleid=3", null);
+            DatabaseProvider.ExecuteNonQuery("update settings set rstyleid=3", null);
             Global.f.MyRStyleId = 3;
 
             try
@@ -372,7 +372,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void mnustylel1_Click(object sender, EventArgs e)
         {
-            DatabaseProvider.ExecuteReader("update settings set lstyleid=1", null);
+            DatabaseProvider.ExecuteNonQuery("update settings set lstyleid=1", null);
             Global.f.MyLStyleId = 1;
 
             try
@@ -400,7 +400,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void mnustylel2_Click(object sender, EventArgs e)
         {
-            DatabaseProvider.ExecuteReader("update settings set lstyleid=2", null);
+            DatabaseProvider.ExecuteNonQuery("update settings set lstyleid=2", null);
             Global.f.MyLStyleId = 2;
 
             try

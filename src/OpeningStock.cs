@@ -80,7 +80,7 @@ namespace FruitandVegetablePOSproject.Forms
 						// Positional insert, so it depends on the table's column order. The same
 						// quantity fills the first two columns, and invariant formatting keeps
 						// 12.5 as "12.5" on any locale.
-						DatabaseProvider.ExecuteReader(string.Concat(new object[]
+						DatabaseProvider.ExecuteNonQuery(string.Concat(new object[]
 						{
 							"insert into openstock values (",
 							quantity.ToString(CultureInfo.InvariantCulture),

@@ -59,8 +59,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                DatabaseProvider.ExecuteReader("delete from payment", null);
-                DatabaseProvider.ExecuteReader("insert into payment (paytype,apiurl,apikey,merchantid,posid,kioskapi,kioskkey,kioskuname,kioskposname) values (@paytype,@apiurl,@apikey,@merchantid,@posid,@kioskapi,@kioskkey,@kioskuname,@kioskposname)",
+                DatabaseProvider.ExecuteNonQuery("delete from payment", null);
+                DatabaseProvider.ExecuteNonQuery("insert into payment (paytype,apiurl,apikey,merchantid,posid,kioskapi,kioskkey,kioskuname,kioskposname) values (@paytype,@apiurl,@apikey,@merchantid,@posid,@kioskapi,@kioskkey,@kioskuname,@kioskposname)",
                     new Dictionary<string, object>
                     {
                         { "@paytype", cmbpaytype.Text.Trim() },
@@ -161,7 +161,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 if (!string.IsNullOrWhiteSpace(txtid.Text))
                 {
-                    DatabaseProvider.ExecuteReader("update VPATbl set Active = case when Id = @id then 'active' else 'deactive' end",
+                    DatabaseProvider.ExecuteNonQuery("update VPATbl set Active = case when Id = @id then 'active' else 'deactive' end",
                         new Dictionary<string, object> { { "@id", Convert.ToInt32(txtid.Text) } });
                 }
                 ShowGrid();

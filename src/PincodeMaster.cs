@@ -90,7 +90,7 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 // Rows are matched by name, not id, so every row with this exact name is removed.
-                DatabaseProvider.ExecuteReader("delete from pincode where pincode_name='" + txtpincode.Text.ToString().Replace("'", "''") + "'", null);
+                DatabaseProvider.ExecuteNonQuery("delete from pincode where pincode_name='" + txtpincode.Text.ToString().Replace("'", "''") + "'", null);
                 ClearText();
             }
             catch (Exception ex)
@@ -137,7 +137,7 @@ namespace FruitandVegetablePOSproject.Forms
                         myid = DatabaseProvider.FindNextNo("pincode");
                         // Values are positional, name first and then the id from FindNextNo, so
                         // this depends on the pincode table's column order.
-                        DatabaseProvider.ExecuteReader("insert into pincode values ('" + txtpincode.Text.ToString().Replace("'", "''") + "'," + myid + ")", null);
+                        DatabaseProvider.ExecuteNonQuery("insert into pincode values ('" + txtpincode.Text.ToString().Replace("'", "''") + "'," + myid + ")", null);
                     }
                 }
                 ClearText();

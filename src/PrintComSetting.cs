@@ -55,7 +55,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 // Convert.ToInt32 throws on a non-numeric entry, so nothing is written then.
                 int receiptsize = Convert.ToInt32(cmbreceiptsize.Text);
-                DatabaseProvider.ExecuteReader("update settings set receiptsize=@receiptsize, comport=@comport, baudrate=@baudrate, parity=@parity, databits=@databits, stopbits=@stopbits, handshake=@handshake, consread=@consread, digits=@digits",
+                DatabaseProvider.ExecuteNonQuery("update settings set receiptsize=@receiptsize, comport=@comport, baudrate=@baudrate, parity=@parity, databits=@databits, stopbits=@stopbits, handshake=@handshake, consread=@consread, digits=@digits",
                     new Dictionary<string, object>
                     {
                         { "@receiptsize", receiptsize },

@@ -430,7 +430,7 @@ namespace FruitandVegetablePOSproject.Forms
                             // The INSERT has no column list, so the fourteen values must follow
                             // the table's column order exactly. Two of those columns both receive
                             // myid.
-                            DatabaseProvider.ExecuteReader(
+                            DatabaseProvider.ExecuteNonQuery(
                                 "INSERT INTO product VALUES (@base, @baseunittype, @categorytype, @prdimage, @prdlongname, @prdpriceedit, @prdretailprice, @prdpurchaseprice, @prdshortname, @prdtaxrate, @weightauto, @id, @id2, @prdid)",
                                 new Dictionary<string, object>
                                 {
@@ -497,7 +497,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         if (!flag2)
                         {
-                            DatabaseProvider.ExecuteReader(
+                            DatabaseProvider.ExecuteNonQuery(
                                 "UPDATE product SET prdid=@prdid, base=@base, baseunittype=@baseunittype, categorytype=@categorytype, prdimage=@prdimage, prdlongname=@prdlongname, prdpriceedit=@prdpriceedit, prdretailprice=@prdretailprice, prdpurchaseprice=@prdpurchaseprice, prdshortname=@prdshortname, prdtaxrate=@prdtaxrate, weightauto=@weightauto WHERE id=@id",
                                 new Dictionary<string, object>
                                 {
@@ -543,7 +543,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Deletes the row whose id the last grid click put in txtid; there is no
                 // confirmation. An empty txtid makes Convert.ToInt32 throw, which is reported as a
                 // delete error.
-                DatabaseProvider.ExecuteReader(
+                DatabaseProvider.ExecuteNonQuery(
                     "DELETE FROM product WHERE id=@id",
                     new Dictionary<string, object>
                     {
@@ -947,7 +947,7 @@ namespace FruitandVegetablePOSproject.Forms
                     }
 
                     catid = FindCategoryId(this.str);
-                    DatabaseProvider.ExecuteReader(
+                    DatabaseProvider.ExecuteNonQuery(
                         "update product set weightauto=@weightauto where categorytype=@categorytype",
                         new Dictionary<string, object>
                         {
@@ -1070,7 +1070,7 @@ namespace FruitandVegetablePOSproject.Forms
                                     strcol[9] = "\\Images\\No image.jpg";
                                 }
 
-                                DatabaseProvider.ExecuteReader(
+                                DatabaseProvider.ExecuteNonQuery(
                                     "INSERT INTO product VALUES (@base, @baseunittype, @categorytype, @prdimage, @prdlongname, @prdpriceedit, @prdretailprice, @prdpurchaseprice, @prdshortname, @prdtaxrate, @weightauto, @id, @id2, @prdid)",
                                     new Dictionary<string, object>
                                     {

@@ -310,7 +310,7 @@ namespace FruitandVegetablePOSproject.Forms
                     myid = DatabaseProvider.FindNextNo("purchase");
                     vendid = FindVendId(txtvendname.Text.ToString());
                     string datestr = DateTime.Now.ToString("yyyy-MM-dd");
-                    DatabaseProvider.ExecuteReader($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {myid}, '{SqlText(txtinvoiceno.Text.ToString())}')");
+                    DatabaseProvider.ExecuteNonQuery($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {myid}, '{SqlText(txtinvoiceno.Text.ToString())}')");
                     for (int i = 0; i <= dgvPurchaseItems.Rows.Count - 2; i++)
                     {
                         itmcode = Convert.ToInt32(dgvPurchaseItems.Rows[i].Cells[0].Value.ToString());
@@ -325,7 +325,7 @@ namespace FruitandVegetablePOSproject.Forms
                         taxrate = float.Parse(dgvPurchaseItems.Rows[i].Cells[12].Value.ToString());
                         catname = this.FindCategoryName(catid);
                         mypurproductid = DatabaseProvider.FindNextNo("purchaseproduct");
-                        DatabaseProvider.ExecuteReader($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {myid}, {mypurproductid})");
+                        DatabaseProvider.ExecuteNonQuery($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {myid}, {mypurproductid})");
                         unitid = this.FindBaseUnitId(baseunitname);
                         DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, myid.ToString(), "Plus");
                     }
@@ -353,14 +353,14 @@ namespace FruitandVegetablePOSproject.Forms
                     if (dtl.Rows.Count <= 0)
                     {
                         myvendid = DatabaseProvider.FindNextNo("vendor");
-                        DatabaseProvider.ExecuteReader($"insert into vendor values ('{SqlText(txtvendname.Text.ToString())}', '', '', {myvendid})");
+                        DatabaseProvider.ExecuteNonQuery($"insert into vendor values ('{SqlText(txtvendname.Text.ToString())}', '', '', {myvendid})");
                         return;
                     }
                 }
                 else// dtl == null
                 {
                     myvendid = DatabaseProvider.FindNextNo("vendor");
-                    DatabaseProvider.ExecuteReader($"insert into vendor values ('{SqlText(txtvendname.Text.ToString())}', '', '', {myvendid})");
+                    DatabaseProvider.ExecuteNonQuery($"insert into vendor values ('{SqlText(txtvendname.Text.ToString())}', '', '', {myvendid})");
                 }
             }
         }

@@ -244,7 +244,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // An empty or non-numeric id deletes nothing.
                 if (int.TryParse(txtid.Text.ToString(), out delid))
                 {
-                    DatabaseProvider.ExecuteReader("delete from receipt where id=" + delid, null);
+                    DatabaseProvider.ExecuteNonQuery("delete from receipt where id=" + delid, null);
                 }
 
                 ClearText();
@@ -300,7 +300,7 @@ namespace FruitandVegetablePOSproject.Forms
                     // column order: date, name, customer id, amount, method, account name, account
                     // no, reference, id. The amount uses the invariant culture so 1250.5 is
                     // written as "1250.5" and never as "1250,5".
-                    DatabaseProvider.ExecuteReader("insert into receipt values ('" + SqlText(txtdate.Text.ToString()) + "','" + SqlText(txtcustomername.Text.ToString()) + "'," + custid + "," + amount.ToString(CultureInfo.InvariantCulture) + ", '" + SqlText(cmbpayment.Text.ToString()) + "','" + SqlText(txtaccountname.Text.ToString()) + "','" + SqlText(txtaccountno.Text.ToString()) + "','" + SqlText(txtreference.Text.ToString()) + "'," + myid + ") ", null);
+                    DatabaseProvider.ExecuteNonQuery("insert into receipt values ('" + SqlText(txtdate.Text.ToString()) + "','" + SqlText(txtcustomername.Text.ToString()) + "'," + custid + "," + amount.ToString(CultureInfo.InvariantCulture) + ", '" + SqlText(cmbpayment.Text.ToString()) + "','" + SqlText(txtaccountname.Text.ToString()) + "','" + SqlText(txtaccountno.Text.ToString()) + "','" + SqlText(txtreference.Text.ToString()) + "'," + myid + ") ", null);
                     // This is a separate call from the insert. If it throws, the receipt row
                     // already written stays in place.
                     DatabaseProvider.CreateCustLedgerEntry(custid, txtcustomername.Text.ToString(), float.Parse(txtamount.Text.ToString()), "Receipt", txtid.Text.ToString(), "Plus", txtreference.Text.ToString());

@@ -414,8 +414,8 @@ namespace FruitandVegetablePOSproject.Forms
 						}
 					}
 					// Both deletes run only after both ledgers have been reversed.
-					DatabaseProvider.ExecuteReader("delete from sale where id=" + myid, null);
-					DatabaseProvider.ExecuteReader("delete from saleproduct where sale=" + myid, null);
+					DatabaseProvider.ExecuteNonQuery("delete from sale where id=" + myid, null);
+					DatabaseProvider.ExecuteNonQuery("delete from saleproduct where sale=" + myid, null);
 					DatabaseProvider.EndTransaction(true);
 					
 						MessageBox.Show("Record Deleted", "Delete Record");

@@ -454,7 +454,7 @@ namespace FruitandVegetablePOSproject.Forms
                                  "@id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)";
                 // The insert is positional, so parameter order must match the sale table's column
                 // order exactly.
-                DatabaseProvider.ExecuteReader(sqlsale, new Dictionary<string, object>
+                DatabaseProvider.ExecuteNonQuery(sqlsale, new Dictionary<string, object>
                     {
                         {"@discount", Global.f.Rep(lbldiscount.Text) },
                         {"@total",Global.f.Rep(lbltotal.Text) },
@@ -498,7 +498,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                     // The insert is positional; the order must match the saleproduct table's
                     // columns.
-                    DatabaseProvider.ExecuteReader("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)", new Dictionary<string, object>
+                    DatabaseProvider.ExecuteNonQuery("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)", new Dictionary<string, object>
                     {
                         {"@catid",catid },
                         {"@lngname", itmlngname},

@@ -327,7 +327,7 @@ namespace FruitandVegetablePOSproject.Forms
                     DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(oldtotal.ToString()), "Sell--Edit", mysid.ToString(), "Plus", "");
                 }
                 //update sale
-                DatabaseProvider.ExecuteReader(string.Format(@"update sale set sub_total={0}, tax_total={3}, discount_total={4}, grand_total={1} where id={2}",
+                DatabaseProvider.ExecuteNonQuery(string.Format(@"update sale set sub_total={0}, tax_total={3}, discount_total={4}, grand_total={1} where id={2}",
                     Global.f.Rep(subtot.ToString("F2")),
                     Global.f.Rep(lbltotal.Text.ToString()),
                     mysid,
@@ -357,7 +357,7 @@ namespace FruitandVegetablePOSproject.Forms
                     }
                 }
                 //delete old saleproduct record
-                DatabaseProvider.ExecuteReader(string.Format(@"delete from saleproduct where sale={0}",mysid), null);
+                DatabaseProvider.ExecuteNonQuery(string.Format(@"delete from saleproduct where sale={0}",mysid), null);
                 //new saleproduct record
                 for (i = 0; i <= dgvSellItems.Rows.Count - 2; i++)
                 {
@@ -380,7 +380,7 @@ namespace FruitandVegetablePOSproject.Forms
                     catname = FindCategoryName(catid);
                     // No column list is given, so these fifteen values must follow the saleproduct
                     // table's column order exactly.
-                    DatabaseProvider.ExecuteReader(string.Format(@"
+                    DatabaseProvider.ExecuteNonQuery(string.Format(@"
                 insert into saleproduct 
                 values (
                     {0},

@@ -62,13 +62,13 @@ namespace FruitandVegetablePOSproject.Forms
                 };
                 if (string.IsNullOrWhiteSpace(txtid.Text))
                 {
-                    DatabaseProvider.ExecuteReader("insert into TraySettingTbl (Active,Cashier,Footermsg,Footerwebsite,Url,WelcomeTime,OneItem) values (@active,@cashier,@footermsg,@footerwebsite,@url,@welcometime,@oneitem)", values);
+                    DatabaseProvider.ExecuteNonQuery("insert into TraySettingTbl (Active,Cashier,Footermsg,Footerwebsite,Url,WelcomeTime,OneItem) values (@active,@cashier,@footermsg,@footerwebsite,@url,@welcometime,@oneitem)", values);
                     txtid.Text = DatabaseProvider.Select("select max(Id) as Id from TraySettingTbl").Rows[0]["Id"].ToString();
                 }
                 else
                 {
                     values.Add("@id", Convert.ToInt32(txtid.Text));
-                    DatabaseProvider.ExecuteReader("update TraySettingTbl set Active=@active, Cashier=@cashier, Footermsg=@footermsg, Footerwebsite=@footerwebsite, Url=@url, WelcomeTime=@welcometime, OneItem=@oneitem where Id=@id", values);
+                    DatabaseProvider.ExecuteNonQuery("update TraySettingTbl set Active=@active, Cashier=@cashier, Footermsg=@footermsg, Footerwebsite=@footerwebsite, Url=@url, WelcomeTime=@welcometime, OneItem=@oneitem where Id=@id", values);
                 }
                 DatabaseProvider.LoadTray();
             }

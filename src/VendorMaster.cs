@@ -166,7 +166,7 @@ namespace FruitandVegetablePOSproject.Forms
                         if (!flag)
                         {
                             myid = DatabaseProvider.FindNextNo("vendor");
-                            DatabaseProvider.ExecuteReader("INSERT INTO vendor VALUES ('" +
+                            DatabaseProvider.ExecuteNonQuery("INSERT INTO vendor VALUES ('" +
                                 SqlText(txtvendorname.Text) + "', '" +
                                 SqlText(txtvendormobile.Text) + "', '" +
                                 SqlText(txtvendoraddress.Text) + "', " + myid + ")");
@@ -174,7 +174,7 @@ namespace FruitandVegetablePOSproject.Forms
                     }
                     else
                     {
-                        DatabaseProvider.ExecuteReader("UPDATE vendor SET vend_namenew='" + SqlText(txtvendorname.Text) + "', vend_mobilenew='" +
+                        DatabaseProvider.ExecuteNonQuery("UPDATE vendor SET vend_namenew='" + SqlText(txtvendorname.Text) + "', vend_mobilenew='" +
                             SqlText(txtvendormobile.Text) + "', vend_addressnew='" + SqlText(txtvendoraddress.Text) + "' WHERE id=" + txtid.Text);
                     }
                 }
@@ -194,7 +194,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                DatabaseProvider.ExecuteReader("DELETE FROM vendor WHERE id=" + txtid.Text);
+                DatabaseProvider.ExecuteNonQuery("DELETE FROM vendor WHERE id=" + txtid.Text);
                 ClearText();
             }
             catch (Exception ex)

@@ -19,8 +19,8 @@ namespace FruitandVegetablePOSproject.Tests
         static PurchaseEntry OpenPurchaseEntry()
         {
             MainWindow.Open();
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 38)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Banana Long', 'no', 40, 30, 'Banana', 0, '0', 2, 2, 41)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 38)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '', 'Banana Long', 'no', 40, 30, 'Banana', 0, '0', 2, 2, 41)");
             return MainWindow.Menu<PurchaseEntry>("mnupurchaseentry_Click");
         }
 
@@ -132,7 +132,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Assert.Null(PrintLabels(form, "rb3label", false));
 
                 // A line whose item has since been deleted prints no labels; the other lines print theirs.
-                DatabaseProvider.ExecuteReader("delete from product where prdid=41");
+                DatabaseProvider.ExecuteNonQuery("delete from product where prdid=41");
                 TestSupport.Call(form, "cmdprint_Click");
                 Assert.Equal(Sheet(2, applePrice, applePrice, applePrice), PrintLabels(form, "rb2label", true));
                 TestSupport.Call(form, "dgvPurchaseItems_CellClick", null, new DataGridViewCellEventArgs(7, 1));

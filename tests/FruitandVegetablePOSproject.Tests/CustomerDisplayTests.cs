@@ -15,11 +15,11 @@ namespace FruitandVegetablePOSproject.Tests
         {
             return UpiPaymentTests.TillWithApple("staticvpa", null, () =>
             {
-                DatabaseProvider.ExecuteReader("insert into TraySettingTbl (Active,Cashier,Footermsg,Footerwebsite,Url,WelcomeTime,OneItem) values ('True','Asha','Thank you','shop.example',@url,@welcome,@one)",
+                DatabaseProvider.ExecuteNonQuery("insert into TraySettingTbl (Active,Cashier,Footermsg,Footerwebsite,Url,WelcomeTime,OneItem) values ('True','Asha','Thank you','shop.example',@url,@welcome,@one)",
                     new System.Collections.Generic.Dictionary<string, object> { { "@url", display.Url }, { "@welcome", welcomeMs.ToString() }, { "@one", oneItem.ToString() } });
                 DatabaseProvider.LoadTray();
                 DatabaseProvider.insertDataVPA(DateTime.Now, "Main", "shop@bank", "Green Grocer", "upi://pay?pa=<vpa>&pn=<vpn>&am=<amount>&tr=<txid>");
-                DatabaseProvider.ExecuteReader("update VPATbl set Active = 'active'");
+                DatabaseProvider.ExecuteNonQuery("update VPATbl set Active = 'active'");
             });
         }
 
@@ -62,7 +62,7 @@ namespace FruitandVegetablePOSproject.Tests
                     Assert.Equal("240.00", (string)total["totalamount"]);
 
                     // Display off: nothing is sent.
-                    DatabaseProvider.ExecuteReader("update TraySettingTbl set Active = 'False'");
+                    DatabaseProvider.ExecuteNonQuery("update TraySettingTbl set Active = 'False'");
                     DatabaseProvider.LoadTray();
                     display.Get("_clear");
                     AddApple(till);
@@ -155,7 +155,7 @@ namespace FruitandVegetablePOSproject.Tests
                 try
                 {
                     var till = TillWithDisplay(display, false);
-                    DatabaseProvider.ExecuteReader("update appsetting set printstyle = '2'");
+                    DatabaseProvider.ExecuteNonQuery("update appsetting set printstyle = '2'");
                     DatabaseProvider.LoadAppSetting();
                     TestSupport.Call(till, "cmdpay_Click");
                     TestSupport.Call(till, "cmbpanelpayok_Click");

@@ -24,7 +24,7 @@ namespace FruitandVegetablePOSproject.Tests
         {
             foreach (string sql in sqls)
             {
-                Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
+                Assert.Equal(1, DatabaseProvider.ExecuteNonQuery(sql));
             }
         }
 

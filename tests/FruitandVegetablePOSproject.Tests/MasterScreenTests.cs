@@ -34,7 +34,7 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 foreach (string sql in rows)
                 {
-                    Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
+                    Assert.Equal(1, DatabaseProvider.ExecuteNonQuery(sql));
                 }
                 var form = MainWindow.Menu<T>(menu);
                 using (var boxes = new MessageBoxes())
@@ -429,7 +429,7 @@ namespace FruitandVegetablePOSproject.Tests
             MainWindow.Open();
             try
             {
-                DatabaseProvider.ExecuteReader(Ravi);
+                DatabaseProvider.ExecuteNonQuery(Ravi);
                 var form = MainWindow.Menu<CustomerMaster>("mnucustomer_Click");
                 // Another screen names a customer; the open screen preloads it when it gains focus.
                 Global.f.GCustMob = "9812345678";

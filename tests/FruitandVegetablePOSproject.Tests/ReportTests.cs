@@ -29,13 +29,13 @@ namespace FruitandVegetablePOSproject.Tests
         static void Sale(int id, string date, string cust, double disc, double total, double sub, double tax, double delivery,
             params (string cat, string name, double qty, double price, double tax, double disc)[] items)
         {
-            DatabaseProvider.ExecuteReader("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
                 new Dictionary<string, object> { { "@discount", disc }, { "@total", total }, { "@date", date }, { "@subtotal", sub }, { "@tax", tax },
                     { "@delivery", delivery }, { "@id1", id }, { "@id2", id }, { "@mobile", "" }, { "@area", "" }, { "@pincode", "" },
                     { "@invname", "Invoice" + id }, { "@custname", cust }, { "@ordertype", "Counter" }, { "@remark", "Cash" } });
             foreach (var it in items)
             {
-                DatabaseProvider.ExecuteReader("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)",
+                DatabaseProvider.ExecuteNonQuery("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)",
                     new Dictionary<string, object> { { "@catid", 1 }, { "@lngname", it.name }, { "@unit", "Kg" }, { "@code", 1 }, { "@catname", it.cat },
                         { "@srtname", it.name }, { "@uprice", it.price / it.qty }, { "@qty", it.qty }, { "@discamt", it.disc }, { "@taxamt", it.tax },
                         { "@tprice", it.price }, { "@mainprice", it.price / it.qty }, { "@saleid", id }, { "@prodid", DatabaseProvider.FindNextNo("saleproduct") }, { "@extra", "" } });
@@ -165,7 +165,7 @@ namespace FruitandVegetablePOSproject.Tests
                 MainWindow.Open();
                 DatabaseProvider.BaseUnitInsert("Kg", 1);
                 DatabaseProvider.CreateLedgerEntry(1, "Apple", 10, "Opening", 1, "", "Plus");
-                DatabaseProvider.ExecuteReader("update ladger set ladger_date='2024-03-05'");
+                DatabaseProvider.ExecuteNonQuery("update ladger set ladger_date='2024-03-05'");
                 DatabaseProvider.CreateLedgerEntry(1, "Apple", 3, "Sale", 1, "7", "Minus");
                 DatabaseProvider.CreateLedgerEntry(2, "Carrot", 4, "Opening", 1, "", "Plus");
                 var form = MainWindow.Menu<LadgerReport>("mnuladgerreport_Click");

@@ -49,10 +49,10 @@ namespace FruitandVegetablePOSproject.Tests
         static MDIMain OpenMainWindow(string port)
         {
             TestSupport.FreshDatabase();
-            DatabaseProvider.ExecuteReader("update settings set comport=@p", new Dictionary<string, object> { { "@p", port } });
+            DatabaseProvider.ExecuteNonQuery("update settings set comport=@p", new Dictionary<string, object> { { "@p", port } });
             DatabaseProvider.CategoryInsert("Fruit", 1);
             DatabaseProvider.BaseUnitInsert("Kg", 1);
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 40, 30, 'Apple', 0, '1', 1, 1, 101)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '', 'Apple Red', 'no', 40, 30, 'Apple', 0, '1', 1, 1, 101)");
             Global.mainform = new MDIMain();
             Global.mainform.Show();
             Application.DoEvents();

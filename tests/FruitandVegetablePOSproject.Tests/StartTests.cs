@@ -13,8 +13,8 @@ namespace FruitandVegetablePOSproject.Tests
         public void StartOpensTheTillAndLoadsSettings()
         {
             TestSupport.FreshDatabase();
-            DatabaseProvider.ExecuteReader("update settings set rstyleid=2, lstyleid=2, receiptsize=4");
-            DatabaseProvider.ExecuteReader("insert into payment values ('local','http://127.0.0.1:1/','key','mer','pos','http://127.0.0.1:2/','kkey','user','till')");
+            DatabaseProvider.ExecuteNonQuery("update settings set rstyleid=2, lstyleid=2, receiptsize=4");
+            DatabaseProvider.ExecuteNonQuery("insert into payment values ('local','http://127.0.0.1:1/','key','mer','pos','http://127.0.0.1:2/','kkey','user','till')");
             var main = Program.Start();
             try
             {
@@ -89,8 +89,8 @@ namespace FruitandVegetablePOSproject.Tests
             try
             {
                 DatabaseProvider.CategoryInsert("Fruit", 1);
-                DatabaseProvider.ExecuteReader(TestSupport.AppleRow);
-                DatabaseProvider.ExecuteReader("update product set prdimage = '\\Images\\No Image.jpg'");
+                DatabaseProvider.ExecuteNonQuery(TestSupport.AppleRow);
+                DatabaseProvider.ExecuteNonQuery("update product set prdimage = '\\Images\\No Image.jpg'");
                 Global.f.MSCatName = "Fruit";
                 var purchase = MainWindow.Menu<PurchaseEntry>("mnupurchaseentry_Click");
                 var till = Global.MSellEntry;

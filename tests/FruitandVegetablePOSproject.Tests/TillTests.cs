@@ -34,7 +34,7 @@ namespace FruitandVegetablePOSproject.Tests
             };
             foreach (string sql in masters.Skip(shopDetails ? 0 : 1))
             {
-                Assert.Equal(1, DatabaseProvider.ExecuteReader(sql));
+                Assert.Equal(1, DatabaseProvider.ExecuteNonQuery(sql));
             }
             // The main window made the database and opened the till; its Load runs again to read
             // the masters seeded since.
@@ -422,8 +422,8 @@ namespace FruitandVegetablePOSproject.Tests
                 SellEntry till = OpenTill();
                 TestSupport.Get<TextBox>(till, "txtcustname").Focus();
                 MainWindow.Menu<CategoryMaster>("mnucategory_Click");
-                DatabaseProvider.ExecuteReader("insert into category values ('Herbs', 3)");
-                DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 2, 1, '\\Images\\No image.jpg', 'Mint Bunch', 'no', 10, 8, 'Mint', 0, '0', 5, 3, 105)");
+                DatabaseProvider.ExecuteNonQuery("insert into category values ('Herbs', 3)");
+                DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 2, 1, '\\Images\\No image.jpg', 'Mint Bunch', 'no', 10, 8, 'Mint', 0, '0', 5, 3, 105)");
                 Assert.Same(till, MainWindow.Menu<SellEntry>("mnusellentry_Click"));
                 Assert.Contains("Herbs", TestSupport.Get<Panel>(till, "PanelCategory").Controls.OfType<Button>().Select(b => b.Text));
                 Assert.Contains("5", TestSupport.Get<Panel>(till, "PanelItems").Controls.OfType<PictureBox>().Select(p => p.Name));

@@ -36,10 +36,10 @@ namespace FruitandVegetablePOSproject.Tests
             DatabaseProvider.BaseUnitInsert("Kg", 1);
             string pic = Path.Combine(TestSupport.Dir, "Images", "apple.jpg");
             File.Copy(Path.Combine(TestSupport.Dir, "Images", "No Image.jpg"), pic, true);
-            DatabaseProvider.ExecuteReader("insert into customer values ('Asha', '9876543210', 'Addr', 'City', 'State', '400001', 'Loc', 'No', 1)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Pear Green', 'no', 80, 60, 'Pear', 0, '0', 2, 2, 102)");
-            DatabaseProvider.ExecuteReader("INSERT INTO product VALUES (1, 1, 1, '\\Images\\No image.jpg', 'Plum Black', 'no', 50, 40, 'Plum', 0, '0', 3, 3, 103)");
+            DatabaseProvider.ExecuteNonQuery("insert into customer values ('Asha', '9876543210', 'Addr', 'City', 'State', '400001', 'Loc', 'No', 1)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Apple Red', 'no', 120, 100, 'Apple', 5, '0', 1, 1, 101)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '\\Images\\apple.jpg', 'Pear Green', 'no', 80, 60, 'Pear', 0, '0', 2, 2, 102)");
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO product VALUES (1, 1, 1, '\\Images\\No image.jpg', 'Plum Black', 'no', 50, 40, 'Plum', 0, '0', 3, 3, 103)");
         }
 
         /// <summary>A sale as the till saves it: sale (16 values), saleproduct (15), stock out, customer debit.</summary>
@@ -48,7 +48,7 @@ namespace FruitandVegetablePOSproject.Tests
         static void Sale(int id, string date, string cust, params (int code, string name, float price, float qty)[] lines)
         {
             float sub = lines.Sum(l => l.price * l.qty), tax = 0, disc = 0;
-            DatabaseProvider.ExecuteReader("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
+            DatabaseProvider.ExecuteNonQuery("INSERT INTO sale VALUES (@discount, @total, @date, @subtotal, @tax, @delivery, @id1, @id2, @mobile, @area, @pincode, @invname, 'No', @custname, @ordertype, @remark)",
                 new Dictionary<string, object>
                 {
                     { "@discount", disc }, { "@total", sub + tax }, { "@date", date }, { "@subtotal", sub }, { "@tax", tax }, { "@delivery", 0 },
@@ -57,7 +57,7 @@ namespace FruitandVegetablePOSproject.Tests
                 });
             foreach (var l in lines)
             {
-                DatabaseProvider.ExecuteReader("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)",
+                DatabaseProvider.ExecuteNonQuery("INSERT INTO saleproduct VALUES (@catid, @lngname, @unit, @code, @catname, @srtname, @uprice, @qty, @discamt, @taxamt, @tprice, @mainprice, @saleid, @prodid, @extra)",
                     new Dictionary<string, object>
                     {
                         { "@catid", 1 }, { "@lngname", l.name + " Long" }, { "@unit", "Kg" }, { "@code", l.code }, { "@catname", "Fruit" },
@@ -196,7 +196,7 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 Masters();
                 DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
-                DatabaseProvider.ExecuteReader("update product set prdshortname = 'Apple Royal' where prdid = 101");
+                DatabaseProvider.ExecuteNonQuery("update product set prdshortname = 'Apple Royal' where prdid = 101");
                 var form = MainWindow.Menu<StockAdjustment>("mnustockadjust_Click");
                 var stock = TestSupport.Get<DataGridView>(form, "dgvstockmanage");
                 TestSupport.Call(form, "dgvstockmanage_CellClick", stock, new DataGridViewCellEventArgs(4, 0));
@@ -295,7 +295,7 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 Masters();
                 Sale(1, "2026-01-10", (101, "Apple", 120, 2));
-                DatabaseProvider.ExecuteReader("update cashladger set ladger_date = '2026-01-10'");
+                DatabaseProvider.ExecuteNonQuery("update cashladger set ladger_date = '2026-01-10'");
                 DatabaseProvider.CreateCustLedgerEntry(1, "Asha", 200, "Receipt", "1", "Plus", "ref-7");
                 using var boxes = new MessageBoxes { Answer = DialogResult.No };
                 var form = MainWindow.Menu<CustBalanceLedger>("mnucustbal_Click");
@@ -335,7 +335,7 @@ namespace FruitandVegetablePOSproject.Tests
 
                 // Ravi has a balance row but no ledger rows and no customer row; his statement
                 // after Asha's has a page of some height and does not carry her mobile.
-                DatabaseProvider.ExecuteReader("insert into custbalance values (0, 0, 'Ravi', 2, 2)");
+                DatabaseProvider.ExecuteNonQuery("insert into custbalance values (0, 0, 'Ravi', 2, 2)");
                 TestSupport.Call(form, "CreateStockData");
                 TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 1));
                 Assert.Equal("", types());
@@ -438,12 +438,12 @@ namespace FruitandVegetablePOSproject.Tests
 
                 ClickRow(form, "dgsell", 0);
                 // A delete that fails partway is reported and undone.
-                DatabaseProvider.ExecuteReader("create trigger full before delete on saleproduct begin select raise(fail, 'disk full'); end");
+                DatabaseProvider.ExecuteNonQuery("create trigger full before delete on saleproduct begin select raise(fail, 'disk full'); end");
                 TestSupport.Call(form, "cmddelete_Click");
                 Assert.DoesNotContain("Record Deleted", boxes.Texts);
                 Assert.Equal("1,2", TestSupport.Value("select group_concat(id) from sale"));
                 Assert.Equal("7", TestSupport.Value("select osclosing_bal from openstock where ospr_id = 101"));
-                DatabaseProvider.ExecuteReader("drop trigger full");
+                DatabaseProvider.ExecuteNonQuery("drop trigger full");
                 TestSupport.Call(form, "cmddelete_Click");
                 Assert.Contains("Record Deleted", boxes.Texts);
                 Assert.Equal("2", TestSupport.Value("select group_concat(id) from sale"));
@@ -474,7 +474,7 @@ namespace FruitandVegetablePOSproject.Tests
                 Masters();
                 DatabaseProvider.CreateLedgerEntry(101, "Apple", 10, "Opening", 1, "", "Plus");
                 Sale(1, Today, (101, "Apple", 120, 2), (102, "Pear", 80, 1));
-                DatabaseProvider.ExecuteReader("update sale set discount_total = 10");
+                DatabaseProvider.ExecuteNonQuery("update sale set discount_total = 10");
                 using var boxes = new MessageBoxes();
                 var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
                 ClickRow(report, "dgsell", 0);
@@ -532,8 +532,8 @@ namespace FruitandVegetablePOSproject.Tests
             {
                 Masters();
                 Sale(1, Today, (101, "Apple", 120, 2));
-                DatabaseProvider.ExecuteReader("update saleproduct set item_tax_ttl = 12");
-                DatabaseProvider.ExecuteReader("update sale set tax_total = 12, grand_total = 252");
+                DatabaseProvider.ExecuteNonQuery("update saleproduct set item_tax_ttl = 12");
+                DatabaseProvider.ExecuteNonQuery("update sale set tax_total = 12, grand_total = 252");
                 using var boxes = new MessageBoxes();
                 var report = MainWindow.Menu<SellDisplay>("mnusellreport_Click");
                 ClickRow(report, "dgsell", 0);
@@ -558,7 +558,7 @@ namespace FruitandVegetablePOSproject.Tests
                 // keeps its item and its stock.
                 grid[2, 0].Value = "2.00";
                 TestSupport.Call(form, "dgvSellItems_CellEndEdit", grid, new DataGridViewCellEventArgs(2, 0));
-                DatabaseProvider.ExecuteReader("create trigger full before insert on saleproduct begin select raise(fail, 'disk full'); end");
+                DatabaseProvider.ExecuteNonQuery("create trigger full before insert on saleproduct begin select raise(fail, 'disk full'); end");
                 TestSupport.Call(form, "cmdpay_Click");
                 Assert.Equal(3, boxes.Texts.Count);
                 Assert.Single(boxes.Texts, "Record Saved");
@@ -682,7 +682,7 @@ namespace FruitandVegetablePOSproject.Tests
                 };
                 foreach (string sql in rows)
                 {
-                    DatabaseProvider.ExecuteReader(sql);
+                    DatabaseProvider.ExecuteNonQuery(sql);
                 }
                 using var boxes = new MessageBoxes();
                 var form = MainWindow.Menu<PurchaseDisplay>("mnupurchasedisplay_Click");

@@ -58,9 +58,9 @@ namespace FruitandVegetablePOSproject.Tests
         {
             MainWindow.Open();
             setup?.Invoke();
-            DatabaseProvider.ExecuteReader("insert into category values ('Fruit', 1)");
-            DatabaseProvider.ExecuteReader("insert into baseunit values ('Kg', 1)");
-            DatabaseProvider.ExecuteReader(TestSupport.AppleRow);
+            DatabaseProvider.ExecuteNonQuery("insert into category values ('Fruit', 1)");
+            DatabaseProvider.ExecuteNonQuery("insert into baseunit values ('Kg', 1)");
+            DatabaseProvider.ExecuteNonQuery(TestSupport.AppleRow);
             DatabaseProvider.AppsettingInsertUpdate("Pune", "Me", "India", "INR", "123", "411001", "MH", "Green Grocer", "Main Road", "", "", "1", "", "", "Thank you", "GST1", "2");
             DatabaseProvider.LoadAppSetting();
             Global.f.GPayType = payType;
@@ -259,7 +259,7 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     var till = TillWithApple("staticvpa", null);
                     DatabaseProvider.insertDataVPA(DateTime.Now, "Main", "shop@bank", "Green Grocer", "upi://pay?pa=<vpa>&pn=<vpn>&am=<amount>&tr=<txid>");
-                    DatabaseProvider.ExecuteReader("update VPATbl set Active = 'active'");
+                    DatabaseProvider.ExecuteNonQuery("update VPATbl set Active = 'active'");
                     string order = PayByUpi(till);
                     AssertQrShown(till, "upi://pay?pa=shop@bank&pn=Green Grocer&am=126.00&tr=" + order);
                     Assert.False(TestSupport.Get<Timer>(till, "Timer2").Enabled);
