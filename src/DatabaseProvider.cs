@@ -111,7 +111,7 @@ namespace FruitandVegetablePOSproject
         /// Adds a payment-address record. It returns 1 on success and 0 on any failure, such as a
         /// duplicate Name, which the table declares UNIQUE.
         /// </summary>
-        public static int insertDataVPA(DateTime s2, string Name, string VPA, string VPN, string QrString)
+        public static int insertDataVPA(DateTime date, string Name, string VPA, string VPN, string QrString)
         {
 
             SQLiteConnection conn = new SQLiteConnection(connectionString);
@@ -124,7 +124,7 @@ namespace FruitandVegetablePOSproject
                     conn.Open();
                     // The date is bound as the DateTime's culture-formatted string, which matches
                     // the CurrentCulture date format in the connection string.
-                    cmd.Parameters.Add("@Date", System.Data.DbType.Date).Value = s2.ToString();
+                    cmd.Parameters.Add("@Date", System.Data.DbType.Date).Value = date.ToString();
                     cmd.Parameters.Add("@Name", System.Data.DbType.String).Value = Name.ToString();
                     cmd.Parameters.Add("@VPA", System.Data.DbType.String).Value = VPA.ToString();
                     cmd.Parameters.Add("@VPN", System.Data.DbType.String).Value = VPN.ToString();
@@ -653,7 +653,7 @@ namespace FruitandVegetablePOSproject
         /// Always returns a DataTable and never null. A failed query returns an empty table, so
         /// callers cannot tell an error from no rows, unless ThrowErrors is set.
         /// </summary>
-        public static DataTable Select(string s)
+        public static DataTable Select(string query)
         {
 
 
@@ -665,7 +665,7 @@ namespace FruitandVegetablePOSproject
 
                 // The query text is run as given with no parameters. Callers that build it from
                 // values must only pass numbers or known text.
-                using (SQLiteDataAdapter da = new SQLiteDataAdapter(s.ToString(), Use(con)))
+                using (SQLiteDataAdapter da = new SQLiteDataAdapter(query, Use(con)))
                 {
                     da.Fill(dt);
                     con.Close();
@@ -708,10 +708,10 @@ namespace FruitandVegetablePOSproject
 
 
         /// <summary>
-        /// Keeps a single settings row with id 1. The first save inserts it using myid, and later
-        /// saves always update id 1 whatever myid is. It returns the rows written, or 0 on error.
+        /// Keeps a single settings row with id 1. The first save inserts it using id, and later
+        /// saves always update id 1 whatever id is. It returns the rows written, or 0 on error.
         /// </summary>
-        public static int AppsettingInsertUpdate(string txtcity, string txtcontact, string cmbcountry, string cmbcurrency, string txtphone, string txtpincode, string txtstate, string txtshop, string txtstreet1, string txtstreet2, string txtsuburb, string myid, string txtterms, string txtbottom, string txtthanks, string gst,string printstyle)
+        public static int AppsettingInsertUpdate(string city, string contact, string country, string currency, string phone, string pincode, string state, string shop, string street1, string street2, string suburb, string id, string terms, string bottom, string thanks, string gst,string printstyle)
         {
 
             SQLiteConnection conn = new SQLiteConnection(connectionString);
@@ -735,21 +735,21 @@ namespace FruitandVegetablePOSproject
                     using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO appsetting (city, contact_name, country, currency, phone, postcode, state, store_name, street1, street2, suburb, id, termscondition, bottomtagline, thanksline , gst,printstyle) VALUES (@city, @contact_name, @country, @currency, @phone, @postcode, @state, @store_name, @street1, @street2, @suburb, @id, @terms, @bottom, @thanks,@gst,@printstyle)", conn))
                     {
                         conn.Open();
-                        cmd.Parameters.AddWithValue("@city", txtcity);
-                        cmd.Parameters.AddWithValue("@contact_name", txtcontact);
-                        cmd.Parameters.AddWithValue("@country", cmbcountry);
-                        cmd.Parameters.AddWithValue("@currency", cmbcurrency);
-                        cmd.Parameters.AddWithValue("@phone", txtphone);
-                        cmd.Parameters.AddWithValue("@postcode", txtpincode);
-                        cmd.Parameters.AddWithValue("@state", txtstate);
-                        cmd.Parameters.AddWithValue("@store_name", txtshop);
-                        cmd.Parameters.AddWithValue("@street1", txtstreet1);
-                        cmd.Parameters.AddWithValue("@street2", txtstreet2);
-                        cmd.Parameters.AddWithValue("@suburb", txtsuburb);
-                        cmd.Parameters.AddWithValue("@id", myid);
-                        cmd.Parameters.AddWithValue("@terms", txtterms);
-                        cmd.Parameters.AddWithValue("@bottom", txtbottom);
-                        cmd.Parameters.AddWithValue("@thanks", txtthanks);
+                        cmd.Parameters.AddWithValue("@city", city);
+                        cmd.Parameters.AddWithValue("@contact_name", contact);
+                        cmd.Parameters.AddWithValue("@country", country);
+                        cmd.Parameters.AddWithValue("@currency", currency);
+                        cmd.Parameters.AddWithValue("@phone", phone);
+                        cmd.Parameters.AddWithValue("@postcode", pincode);
+                        cmd.Parameters.AddWithValue("@state", state);
+                        cmd.Parameters.AddWithValue("@store_name", shop);
+                        cmd.Parameters.AddWithValue("@street1", street1);
+                        cmd.Parameters.AddWithValue("@street2", street2);
+                        cmd.Parameters.AddWithValue("@suburb", suburb);
+                        cmd.Parameters.AddWithValue("@id", id);
+                        cmd.Parameters.AddWithValue("@terms", terms);
+                        cmd.Parameters.AddWithValue("@bottom", bottom);
+                        cmd.Parameters.AddWithValue("@thanks", thanks);
                         cmd.Parameters.AddWithValue("@gst", gst);
                         cmd.Parameters.AddWithValue("@printstyle", printstyle);
                         int rows = cmd.ExecuteNonQuery();
@@ -764,20 +764,20 @@ namespace FruitandVegetablePOSproject
                     using (SQLiteCommand cmd = new SQLiteCommand(@"UPDATE appsetting SET store_name=@store_name, currency=@currency, contact_name=@contact_name, phone=@phone, street1=@street1, street2=@street2, suburb=@suburb, city=@city, postcode=@postcode, state=@state, country=@country, termscondition=@terms, bottomtagline=@bottom, thanksline=@thanks , gst=@gst , printstyle=@printstyle  WHERE id=1", conn))
                     {
                         conn.Open();
-                        cmd.Parameters.AddWithValue("@store_name", txtshop);
-                        cmd.Parameters.AddWithValue("@currency", cmbcurrency);
-                        cmd.Parameters.AddWithValue("@contact_name", txtcontact);
-                        cmd.Parameters.AddWithValue("@phone", txtphone);
-                        cmd.Parameters.AddWithValue("@street1", txtstreet1);
-                        cmd.Parameters.AddWithValue("@street2", txtstreet2);
-                        cmd.Parameters.AddWithValue("@suburb", txtsuburb);
-                        cmd.Parameters.AddWithValue("@city", txtcity);
-                        cmd.Parameters.AddWithValue("@postcode", txtpincode);
-                        cmd.Parameters.AddWithValue("@state", txtstate);
-                        cmd.Parameters.AddWithValue("@country", cmbcountry);
-                        cmd.Parameters.AddWithValue("@terms", txtterms);
-                        cmd.Parameters.AddWithValue("@bottom", txtbottom);
-                        cmd.Parameters.AddWithValue("@thanks", txtthanks);
+                        cmd.Parameters.AddWithValue("@store_name", shop);
+                        cmd.Parameters.AddWithValue("@currency", currency);
+                        cmd.Parameters.AddWithValue("@contact_name", contact);
+                        cmd.Parameters.AddWithValue("@phone", phone);
+                        cmd.Parameters.AddWithValue("@street1", street1);
+                        cmd.Parameters.AddWithValue("@street2", street2);
+                        cmd.Parameters.AddWithValue("@suburb", suburb);
+                        cmd.Parameters.AddWithValue("@city", city);
+                        cmd.Parameters.AddWithValue("@postcode", pincode);
+                        cmd.Parameters.AddWithValue("@state", state);
+                        cmd.Parameters.AddWithValue("@country", country);
+                        cmd.Parameters.AddWithValue("@terms", terms);
+                        cmd.Parameters.AddWithValue("@bottom", bottom);
+                        cmd.Parameters.AddWithValue("@thanks", thanks);
                         cmd.Parameters.AddWithValue("@gst", gst);
                         cmd.Parameters.AddWithValue("@printstyle", printstyle);
                         int rows = cmd.ExecuteNonQuery();
@@ -877,7 +877,7 @@ namespace FruitandVegetablePOSproject
         /// Inserts an area by position, with the name first and then the id. It returns 1, or 0 on
         /// failure such as a duplicate id.
         /// </summary>
-        public static int AreaInsert(string txtarea, int myid)
+        public static int AreaInsert(string area, int id)
         {
 
             SQLiteConnection conn = new SQLiteConnection(connectionString);
@@ -886,8 +886,8 @@ namespace FruitandVegetablePOSproject
                 using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO area VALUES (@name, @id)", conn))
                 {
                     conn.Open();
-                    cmd.Parameters.AddWithValue("@name", txtarea);
-                    cmd.Parameters.AddWithValue("@id", myid);
+                    cmd.Parameters.AddWithValue("@name", area);
+                    cmd.Parameters.AddWithValue("@id", id);
                     int rows = cmd.ExecuteNonQuery();
                     conn.Close();
                     return rows;
@@ -931,7 +931,7 @@ namespace FruitandVegetablePOSproject
         /// Inserts a base unit by position, with the unit first and then the id. It returns 0 on
         /// failure.
         /// </summary>
-        public static int BaseUnitInsert(string txtbaseunit, int myid)
+        public static int BaseUnitInsert(string baseunit, int id)
         {
 
             SQLiteConnection conn = new SQLiteConnection(connectionString);
@@ -940,8 +940,8 @@ namespace FruitandVegetablePOSproject
                 using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO baseunit VALUES (@unit, @id)", conn))
                 {
                     conn.Open();
-                    cmd.Parameters.AddWithValue("@unit", txtbaseunit);
-                    cmd.Parameters.AddWithValue("@id", myid);
+                    cmd.Parameters.AddWithValue("@unit", baseunit);
+                    cmd.Parameters.AddWithValue("@id", id);
                     int rows = cmd.ExecuteNonQuery();
                     conn.Close();
                     return rows;
@@ -985,7 +985,7 @@ namespace FruitandVegetablePOSproject
         /// Inserts a category by position, with the name first and then the id. It returns 0 on
         /// failure.
         /// </summary>
-        public static int CategoryInsert(string category, int myid)
+        public static int CategoryInsert(string category, int id)
         {
 
             SQLiteConnection conn = new SQLiteConnection(connectionString);
@@ -995,7 +995,7 @@ namespace FruitandVegetablePOSproject
                 {
                     conn.Open();
                     cmd.Parameters.AddWithValue("@name", category);
-                    cmd.Parameters.AddWithValue("@id", myid);
+                    cmd.Parameters.AddWithValue("@id", id);
                     int rows = cmd.ExecuteNonQuery();
                     conn.Close();
                     return rows;
@@ -1208,10 +1208,10 @@ namespace FruitandVegetablePOSproject
 
                 // The date is stored as yyyy-MM-dd text, so ledger dates sort and compare
                 // correctly as strings.
-                string dt = (DateTime.Now).ToString("yyyy-MM-dd");
+                string date = DateTime.Now.ToString("yyyy-MM-dd");
                 Dictionary<string, object> ledgerParams = new Dictionary<string, object>
                 {
-                    { "@date", dt },
+                    { "@date", date },
                     { "@type", ladgertype },
                     { "@name", prdname },
                     { "@prdid", prdid },
@@ -1312,10 +1312,10 @@ namespace FruitandVegetablePOSproject
                     addqty = custamt;
                 }
 
-                string dt = (DateTime.Now).ToString("yyyy-MM-dd");
+                string date = DateTime.Now.ToString("yyyy-MM-dd");
                 Dictionary<string, object> ledgerParams = new Dictionary<string, object>
                 {
-                    { "@date", dt },
+                    { "@date", date },
                     { "@type", ladgertype },
                     { "@name", custname },
                     { "@custid", custid },
