@@ -125,12 +125,12 @@ namespace FruitandVegetablePOSproject
                     // The date is bound as the DateTime's culture-formatted string, which matches
                     // the CurrentCulture date format in the connection string.
                     cmd.Parameters.Add("@Date", System.Data.DbType.Date).Value = date.ToString();
-                    cmd.Parameters.Add("@Name", System.Data.DbType.String).Value = Name.ToString();
-                    cmd.Parameters.Add("@VPA", System.Data.DbType.String).Value = VPA.ToString();
-                    cmd.Parameters.Add("@VPN", System.Data.DbType.String).Value = VPN.ToString();
-                    cmd.Parameters.Add("@QrString", System.Data.DbType.String).Value = QrString.ToString();
+                    cmd.Parameters.Add("@Name", System.Data.DbType.String).Value = Name;
+                    cmd.Parameters.Add("@VPA", System.Data.DbType.String).Value = VPA;
+                    cmd.Parameters.Add("@VPN", System.Data.DbType.String).Value = VPN;
+                    cmd.Parameters.Add("@QrString", System.Data.DbType.String).Value = QrString;
                     // New records always start inactive. Activating one is left to other code.
-                    cmd.Parameters.Add("@Active", System.Data.DbType.String).Value = "deactive".ToString();
+                    cmd.Parameters.Add("@Active", System.Data.DbType.String).Value = "deactive";
                     int rows = cmd.ExecuteNonQuery();
                     conn.Close();
                     return rows;
@@ -236,10 +236,10 @@ namespace FruitandVegetablePOSproject
                    "where Id = @Id", conn))
                 {
                     conn.Open();
-                    cmd.Parameters.Add("@Id", System.Data.DbType.String).Value = id.ToString();
-                    cmd.Parameters.Add("@VPA", System.Data.DbType.String).Value = VPA.ToString();
-                    cmd.Parameters.Add("@VPN", System.Data.DbType.String).Value = VPN.ToString();
-                    cmd.Parameters.Add("@QrString", System.Data.DbType.String).Value = QrString.ToString();
+                    cmd.Parameters.Add("@Id", System.Data.DbType.String).Value = id;
+                    cmd.Parameters.Add("@VPA", System.Data.DbType.String).Value = VPA;
+                    cmd.Parameters.Add("@VPN", System.Data.DbType.String).Value = VPN;
+                    cmd.Parameters.Add("@QrString", System.Data.DbType.String).Value = QrString;
                     int rows = cmd.ExecuteNonQuery();
                     conn.Close();
                     return rows;
@@ -1048,7 +1048,7 @@ namespace FruitandVegetablePOSproject
 
                 try
                 {
-                    using (SQLiteCommand cmd = new SQLiteCommand(query.ToString(), Use(conn)))
+                    using (SQLiteCommand cmd = new SQLiteCommand(query, Use(conn)))
                     {
                         if (parameters != null && parameters.Count > 0)
                         {
