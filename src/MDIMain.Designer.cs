@@ -5,7 +5,7 @@ namespace FruitandVegetablePOSproject.Forms
 {
     public partial class MDIMain : Form
     {
-        private bool flag = false;
+        private bool shutdownArmed = false;
 
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void Dispose(bool disposing)

@@ -29,7 +29,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 // Arms the shutdown path. FormClosing runs CloseApplication only while this is
                 // true.
-                flag = true;
+                shutdownArmed = true;
                 // Defaults of 1 stay in effect when the settings table is missing or empty.
                 // PrintPaperSize has no default here.
                 Global.f.MyRStyleId = 1;
@@ -97,7 +97,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void MDIMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (flag)
+            if (shutdownArmed)
             {
                 CloseApplication();
             }
@@ -108,11 +108,11 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void CloseApplication()
         {
-            if (flag)
+            if (shutdownArmed)
             {
                 // Clearing the flag before Close() matters: Close() raises FormClosing, which sees
                 // the flag false and does not call back here, so the shutdown runs only once.
-                flag = false;
+                shutdownArmed = false;
                 // Set before Close() and Application.Exit, so the scale reader sees the change
                 // before the message loop ends.
                 Global.f.RFlag = true;
@@ -208,7 +208,7 @@ namespace FruitandVegetablePOSproject.Forms
         private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Forces the flag on, so the close sequence runs no matter what state it was left in.
-            flag = true;
+            shutdownArmed = true;
             CloseApplication();
         }
 
