@@ -163,7 +163,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnupurchase
             // 
-            mnupurchase.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnupurchaseentry, (ToolStripItem)mnuopeningstock, (ToolStripItem)mnustockadjust });
+            mnupurchase.DropDownItems.AddRange(new ToolStripItem[] { mnupurchaseentry, mnuopeningstock, mnustockadjust });
             mnupurchase.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mnupurchase.ForeColor = System.Drawing.Color.DarkBlue;
             mnupurchase.Name = "mnupurchase";
@@ -205,7 +205,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnureports
             // 
-            mnureports.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnusellreport, (ToolStripItem)mnupurchasedisplay, (ToolStripItem)mnuladgerreport, (ToolStripItem)mnucustbal, (ToolStripItem)mnusalessummary, (ToolStripItem)mnusalesbydate, (ToolStripItem)mnutodatcatsale, (ToolStripItem)mnutodayprodsale, (ToolStripItem)mnusalebycat, (ToolStripItem)mnusalebyprod, (ToolStripItem)mnusalebycust });
+            mnureports.DropDownItems.AddRange(new ToolStripItem[] { mnusellreport, mnupurchasedisplay, mnuladgerreport, mnucustbal, mnusalessummary, mnusalesbydate, mnutodatcatsale, mnutodayprodsale, mnusalebycat, mnusalebyprod, mnusalebycust });
             mnureports.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mnureports.ForeColor = System.Drawing.Color.DarkBlue;
             mnureports.Name = "mnureports";
@@ -311,7 +311,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnusell
             // 
-            mnusell.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnusellentry, (ToolStripItem)mnueditprice, (ToolStripItem)mnuitemseq });
+            mnusell.DropDownItems.AddRange(new ToolStripItem[] { mnusellentry, mnueditprice, mnuitemseq });
             mnusell.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mnusell.ForeColor = System.Drawing.Color.DarkBlue;
             mnusell.Name = "mnusell";
@@ -337,7 +337,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // StatusStrip
             // 
-            StatusStrip.Items.AddRange(new ToolStripItem[] { (ToolStripItem)ToolStripStatusLabel });
+            StatusStrip.Items.AddRange(new ToolStripItem[] { ToolStripStatusLabel });
             StatusStrip.Location = new System.Drawing.Point(0, 463);
             StatusStrip.Name = "StatusStrip";
             StatusStrip.Size = new System.Drawing.Size(754, 22);
@@ -353,7 +353,7 @@ namespace FruitandVegetablePOSproject.Forms
             // MenuStrip1
             // 
             MenuStrip1.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            MenuStrip1.Items.AddRange(new ToolStripItem[] { (ToolStripItem)mnumaster, (ToolStripItem)mnusetting, (ToolStripItem)mnusell, (ToolStripItem)mnupurchase, (ToolStripItem)mnureceipt, (ToolStripItem)mnureports, (ToolStripItem)mnuregister, (ToolStripItem)mnuunregister, (ToolStripItem)ExitToolStripMenuItem });
+            MenuStrip1.Items.AddRange(new ToolStripItem[] { mnumaster, mnusetting, mnusell, mnupurchase, mnureceipt, mnureports, mnuregister, mnuunregister, ExitToolStripMenuItem });
             MenuStrip1.Location = new System.Drawing.Point(0, 0);
             MenuStrip1.Name = "MenuStrip1";
             MenuStrip1.Size = new System.Drawing.Size(754, 24);
@@ -362,7 +362,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnumaster
             // 
-            mnumaster.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnucategory, (ToolStripItem)mnuproduct, (ToolStripItem)mnucustomer, (ToolStripItem)mnuvendor, (ToolStripItem)mnubaseunit, (ToolStripItem)mnuarea, (ToolStripItem)mnupincode });
+            mnumaster.DropDownItems.AddRange(new ToolStripItem[] { mnucategory, mnuproduct, mnucustomer, mnuvendor, mnubaseunit, mnuarea, mnupincode });
             mnumaster.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mnumaster.ForeColor = System.Drawing.Color.DarkBlue;
             mnumaster.Name = "mnumaster";
@@ -429,7 +429,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnusetting
             // 
-            mnusetting.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnuappsetting, (ToolStripItem)mnustyler, (ToolStripItem)mnustylel, (ToolStripItem)mnuprintcom, (ToolStripItem)mnudatabasesetting, (ToolStripItem)mnudeletedata, (ToolStripItem)mnupayment, (ToolStripItem)displaySettingToolStripMenuItem });
+            mnusetting.DropDownItems.AddRange(new ToolStripItem[] { mnuappsetting, mnustyler, mnustylel, mnuprintcom, mnudatabasesetting, mnudeletedata, mnupayment, displaySettingToolStripMenuItem });
             mnusetting.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             mnusetting.ForeColor = System.Drawing.Color.DarkBlue;
             mnusetting.Name = "mnusetting";
@@ -446,7 +446,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnustyler
             // 
-            mnustyler.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnustyle1, (ToolStripItem)mnustyle2, (ToolStripItem)mnustyle3 });
+            mnustyler.DropDownItems.AddRange(new ToolStripItem[] { mnustyle1, mnustyle2, mnustyle3 });
             mnustyler.ForeColor = System.Drawing.Color.DarkBlue;
             mnustyler.Name = "mnustyler";
             mnustyler.Size = new System.Drawing.Size(242, 22);
@@ -481,7 +481,7 @@ namespace FruitandVegetablePOSproject.Forms
             // 
             // mnustylel
             // 
-            mnustylel.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)mnustylel1, (ToolStripItem)mnustylel2 });
+            mnustylel.DropDownItems.AddRange(new ToolStripItem[] { mnustylel1, mnustylel2 });
             mnustylel.ForeColor = System.Drawing.Color.DarkBlue;
             mnustylel.Name = "mnustylel";
             mnustylel.Size = new System.Drawing.Size(242, 22);
