@@ -8,7 +8,7 @@ namespace FruitandVegetablePOSproject.Forms
 {
     public partial class MDIMain
     {
-        public MDIMain() : base()
+        public MDIMain()
         {
             InitializeComponent();
             // This must be set before any child sets MdiParent = this, as ShowForm does during
@@ -38,7 +38,7 @@ namespace FruitandVegetablePOSproject.Forms
                 DatabaseProvider.CreateTableTraySetting();
 
                 DataTable objset = DatabaseProvider.Select("select * from settings");
-                if (objset is object && objset.Rows.Count > 0)
+                if (objset != null && objset.Rows.Count > 0)
                 {
                     // Only the first row is read. Convert.ToInt32 throws on an empty or
                     // non-numeric string, and that jumps to the catch.
@@ -50,7 +50,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // With no payment row, the gateway and kiosk globals keep whatever values they
                 // already had.
                 DataTable objpay = DatabaseProvider.Select("select * from payment");
-                if (objpay is object && objpay.Rows.Count > 0)
+                if (objpay != null && objpay.Rows.Count > 0)
                 {
                     Global.f.GPayType = objpay.Rows[0]["paytype"].ToString();
                     Global.f.GApiURL = objpay.Rows[0]["apiurl"].ToString();
