@@ -13,10 +13,10 @@ namespace FruitandVegetablePOSproject.Classes
         int i, j;
         string[] str = new string[10]; int x;
         System.IO.Ports.SerialPort comSerial = new System.IO.Ports.SerialPort();
-        string s1, wstr;
-        string Cport, prt, stpbts, hand;
-        float tmp;
-        int brate, databit, digits, consread;
+        string line, wstr;
+        string comPort, parityName, stopBitsName, handshakeName;
+        float weight;
+        int baudRate, databit, digits, consread;
         bool first;
 
 
@@ -34,15 +34,15 @@ namespace FruitandVegetablePOSproject.Classes
                 {
                     if (!string.IsNullOrEmpty(dt.Rows[0]["comport"].ToString()))
                     {
-                        Cport = dt.Rows[0]["comport"].ToString();
+                        comPort = dt.Rows[0]["comport"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["baudrate"].ToString()))
                     {
-                        brate = Convert.ToInt32(dt.Rows[0]["baudrate"].ToString());
+                        baudRate = Convert.ToInt32(dt.Rows[0]["baudrate"].ToString());
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["parity"].ToString()))
                     {
-                        prt = dt.Rows[0]["parity"].ToString();
+                        parityName = dt.Rows[0]["parity"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["databits"].ToString()))
                     {
@@ -50,11 +50,11 @@ namespace FruitandVegetablePOSproject.Classes
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["stopbits"].ToString()))
                     {
-                        stpbts = dt.Rows[0]["stopbits"].ToString();
+                        stopBitsName = dt.Rows[0]["stopbits"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["handshake"].ToString()))
                     {
-                        hand = dt.Rows[0]["handshake"].ToString();
+                        handshakeName = dt.Rows[0]["handshake"].ToString();
                     }
                     if (!string.IsNullOrEmpty(dt.Rows[0]["consread"].ToString()))
                     {
@@ -85,12 +85,12 @@ namespace FruitandVegetablePOSproject.Classes
             {
                 comSerial = new SerialPort
                 {
-                    PortName = Cport,
-                    BaudRate = brate,
-                    Parity = GetParity(prt),
+                    PortName = comPort,
+                    BaudRate = baudRate,
+                    Parity = GetParity(parityName),
                     DataBits = databit,
-                    StopBits = GetStopBits(stpbts),
-                    Handshake = GetHandshake(hand),
+                    StopBits = GetStopBits(stopBitsName),
+                    Handshake = GetHandshake(handshakeName),
                     DtrEnable = true,
                     RtsEnable = true,
                     NewLine = "\r",
@@ -101,19 +101,19 @@ namespace FruitandVegetablePOSproject.Classes
 
                 comSerial.Open();
 
-                s1 = "";
+                line = "";
                 i = 0;
 
                 while (true)
                 {
                     try
                     {
-                        s1 = comSerial.ReadLine();
+                        line = comSerial.ReadLine();
                         // The scale's value is divided by 1000 to give kilograms, so "1250"
                         // becomes 1.25.
-                        tmp = (float)(Convert.ToDouble(s1) / 1000);
+                        weight = (float)(Convert.ToDouble(line) / 1000);
 
-                        Global.f.AutoWeight = tmp;
+                        Global.f.AutoWeight = weight;
                     }
                     catch (Exception ex) when (ex is TimeoutException || ex is FormatException || ex is OverflowException)
                     {
