@@ -60,7 +60,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void dtpdate_CloseUp(object sender, EventArgs e)
         {
-            this.txtdate.Text = this.dtpdate.Text.ToString();
+            this.txtdate.Text = this.dtpdate.Text;
         }
 
         public void EnableText(bool enable)
@@ -242,7 +242,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 int delid;
                 // An empty or non-numeric id deletes nothing.
-                if (int.TryParse(txtid.Text.ToString(), out delid))
+                if (int.TryParse(txtid.Text, out delid))
                 {
                     DatabaseProvider.ExecuteNonQuery("delete from receipt where id=" + delid, null);
                 }
@@ -283,27 +283,27 @@ namespace FruitandVegetablePOSproject.Forms
                 // ToTitleCase leaves all-caps words unchanged, so the text is lowered first: "RAM
                 // KUMAR" becomes "Ram Kumar". This must run before FindCustId, which matches
                 // cust_namenew exactly.
-                this.txtcustomername.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(txtcustomername.Text.ToString().ToLower());
+                this.txtcustomername.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(txtcustomername.Text.ToLower());
 
-                if (!string.IsNullOrEmpty(txtid.Text.ToString()) && context == "Add")
+                if (!string.IsNullOrEmpty(txtid.Text) && context == "Add")
                 {
                     // If no customer has exactly this name, 0 is used as the customer id and the
                     // insert still goes ahead.
-                    custid = FindCustId(txtcustomername.Text.ToString());
+                    custid = FindCustId(txtcustomername.Text);
                     // float.Parse uses the current culture. An empty or non-numeric amount throws
                     // here, before anything is written, and the catch below shows the message.
-                    float amount = float.Parse(txtamount.Text.ToString());
+                    float amount = float.Parse(txtamount.Text);
                     // The share button reads the date back the same way, so a blank or unreadable
                     // date is refused here too, before anything is written.
-                    Convert.ToDateTime(txtdate.Text.ToString());
+                    Convert.ToDateTime(txtdate.Text);
                     // The column list is omitted, so the values must follow the receipt table's
                     // column order: date, name, customer id, amount, method, account name, account
                     // no, reference, id. The amount uses the invariant culture so 1250.5 is
                     // written as "1250.5" and never as "1250,5".
-                    DatabaseProvider.ExecuteNonQuery("insert into receipt values ('" + SqlText(txtdate.Text.ToString()) + "','" + SqlText(txtcustomername.Text.ToString()) + "'," + custid + "," + amount.ToString(CultureInfo.InvariantCulture) + ", '" + SqlText(cmbpayment.Text.ToString()) + "','" + SqlText(txtaccountname.Text.ToString()) + "','" + SqlText(txtaccountno.Text.ToString()) + "','" + SqlText(txtreference.Text.ToString()) + "'," + myid + ") ", null);
+                    DatabaseProvider.ExecuteNonQuery("insert into receipt values ('" + SqlText(txtdate.Text) + "','" + SqlText(txtcustomername.Text) + "'," + custid + "," + amount.ToString(CultureInfo.InvariantCulture) + ", '" + SqlText(cmbpayment.Text) + "','" + SqlText(txtaccountname.Text) + "','" + SqlText(txtaccountno.Text) + "','" + SqlText(txtreference.Text) + "'," + myid + ") ", null);
                     // This is a separate call from the insert. If it throws, the receipt row
                     // already written stays in place.
-                    DatabaseProvider.CreateCustLedgerEntry(custid, txtcustomername.Text.ToString(), float.Parse(txtamount.Text.ToString()), "Receipt", txtid.Text.ToString(), "Plus", txtreference.Text.ToString());
+                    DatabaseProvider.CreateCustLedgerEntry(custid, txtcustomername.Text, float.Parse(txtamount.Text), "Receipt", txtid.Text, "Plus", txtreference.Text);
                 }
                 
                 ClearText();

@@ -96,7 +96,7 @@ namespace FruitandVegetablePOSproject.Forms
                             oldtotal = Convert.ToDouble(dt.Rows[i]["grand_total"].ToString());
                         }
                     }
-                    DataTable dt3 = DatabaseProvider.Select("select * from customer where cust_namenew='" + SqlText(txtcustname.Text.ToString()) + "' and cust_mobilenew='" + SqlText(txtcustmobile.Text.ToString()) + "'");
+                    DataTable dt3 = DatabaseProvider.Select("select * from customer where cust_namenew='" + SqlText(txtcustname.Text) + "' and cust_mobilenew='" + SqlText(txtcustmobile.Text) + "'");
                     if (dt3 != null)
                     {
                         for (int k = 0; k < dt3.Rows.Count; k++)
@@ -250,7 +250,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void cmdpadd_Click(object sender, EventArgs e)
         {
-            dgvSellItems.Rows[myrowindex].Cells[16].Value = txtinfo.Text.ToString();
+            dgvSellItems.Rows[myrowindex].Cells[16].Value = txtinfo.Text;
             Panel1.Hide();
         }
         private void cmdpay_Click(object sender, EventArgs e)
@@ -324,12 +324,12 @@ namespace FruitandVegetablePOSproject.Forms
                 if (dt1 != null && dt1.Rows.Count > 0)
                 {
                     //delete 
-                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(oldtotal.ToString()), "Sell--Edit", mysid.ToString(), "Plus", "");
+                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text, float.Parse(oldtotal.ToString()), "Sell--Edit", mysid.ToString(), "Plus", "");
                 }
                 //update sale
                 DatabaseProvider.ExecuteNonQuery(string.Format(@"update sale set sub_total={0}, tax_total={3}, discount_total={4}, grand_total={1} where id={2}",
                     Global.f.Rep(subtot.ToString("F2")),
-                    Global.f.Rep(lbltotal.Text.ToString()),
+                    Global.f.Rep(lbltotal.Text),
                     mysid,
                     Global.f.Rep(taxtot.ToString("F2")),
                     Global.f.Rep(disctot.ToString("F2"))), null);
@@ -337,7 +337,7 @@ namespace FruitandVegetablePOSproject.Forms
                 dt1 = DatabaseProvider.Select(string.Format("select * from cashladger where ladgercust_id={0} and ladger_type='Sell' and srauto_no={1}", mycustid, mysid));
                 if (dt1 != null && dt1.Rows.Count > 0)
                 {
-                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text.ToString(), float.Parse(Global.f.Rep(lbltotal.Text.ToString())), "Sell--Edit", mysid.ToString(), "Minus", "");
+                    DatabaseProvider.CreateCustLedgerEntry(mycustid, txtcustname.Text, float.Parse(Global.f.Rep(lbltotal.Text)), "Sell--Edit", mysid.ToString(), "Minus", "");
                 }
 
                 //delete old ledger
@@ -404,7 +404,7 @@ namespace FruitandVegetablePOSproject.Forms
                 }
                 DatabaseProvider.EndTransaction(true);
                 // A second save from this form reverses what this one booked.
-                oldtotal = Convert.ToDouble(Global.f.Rep(lbltotal.Text.ToString()));
+                oldtotal = Convert.ToDouble(Global.f.Rep(lbltotal.Text));
                 return true;
             }
             catch (Exception ex)
@@ -416,9 +416,9 @@ namespace FruitandVegetablePOSproject.Forms
         }
         private void cmdadditem_Click(object sender, EventArgs e)
         {
-            if (cmbitem.Text.ToString() != "")
+            if (cmbitem.Text != "")
             {
-                itmsrtname = cmbitem.Text.ToString();
+                itmsrtname = cmbitem.Text;
                 DataTable dt = DatabaseProvider.Select("select * from product where prdshortname='" + SqlText(itmsrtname) + "'");
                 if (dt != null && dt.Rows.Count > 0)
                 {
