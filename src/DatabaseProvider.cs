@@ -148,7 +148,7 @@ namespace FruitandVegetablePOSproject
                     LogService log = new LogService();
                     // The log entry keeps only the stack-trace text after its last space, usually
                     // the final line-number fragment, to keep entries short.
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -200,7 +200,7 @@ namespace FruitandVegetablePOSproject
                     try
                     {
                         LogService log = new LogService();
-                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
                     if (ThrowErrors) throw;
@@ -255,7 +255,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -430,7 +430,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
                 if (ThrowErrors) throw;
@@ -468,7 +468,7 @@ namespace FruitandVegetablePOSproject
                         try
                         {
                             LogService log = new LogService();
-                            log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                            log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                         }
                         catch { }
                     }
@@ -521,7 +521,7 @@ namespace FruitandVegetablePOSproject
                         try
                         {
                             LogService log = new LogService();
-                            log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                            log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                         }
                         catch { }
                     }
@@ -578,7 +578,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
                 if (ThrowErrors) throw;
@@ -685,7 +685,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
                 if (ThrowErrors) throw;
@@ -800,7 +800,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -854,7 +854,7 @@ namespace FruitandVegetablePOSproject
                     try
                     {
                         LogService log = new LogService();
-                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
                     if (ThrowErrors) throw;
@@ -905,7 +905,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -959,7 +959,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -1014,7 +1014,7 @@ namespace FruitandVegetablePOSproject
                 try
                 {
                     LogService log = new LogService();
-                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                    log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                 }
                 catch { }
 
@@ -1071,7 +1071,7 @@ namespace FruitandVegetablePOSproject
                     try
                     {
                         LogService log = new LogService();
-                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
                     if (ThrowErrors) throw;
@@ -1135,7 +1135,7 @@ namespace FruitandVegetablePOSproject
                     try
                     {
                         LogService log = new LogService();
-                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message.ToString() + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
+                        log.Write(DatabaseProvider.logFolder, Environment.NewLine + Environment.NewLine + DateTime.Now + "     " + ex.GetType() + Environment.NewLine + ex.Message + ex.StackTrace.Substring(ex.StackTrace.LastIndexOf(' ')));
                     }
                     catch { }
                     if (ThrowErrors) throw;
