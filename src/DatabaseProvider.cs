@@ -719,18 +719,18 @@ namespace FruitandVegetablePOSproject
             {
                 // The existence check and the write use separate connections, so two saves at once
                 // could both try to insert.
-                DataTable sch = Select("SELECT * FROM appsetting WHERE id = 1");
+                DataTable existing = Select("SELECT * FROM appsetting WHERE id = 1");
 
-                bool isInserted = true;
-                if (sch != null)
+                bool isNew = true;
+                if (existing != null)
                 {
-                    if (sch.Rows.Count > 0)
+                    if (existing.Rows.Count > 0)
                     {
-                        isInserted = false;
+                        isNew = false;
                     }
                 }
 
-                if (isInserted)
+                if (isNew)
                 {
                     using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO appsetting (city, contact_name, country, currency, phone, postcode, state, store_name, street1, street2, suburb, id, termscondition, bottomtagline, thanksline , gst,printstyle) VALUES (@city, @contact_name, @country, @currency, @phone, @postcode, @state, @store_name, @street1, @street2, @suburb, @id, @terms, @bottom, @thanks,@gst,@printstyle)", conn))
                     {
