@@ -90,10 +90,10 @@ namespace FruitandVegetablePOSproject.Forms
 
         public void FillCustName(AutoCompleteStringCollection dc)
         {
-            DataTable catdt = DatabaseProvider.Select("select cust_namenew from customer order by cust_namenew");
-            if (catdt != null)
+            DataTable custdt = DatabaseProvider.Select("select cust_namenew from customer order by cust_namenew");
+            if (custdt != null)
             {
-                foreach (DataRow row in catdt.Rows)
+                foreach (DataRow row in custdt.Rows)
                 {
                     dc.Add(row[0].ToString());
                 }
@@ -334,16 +334,16 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private int FindCustId(string custname)
         {
-            int num = 0;
-            DataTable catdt = DatabaseProvider.Select("select id from customer where cust_namenew='" + SqlText(custname) + "'");
-            if (catdt != null)
+            int id = 0;
+            DataTable custdt = DatabaseProvider.Select("select id from customer where cust_namenew='" + SqlText(custname) + "'");
+            if (custdt != null)
             {
-                if ( catdt.Rows.Count > 0)
+                if ( custdt.Rows.Count > 0)
                 {
-                    num = Convert.ToInt32(catdt.Rows[0]["id"].ToString());
+                    id = Convert.ToInt32(custdt.Rows[0]["id"].ToString());
                 }                
             }
-            return num;
+            return id;
         }
 
         private void CreatePDF()
