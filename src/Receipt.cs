@@ -348,7 +348,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CreatePDF()
         {
-            int i = 1;
+            int suffix = 1;
 
             try
             {
@@ -358,7 +358,7 @@ namespace FruitandVegetablePOSproject.Forms
                 BaseFont BF2 = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, false);
 
                 fname = string.Format("{0}-{1}-{2}_{3}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year, myrecpt);
-                string fname1 = fname;
+                string baseName = fname;
 
                 FileInfo fi = new FileInfo(Path.Combine(Application.StartupPath, "Receipt", fname+".pdf"));
                 // The suffix is added to the unsuffixed base name each time, so a clash gives
@@ -366,8 +366,8 @@ namespace FruitandVegetablePOSproject.Forms
                 // FileStream does not create directories.
                 while (fi.Exists)
                 {                    
-                    fname = fname1 + "_" + i;
-                    i++;
+                    fname = baseName + "_" + suffix;
+                    suffix++;
                     fi = new FileInfo(Path.Combine(Application.StartupPath, "Receipt", fname + ".pdf"));
                 }
                 fname = Path.Combine(Application.StartupPath, "Receipt", fname + ".pdf");
