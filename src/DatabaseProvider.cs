@@ -280,7 +280,7 @@ namespace FruitandVegetablePOSproject
         {
             try
             {
-                TextInfo toTitleCase = CultureInfo.CurrentCulture.TextInfo;
+                TextInfo textInfo = CultureInfo.CurrentCulture.TextInfo;
 
                 System.Data.DataTable dt = DatabaseProvider.Select("select * from appsetting");
                 if (dt != null)
@@ -294,11 +294,11 @@ namespace FruitandVegetablePOSproject
                         Global.f.phone = dt.Rows[0]["phone"].ToString();
                         // Street, suburb, city and state are lower-cased and then title-cased.
                         // Country and postcode are kept as entered.
-                        Global.f.address = toTitleCase.ToTitleCase(dt.Rows[0]["street1"].ToString().ToLower()) + Environment.NewLine +
-                            toTitleCase.ToTitleCase(dt.Rows[0]["street2"].ToString().ToLower()) + Environment.NewLine +
-                            toTitleCase.ToTitleCase(dt.Rows[0]["suburb"].ToString().ToLower()) + Environment.NewLine +
-                            toTitleCase.ToTitleCase(dt.Rows[0]["city"].ToString().ToLower()) + Environment.NewLine +
-                            toTitleCase.ToTitleCase(dt.Rows[0]["state"].ToString().ToLower()) + Environment.NewLine +
+                        Global.f.address = textInfo.ToTitleCase(dt.Rows[0]["street1"].ToString().ToLower()) + Environment.NewLine +
+                            textInfo.ToTitleCase(dt.Rows[0]["street2"].ToString().ToLower()) + Environment.NewLine +
+                            textInfo.ToTitleCase(dt.Rows[0]["suburb"].ToString().ToLower()) + Environment.NewLine +
+                            textInfo.ToTitleCase(dt.Rows[0]["city"].ToString().ToLower()) + Environment.NewLine +
+                            textInfo.ToTitleCase(dt.Rows[0]["state"].ToString().ToLower()) + Environment.NewLine +
                             dt.Rows[0]["country"].ToString() + Environment.NewLine +
                            dt.Rows[0]["postcode"].ToString();
 
