@@ -443,8 +443,8 @@ namespace FruitandVegetablePOSproject.Forms
                             // Only a positive balance is labelled Cr; zero and negative balances
                             // get Dr. The number is shown without its sign, so -150.5 prints
                             // "150.50 Dr".
-                            string str1 = (mybal > 0) ? " Cr" : " Dr";
-                            AddCell(table, "Total Outstanding Balance :", string.Format("{0:N2}{1}", (Math.Abs(mybal)), str1), BF2);
+                            string balanceSide = (mybal > 0) ? " Cr" : " Dr";
+                            AddCell(table, "Total Outstanding Balance :", string.Format("{0:N2}{1}", (Math.Abs(mybal)), balanceSide), BF2);
                         }
                     }
                     
