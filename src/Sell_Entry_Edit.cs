@@ -268,10 +268,10 @@ namespace FruitandVegetablePOSproject.Forms
         /// <summary>
         /// Returns 0 when no base unit has this name.
         /// </summary>
-        private int FindBaseUnitId(string Unitstr)
+        private int FindBaseUnitId(string unitName)
         {
             int id = 0;
-            DataTable dt = DatabaseProvider.Select("select id from baseunit where base_unit='" + SqlText(Unitstr) + "'");
+            DataTable dt = DatabaseProvider.Select("select id from baseunit where base_unit='" + SqlText(unitName) + "'");
             if (dt != null && dt.Rows.Count > 0)
             {
                 id = Convert.ToInt32(dt.Rows[0]["id"].ToString());
