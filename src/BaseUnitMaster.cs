@@ -12,7 +12,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// Set to true by CheckAlready when the entered name is already stored; reset by the caller
         /// before each check.
         /// </summary>
-        bool flag = false;
+        bool exists = false;
         int myid, pos;
         System.Globalization.TextInfo textInfo = System.Globalization.CultureInfo.CurrentCulture.TextInfo;
 
@@ -90,7 +90,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag = true;
+                    exists = true;
                     MessageBox.Show("Record Already Exists.", "Exist", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -112,12 +112,12 @@ namespace FruitandVegetablePOSproject.Forms
 
                 if (!String.IsNullOrWhiteSpace(txtbaseunit.Text.ToString()))
                 {
-                    // CheckAlready only ever sets flag to true, so it must be cleared before each
+                    // CheckAlready only ever sets exists to true, so it must be cleared before each
                     // check or one duplicate would block every later save.
-                    flag = false;
+                    exists = false;
                     CheckAlready();
 
-                    if (flag == false)
+                    if (exists == false)
                     {
                         txtbaseunit.Text = txtbaseunit.Text.ToString().Trim();
 
