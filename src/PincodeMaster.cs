@@ -10,7 +10,7 @@ namespace FruitandVegetablePOSproject.Forms
     public partial class PincodeMaster : Form
     {
         string query;
-        bool flag;
+        bool exists;
         int myid, pos;
 
         public PincodeMaster()
@@ -76,7 +76,7 @@ namespace FruitandVegetablePOSproject.Forms
                 DataTable dt = DatabaseProvider.Select("select * from pincode where pincode_name='" + txtpincode.Text.ToString().Trim().Replace("'", "''") + "'");
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag = true;
+                    exists = true;
                     MessageBox.Show("Record Already Exist.", "Exist", MessageBoxButtons.OK);
                 }
             }
@@ -126,12 +126,12 @@ namespace FruitandVegetablePOSproject.Forms
                 txtpincode.Text = Strings.StrConv(txtpincode.Text.ToString(), VbStrConv.ProperCase);
                 if (!string.IsNullOrWhiteSpace(txtpincode.Text.ToString()))
                 {
-                    // flag must be cleared before each check because checkAlready only ever sets
+                    // exists must be cleared before each check because checkAlready only ever sets
                     // it to true; a stale true from an earlier duplicate would block every later
                     // save.
-                    flag = false;
+                    exists = false;
                     checkAlready();
-                    if (flag != true)
+                    if (exists != true)
                     {
                         txtpincode.Text = txtpincode.Text.ToString().Trim();
                         myid = DatabaseProvider.FindNextNo("pincode");
@@ -155,8 +155,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = DatabaseProvider.Select(query);
+                DataTable dt = DatabaseProvider.Select(query);
                 lblcount.Text = dt.Rows.Count + " Records";
                 dgpincode.DataSource = dt;
             }
