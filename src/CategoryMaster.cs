@@ -14,9 +14,9 @@ namespace FruitandVegetablePOSproject.Forms
         /// The casing rules come from the culture that is current when the form is created.
         /// </summary>
         private TextInfo textInfo = CultureInfo.CurrentCulture.TextInfo;
-        private string str;
+        private string chosenFile;
         private string filename;
-        private bool flag;
+        private bool exists;
         private int myid;
         private int pos;
         public CategoryMaster()
@@ -122,11 +122,11 @@ namespace FruitandVegetablePOSproject.Forms
 
             if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                str = fd.FileName;
-                filename = str;
+                chosenFile = fd.FileName;
+                filename = chosenFile;
                 try
                 {
-                    if (str.ToLower().EndsWith(".xls") || str.ToLower().EndsWith(".xlsx"))
+                    if (chosenFile.ToLower().EndsWith(".xls") || chosenFile.ToLower().EndsWith(".xlsx"))
                     {
                         ReadExcel();
                     }
@@ -150,11 +150,11 @@ namespace FruitandVegetablePOSproject.Forms
                 txtcategory.Text = textInfo.ToTitleCase(txtcategory.Text.ToString().ToLower());
                 if (!string.IsNullOrWhiteSpace(txtcategory.Text.ToString()))
                 {
-                    // CheckAlready only ever sets the flag to true, so it has to be cleared before
+                    // CheckAlready only ever sets exists to true, so it has to be cleared before
                     // each check, or an earlier match would block this insert.
-                    flag = false;
+                    exists = false;
                     CheckAlready(txtcategory.Text.ToString().Trim());
-                    if (!flag)
+                    if (!exists)
                     {
                         txtcategory.Text = txtcategory.Text.ToString().Trim();
                         myid = DatabaseProvider.FindNextNo("category");
@@ -207,18 +207,18 @@ namespace FruitandVegetablePOSproject.Forms
                     // Cleared for every row for the same reason as in Save. A name repeated later
                     // in the sheet is caught as existing, because its first occurrence has already
                     // been inserted.
-                    flag = false;
+                    exists = false;
                     // Only the first column of each row is read, every existing name shows its
                     // own warning box, and a blank name is skipped.
                     catname = dt.Rows[k][0].ToString();
                     catname = textInfo.ToTitleCase(catname.ToLower());
                     CheckAlready(catname);
-                    if (!flag && !string.IsNullOrWhiteSpace(catname))
+                    if (!exists && !string.IsNullOrWhiteSpace(catname))
                     {
                         myid = DatabaseProvider.FindNextNo("category");
                         if (myid >= 0)
                         {
-                            DatabaseProvider.CategoryInsert(catname.ToString(), myid);
+                            DatabaseProvider.CategoryInsert(catname, myid);
                         }
                     }
                 }
@@ -271,12 +271,12 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                var dt = DatabaseProvider.ExecuteSelectQuery("SELECT * FROM category WHERE category_name = @name", new Dictionary<string, object> { { "@name", catname.ToString() } });
+                var dt = DatabaseProvider.ExecuteSelectQuery("SELECT * FROM category WHERE category_name = @name", new Dictionary<string, object> { { "@name", catname } });
                 if (dt != null)
                 {
                     if (dt.Rows.Count > 0)
                     {
-                        flag = true;
+                        exists = true;
                         MessageBox.Show("Record Already Exists.", "Exist", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
