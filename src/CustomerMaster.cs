@@ -25,26 +25,6 @@ namespace FruitandVegetablePOSproject.Forms
 
         private int myid;
 
-        private int pos;
-
-        private int no;
-
-        private int i;
-
-        private int j;
-
-        private int k;
-
-        private int l;
-
-        private string str;
-
-        private string filename;
-
-        private string deskpath;
-
-        private FileInfo info;
-
         private IContainer components;
 
         internal TextBox txtlocality;
