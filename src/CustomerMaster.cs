@@ -21,7 +21,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private string context;
 
-        private bool flag;
+        private bool exists;
 
         private int myid;
 
@@ -83,13 +83,13 @@ namespace FruitandVegetablePOSproject.Forms
         private TextInfo textInfo = CultureInfo.CurrentCulture.TextInfo;
 
         /// <summary>
-        /// dc1 holds city suggestions, dc2 state and dc3 pincode, each refilled by ClearText.
+        /// Suggestions for the city, state and pincode boxes, each refilled by ClearText.
         /// </summary>
-        private AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection citySuggestions = new AutoCompleteStringCollection();
 
-        private AutoCompleteStringCollection dc2 = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection stateSuggestions = new AutoCompleteStringCollection();
 
-        private AutoCompleteStringCollection dc3 = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection pincodeSuggestions = new AutoCompleteStringCollection();
 
         public CustomerMaster()
         {
@@ -134,15 +134,15 @@ namespace FruitandVegetablePOSproject.Forms
             txtlocality.Clear();
             txtpincode.Clear();
             txtid.Clear();
-            dc1.Clear();
-            FillCity(dc1);
-            txtcity.AutoCompleteCustomSource = dc1;
-            dc2.Clear();
-            FillState(dc2);
-            txtstate.AutoCompleteCustomSource = dc2;
-            dc3.Clear();
-            FillPincode(dc3);
-            txtpincode.AutoCompleteCustomSource = dc3;
+            citySuggestions.Clear();
+            FillCity(citySuggestions);
+            txtcity.AutoCompleteCustomSource = citySuggestions;
+            stateSuggestions.Clear();
+            FillState(stateSuggestions);
+            txtstate.AutoCompleteCustomSource = stateSuggestions;
+            pincodeSuggestions.Clear();
+            FillPincode(pincodeSuggestions);
+            txtpincode.AutoCompleteCustomSource = pincodeSuggestions;
         }
 
         /// <summary>
@@ -300,8 +300,8 @@ namespace FruitandVegetablePOSproject.Forms
         }
 
         /// <summary>
-        /// Sets flag when a customer with exactly this name and mobile already exists. If the
-        /// lookup fails, flag is left as it was and only an error is shown.
+        /// Sets exists when a customer with exactly this name and mobile already exists. If the
+        /// lookup fails, exists is left as it was and only an error is shown.
         /// </summary>
         public void checkAlready()
         {
@@ -315,7 +315,7 @@ namespace FruitandVegetablePOSproject.Forms
                     });
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag = true;
+                    exists = true;
                     MessageBox.Show("Record Already Exists.", "Exist", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
@@ -345,11 +345,11 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     if (context == "Add")
                     {
-                        // checkAlready only ever sets flag to true, so it must be reset here first
+                        // checkAlready only ever sets exists to true, so it must be reset here first
                         // or one earlier duplicate would block every later insert.
-                        flag = false;
+                        exists = false;
                         checkAlready();
-                        if (!flag)
+                        if (!exists)
                         {
                             // The id comes from FindNextNo rather than the database. The insert
                             // lists values by position, so the table's columns must be name,
