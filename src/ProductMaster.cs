@@ -34,15 +34,10 @@ namespace FruitandVegetablePOSproject.Forms
         private int myid;
         private int pos;
         private int no;
-        private int i;
-        private int j;
-        private int k;
-        private int l;
         private string str;
         private string filename;
         private string deskpath;
         private string imagedir;
-        private FileInfo info;
         private int baseid;
         private int catid;
         private string priceedit;
@@ -53,7 +48,6 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private string oldimagepath;
         private string picstr;
-        private object o;
         private System.ComponentModel.IContainer components;
 
         // Designer controls
