@@ -26,11 +26,11 @@ namespace FruitandVegetablePOSproject.Forms
         /// <summary>
         /// Set by checkAlready when the short and long name pair already exists.
         /// </summary>
-        private bool flag1;
+        private bool nameExists;
         /// <summary>
         /// Set by either checkbarcode overload when the item code already exists.
         /// </summary>
-        private bool flag2;
+        private bool codeExists;
         private int myid;
         private int pos;
         private int no;
@@ -284,7 +284,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag1 = true;
+                    nameExists = true;
                     MessageBox.Show("Record Already Exist.", "Exist", MessageBoxButtons.OK);
                 }
             }
@@ -307,7 +307,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag2 = true;
+                    codeExists = true;
                     MessageBox.Show("Itemcode/Barcode already exist", "Exist", MessageBoxButtons.OK);
                     txtitemcode.Focus();
                     txtitemcode.SelectAll();
@@ -336,7 +336,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag2 = true;
+                    codeExists = true;
                     MessageBox.Show("Itemcode/Barcode already exist", "Exist", MessageBoxButtons.OK);
                     txtitemcode.Focus();
                     txtitemcode.SelectAll();
@@ -366,15 +366,15 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // The check methods only ever set these flags to true, so they must be
                         // reset before every check.
-                        flag1 = false;
-                        flag2 = false;
+                        nameExists = false;
+                        codeExists = false;
 
                         checkAlready(txtshortname.Text.ToString(), txtlongname.Text.ToString());
                         checkbarcode();
 
                         // On a duplicate, return keeps the form in edit mode with the entered
                         // values so they can be corrected.
-                        if (!flag1 && !flag2)
+                        if (!nameExists && !codeExists)
                         {
                             myid = DatabaseProvider.FindNextNo("product");
                             baseid = FindBaseUnitId(cmbbaseunit.Text.ToString());
@@ -486,10 +486,10 @@ namespace FruitandVegetablePOSproject.Forms
                         // On edit, only the item code is checked, excluding this row's own id, so
                         // keeping the same code is allowed. The name-pair check runs only when
                         // adding.
-                        flag2 = false;
+                        codeExists = false;
                         checkbarcode(txtid.Text.ToString());
 
-                        if (!flag2)
+                        if (!codeExists)
                         {
                             DatabaseProvider.ExecuteReader(
                                 "UPDATE product SET prdid=@prdid, base=@base, baseunittype=@baseunittype, categorytype=@categorytype, prdimage=@prdimage, prdlongname=@prdlongname, prdpriceedit=@prdpriceedit, prdretailprice=@prdretailprice, prdpurchaseprice=@prdpurchaseprice, prdshortname=@prdshortname, prdtaxrate=@prdtaxrate, weightauto=@weightauto WHERE id=@id",
@@ -1018,8 +1018,8 @@ namespace FruitandVegetablePOSproject.Forms
                             strcol[1] = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(strcol[1].ToLower());
                             strcol[2] = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(strcol[2].ToLower());
 
-                            flag1 = false;
-                            flag2 = false;
+                            nameExists = false;
+                            codeExists = false;
 
                             // Each duplicate name pair shows its own message box, and that row is
                             // skipped.
@@ -1029,7 +1029,7 @@ namespace FruitandVegetablePOSproject.Forms
                             txtitemcode.Text = strcol[0];
                             checkbarcode();
 
-                            if (!flag1 && !flag2)
+                            if (!nameExists && !codeExists)
                             {
                                 myid = DatabaseProvider.FindNextNo("product");
                                 baseid = FindBaseUnitId(strcol[7]);
