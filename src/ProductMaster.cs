@@ -47,7 +47,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// new picture.
         /// </summary>
         private string oldimagepath;
-        private string picstr;
+        private string picturePath;
         private System.ComponentModel.IContainer components;
 
         // Designer controls
@@ -558,42 +558,42 @@ namespace FruitandVegetablePOSproject.Forms
         /// <summary>
         /// Returns 0 when no unit has this name, and 0 is then saved as the unit id.
         /// </summary>
-        private int FindBaseUnitId(string Unitstr)
+        private int FindBaseUnitId(string unitName)
         {
-            int x = 0;
+            int id = 0;
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select id from baseunit where base_unit=@base_unit",
                 new Dictionary<string, object>
                 {
-                    {"@base_unit", Unitstr.ToString()}
+                    {"@base_unit", unitName}
                 }
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                x = Convert.ToInt32(dt.Rows[0]["id"].ToString());
+                id = Convert.ToInt32(dt.Rows[0]["id"].ToString());
             }
-            return x;
+            return id;
         }
 
         /// <summary>
         /// Returns 0 when no category has this name. Products saved with 0 drop out of the joined
         /// grid query.
         /// </summary>
-        private int FindCategoryId(string Catstr)
+        private int FindCategoryId(string categoryName)
         {
-            int x = 0;
+            int id = 0;
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select id from category where category_name=@category_name",
                 new Dictionary<string, object>
                 {
-                    {"@category_name", Catstr.ToString()}
+                    {"@category_name", categoryName}
                 }
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                x = Convert.ToInt32(dt.Rows[0]["id"].ToString());
+                id = Convert.ToInt32(dt.Rows[0]["id"].ToString());
             }
-            return x;
+            return id;
         }
 
         /// <summary>
@@ -601,7 +601,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private string FindBaseUnit(int UnitId)
         {
-            string str = "";
+            string unit = "";
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select base_unit from baseunit where id=@id",
                 new Dictionary<string, object>
@@ -611,14 +611,14 @@ namespace FruitandVegetablePOSproject.Forms
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                str = dt.Rows[0]["base_unit"].ToString();
+                unit = dt.Rows[0]["base_unit"].ToString();
             }
-            return str;
+            return unit;
         }
 
         private string FindCategory(int CatId)
         {
-            string str = "";
+            string category = "";
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select category_name from category where id=@id",
                 new Dictionary<string, object>
@@ -628,9 +628,9 @@ namespace FruitandVegetablePOSproject.Forms
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                str = dt.Rows[0]["category_name"].ToString();
+                category = dt.Rows[0]["category_name"].ToString();
             }
-            return str;
+            return category;
         }
 
         private void dgproduct_Click(object sender, EventArgs e)
@@ -685,12 +685,12 @@ namespace FruitandVegetablePOSproject.Forms
                         cmbcategory.Text = FindCategory(Convert.ToInt32(dt2.Rows[i]["categorytype"].ToString()));
 
                         // Any stored value other than "0" or "1" shows as manual.
-                        string amtstr = dt2.Rows[i]["weightauto"].ToString();
-                        if (amtstr == "0")
+                        string weightMode = dt2.Rows[i]["weightauto"].ToString();
+                        if (weightMode == "0")
                         {
                             rbnone.Checked = true;
                         }
-                        else if (amtstr == "1")
+                        else if (weightMode == "1")
                         {
                             rbauto.Checked = true;
                         }
@@ -847,10 +847,10 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // The stored prdimage is relative, for example "\Images\x.jpg"; its file
                         // name is looked up under the Images folder of the startup folder.
-                        picstr = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
+                        picturePath = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
                         // Copying into a new Bitmap gives the picture box its own pixels, apart
                         // from the image loaded from the file, which is then closed.
-                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(picstr))
+                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(picturePath))
                         {
                             PictureBox1.Image = new System.Drawing.Bitmap(img);
                         }
