@@ -18,12 +18,11 @@ namespace FruitandVegetablePOSproject.Forms
     {
         private string query = string.Empty;
         private string context = string.Empty;
-        private bool flag = false;
+        private bool exists = false;
         private int myid = 0;
         private int pos = 0;
         private int no = 0;
-        private int i, j, k, l;
-        private string str = string.Empty;
+        private string baseFilename = string.Empty;
         private string filename = string.Empty;
         private string deskpath = string.Empty;
         private FileInfo info;
@@ -140,7 +139,7 @@ namespace FruitandVegetablePOSproject.Forms
                 var result = DatabaseProvider.Select("SELECT * FROM vendor WHERE vend_namenew='" + SqlText(txtvendorname.Text) + "' AND vend_mobilenew='" + SqlText(txtvendormobile.Text) + "'");
                 if (result != null && result.Rows.Count > 0)
                 {
-                    flag = true;
+                    exists = true;
                     MessageBox.Show("Record Already Exist.", "Exist", MessageBoxButtons.OK);
                 }
             }
@@ -161,9 +160,9 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     if (context == "Add")
                     {
-                        flag = false;
+                        exists = false;
                         checkAlready();
-                        if (!flag)
+                        if (!exists)
                         {
                             myid = DatabaseProvider.FindNextNo("vendor");
                             DatabaseProvider.ExecuteReader("INSERT INTO vendor VALUES ('" +
@@ -263,36 +262,36 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 no = 1;
                 filename = $"Vendors_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}";
-                str = filename;
+                baseFilename = filename;
                 deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 while (info.Exists)
                 {
-                    filename = str + "_" + no;
+                    filename = baseFilename + "_" + no;
                     no++;
                     info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 }
 
                 string savePath = Path.Combine(deskpath, filename + ".xlsx");
 
-                var inventoryList = new List<Dictionary<string, object>>();
+                var exportData = new List<Dictionary<string, object>>();
                 var rs = DatabaseProvider.Select("SELECT * FROM vendor ORDER BY id");
                 if (rs != null)
                 {
                     for (int i = 0; i < rs.Rows.Count; i++)
                     {
-                        var obj = new Dictionary<string, object>
+                        var row = new Dictionary<string, object>
                         {
                             ["Vendor Name"] = rs.Rows[i]["vend_namenew"].ToString(),
                             ["Mobile"] = rs.Rows[i]["vend_mobilenew"].ToString(),
                             ["Address"] = rs.Rows[i]["vend_addressnew"].ToString(),
                             ["Id"] = rs.Rows[i]["id"].ToString()
                         };
-                        inventoryList.Add(obj);
+                        exportData.Add(row);
                     }
                 }
 
-                MiniExcel.SaveAs(savePath, inventoryList, sheetName: "Sheet1");
+                MiniExcel.SaveAs(savePath, exportData, sheetName: "Sheet1");
 
                 MessageBox.Show("Excel file saved to:\n" + savePath, "Export Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Process.Start("explorer.exe", savePath);
