@@ -119,7 +119,7 @@ namespace FruitandVegetablePOSproject.Forms
 			string result = "";
 			checked
 			{
-				DataTable dataTable = DatabaseProvider.Select("select base_unit from baseunit where id=" + unchecked(UnitId));
+				DataTable dataTable = DatabaseProvider.Select("select base_unit from baseunit where id=" + UnitId);
 				if (dataTable != null && dataTable.Rows.Count > 0)
 				{
 					result = dataTable.Rows[0]["base_unit"].ToString();
@@ -145,20 +145,20 @@ namespace FruitandVegetablePOSproject.Forms
 				// free name is found.
 				no = 1;
 				filename = "OpeningStock" + checked(DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year);
-				str = filename;
+				baseFilename = filename;
 				deskpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				info = new FileInfo(Path.Combine(deskpath, filename.TrimStart('\\') + ".xlsx"));
 
 				while (info.Exists)
 				{
-					filename = str + "_" + no;
+					filename = baseFilename + "_" + no;
 					no = checked(no + 1);
 					info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
 				}
 
 				string filePath = Path.Combine(deskpath, filename.TrimStart('\\') + ".xlsx");
 
-				var List = new List<Dictionary<string, object>>();
+				var exportData = new List<Dictionary<string, object>>();
 				checked
 				{
 					// Columns are read by position, matching the ItemCode, ItemName, Quantity
@@ -171,10 +171,10 @@ namespace FruitandVegetablePOSproject.Forms
 							["Item Name"] = dataTable.Rows[i][1].ToString(),
 							["Quantity"] = dataTable.Rows[i][2].ToString()
 						};
-						List.Add(dict);
+						exportData.Add(dict);
 					}
 
-					MiniExcel.SaveAs(filePath, List, true, "Sheet1", ExcelType.UNKNOWN, null, false);
+					MiniExcel.SaveAs(filePath, exportData, true, "Sheet1", ExcelType.UNKNOWN, null, false);
 					MessageBox.Show("Excel file exported successfully to:\n" + filePath, "Export Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					Process.Start("explorer.exe", filePath);
 				}
@@ -198,7 +198,7 @@ namespace FruitandVegetablePOSproject.Forms
 						this.prdid = Convert.ToInt32(dataTable.Rows[0]["prdid"].ToString());
 						this.unitid = Convert.ToInt32(dataTable.Rows[0]["baseunittype"].ToString());
 						this.unitname = this.FindUnit(this.unitid);
-						this.txtunit.Text = this.unitname.ToString();
+						this.txtunit.Text = this.unitname;
 					}
 					else
 					{
@@ -214,7 +214,7 @@ namespace FruitandVegetablePOSproject.Forms
 			this.Close();
 		}
 
-		private AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
+		private AutoCompleteStringCollection itemNames = new AutoCompleteStringCollection();
 
 		public OpeningStock()
 		{
@@ -256,18 +256,16 @@ namespace FruitandVegetablePOSproject.Forms
 			{
 				checked
 				{
-					int num = dataTable.Rows.Count - 1;
-					int num2 = 0;
+					int lastRow = dataTable.Rows.Count - 1;
+					int row = 0;
 					while (true)
 					{
-						int num3 = num2;
-						int num4 = num;
-						if (num3 > num4)
+						if (row > lastRow)
 						{
 							break;
 						}
-						dc.Add(dataTable.Rows[num2][0].ToString());
-						num2++;
+						dc.Add(dataTable.Rows[row][0].ToString());
+						row++;
 					}
 				}
 			}
@@ -283,8 +281,8 @@ namespace FruitandVegetablePOSproject.Forms
 				this.EnableText(false);
 				this.EnableButton(true);
 				this.ClearText();
-				this.FillItemName(this.dc1);
-				this.txtitemname.AutoCompleteCustomSource = this.dc1;
+				this.FillItemName(this.itemNames);
+				this.txtitemname.AutoCompleteCustomSource = this.itemNames;
 			}
 			catch (Exception ex)
 			{
@@ -522,14 +520,7 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private int no;
 
-		private int i;
-		private int j;
-
-		private int k;
-
-		private int l;
-
-		private string str;
+		private string baseFilename;
 
 		private string filename;
 
