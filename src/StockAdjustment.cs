@@ -10,11 +10,8 @@ namespace FruitandVegetablePOSproject.Forms
     public partial class StockAdjustment : Form
     {
         private int no;
-        private int i;
-        private int j;
-        private int k;
-        private int l;
-        private string str;
+        private int gridRow;
+        private string baseFilename;
         private string filename;
         private string deskpath;
         private FileInfo info;
@@ -46,11 +43,11 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    this.j = dgvstockmanage.Rows.Add();
-                    dgvstockmanage.Rows[this.j].Cells[0].Value = dt.Rows[i]["ospr_id"].ToString();
-                    dgvstockmanage.Rows[this.j].Cells[1].Value = dt.Rows[i]["ospr_name"].ToString();
+                    this.gridRow = dgvstockmanage.Rows.Add();
+                    dgvstockmanage.Rows[this.gridRow].Cells[0].Value = dt.Rows[i]["ospr_id"].ToString();
+                    dgvstockmanage.Rows[this.gridRow].Cells[1].Value = dt.Rows[i]["ospr_name"].ToString();
                     // Shown to one decimal, for example 12.46 becomes 12.5.
-                    dgvstockmanage.Rows[this.j].Cells[2].Value = Convert.ToSingle(dt.Rows[i]["osclosing_bal"].ToString()).ToString("0.0");
+                    dgvstockmanage.Rows[this.gridRow].Cells[2].Value = Convert.ToSingle(dt.Rows[i]["osclosing_bal"].ToString()).ToString("0.0");
                 }
             }
         }
@@ -136,15 +133,15 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        this.j = dgvladger.Rows.Add();
-                        dgvladger.Rows[this.j].Cells[0].Value = dt.Rows[i]["ladger_date"].ToString();
-                        dgvladger.Rows[this.j].Cells[1].Value = dt.Rows[i]["ladger_type"].ToString();
-                        dgvladger.Rows[this.j].Cells[2].Value = dt.Rows[i]["doc_no"].ToString();
-                        dgvladger.Rows[this.j].Cells[3].Value = Convert.ToSingle(dt.Rows[i]["qty_plus"].ToString()).ToString("0.0");
-                        dgvladger.Rows[this.j].Cells[4].Value = Convert.ToSingle(dt.Rows[i]["qty_minus"].ToString()).ToString("0.0");
-                        dgvladger.Rows[this.j].Cells[5].Value = FindUnit(Convert.ToInt32(dt.Rows[i]["prbase_unit"].ToString()));
-                        dgvladger.Rows[this.j].Cells[6].Value = Convert.ToSingle(dt.Rows[i]["propen_bal"].ToString()).ToString("0.0");
-                        dgvladger.Rows[this.j].Cells[7].Value = Convert.ToSingle(dt.Rows[i]["prclose_bal"].ToString()).ToString("0.0");
+                        this.gridRow = dgvladger.Rows.Add();
+                        dgvladger.Rows[this.gridRow].Cells[0].Value = dt.Rows[i]["ladger_date"].ToString();
+                        dgvladger.Rows[this.gridRow].Cells[1].Value = dt.Rows[i]["ladger_type"].ToString();
+                        dgvladger.Rows[this.gridRow].Cells[2].Value = dt.Rows[i]["doc_no"].ToString();
+                        dgvladger.Rows[this.gridRow].Cells[3].Value = Convert.ToSingle(dt.Rows[i]["qty_plus"].ToString()).ToString("0.0");
+                        dgvladger.Rows[this.gridRow].Cells[4].Value = Convert.ToSingle(dt.Rows[i]["qty_minus"].ToString()).ToString("0.0");
+                        dgvladger.Rows[this.gridRow].Cells[5].Value = FindUnit(Convert.ToInt32(dt.Rows[i]["prbase_unit"].ToString()));
+                        dgvladger.Rows[this.gridRow].Cells[6].Value = Convert.ToSingle(dt.Rows[i]["propen_bal"].ToString()).ToString("0.0");
+                        dgvladger.Rows[this.gridRow].Cells[7].Value = Convert.ToSingle(dt.Rows[i]["prclose_bal"].ToString()).ToString("0.0");
                     }
                 }
             }
@@ -157,13 +154,13 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private string FindUnit(int UnitId)
         {
-            string str = "";
+            string unit = "";
             DataTable dt = DatabaseProvider.Select("select base_unit from baseunit where id=" + UnitId);
             if (dt != null && dt.Rows.Count > 0)
             {
-                str = dt.Rows[0]["base_unit"].ToString();
+                unit = dt.Rows[0]["base_unit"].ToString();
             }
-            return str;
+            return unit;
         }
 
         private void cmdpcancel_Click(object sender, EventArgs e)
@@ -229,14 +226,15 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 no = 1;
                 filename = "Ledger" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
-                str = filename;
+                baseFilename = filename;
                 deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 // The date part is not zero-padded. If the base file exists, the loop tries _1,
-                // then _2, and so on. It always builds the name from str, so suffixes never stack.
+                // then _2, and so on. It always builds the name from baseFilename, so suffixes never
+                // stack.
                 while (info.Exists)
                 {
-                    filename = str + "_" + no;
+                    filename = baseFilename + "_" + no;
                     no++;
                     info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 }
@@ -277,13 +275,13 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 this.no = 1;
                 this.filename = "CurrentStock" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
-                this.str = this.filename;
+                this.baseFilename = this.filename;
                 this.deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(this.deskpath, this.filename + ".xlsx"));
                 // Same unique-name rule as the ledger export, with the CurrentStock prefix.
                 while (info.Exists)
                 {
-                    this.filename = this.str + "_" + this.no;
+                    this.filename = this.baseFilename + "_" + this.no;
                     this.no++;
                     info = new FileInfo(Path.Combine(this.deskpath, this.filename + ".xlsx"));
                 }
