@@ -144,7 +144,7 @@ namespace FruitandVegetablePOSproject.Forms
 				// OpeningStock<day>-<month>-<year>.xlsx exists, _1, _2 and so on are tried until a
 				// free name is found.
 				no = 1;
-				filename = "OpeningStock" + checked(DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year);
+				filename = "OpeningStock" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
 				baseFilename = filename;
 				deskpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 				info = new FileInfo(Path.Combine(deskpath, filename.TrimStart('\\') + ".xlsx"));
