@@ -26,23 +26,18 @@ namespace FruitandVegetablePOSproject.Forms
         /// <summary>
         /// Set by checkAlready when the short and long name pair already exists.
         /// </summary>
-        private bool flag1;
+        private bool nameExists;
         /// <summary>
         /// Set by either checkbarcode overload when the item code already exists.
         /// </summary>
-        private bool flag2;
+        private bool codeExists;
         private int myid;
         private int pos;
         private int no;
-        private int i;
-        private int j;
-        private int k;
-        private int l;
         private string str;
         private string filename;
         private string deskpath;
         private string imagedir;
-        private FileInfo info;
         private int baseid;
         private int catid;
         private string priceedit;
@@ -52,8 +47,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// new picture.
         /// </summary>
         private string oldimagepath;
-        private string picstr;
-        private object o;
+        private string picturePath;
         private System.ComponentModel.IContainer components;
 
         // Designer controls
@@ -290,7 +284,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag1 = true;
+                    nameExists = true;
                     MessageBox.Show("Record Already Exist.", "Exist", MessageBoxButtons.OK);
                 }
             }
@@ -313,7 +307,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag2 = true;
+                    codeExists = true;
                     MessageBox.Show("Itemcode/Barcode already exist", "Exist", MessageBoxButtons.OK);
                     txtitemcode.Focus();
                     txtitemcode.SelectAll();
@@ -342,7 +336,7 @@ namespace FruitandVegetablePOSproject.Forms
                 );
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    flag2 = true;
+                    codeExists = true;
                     MessageBox.Show("Itemcode/Barcode already exist", "Exist", MessageBoxButtons.OK);
                     txtitemcode.Focus();
                     txtitemcode.SelectAll();
@@ -372,15 +366,15 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // The check methods only ever set these flags to true, so they must be
                         // reset before every check.
-                        flag1 = false;
-                        flag2 = false;
+                        nameExists = false;
+                        codeExists = false;
 
                         checkAlready(txtshortname.Text.ToString(), txtlongname.Text.ToString());
                         checkbarcode();
 
                         // On a duplicate, return keeps the form in edit mode with the entered
                         // values so they can be corrected.
-                        if (!flag1 && !flag2)
+                        if (!nameExists && !codeExists)
                         {
                             myid = DatabaseProvider.FindNextNo("product");
                             baseid = FindBaseUnitId(cmbbaseunit.Text.ToString());
@@ -492,10 +486,10 @@ namespace FruitandVegetablePOSproject.Forms
                         // On edit, only the item code is checked, excluding this row's own id, so
                         // keeping the same code is allowed. The name-pair check runs only when
                         // adding.
-                        flag2 = false;
+                        codeExists = false;
                         checkbarcode(txtid.Text.ToString());
 
-                        if (!flag2)
+                        if (!codeExists)
                         {
                             DatabaseProvider.ExecuteNonQuery(
                                 "UPDATE product SET prdid=@prdid, base=@base, baseunittype=@baseunittype, categorytype=@categorytype, prdimage=@prdimage, prdlongname=@prdlongname, prdpriceedit=@prdpriceedit, prdretailprice=@prdretailprice, prdpurchaseprice=@prdpurchaseprice, prdshortname=@prdshortname, prdtaxrate=@prdtaxrate, weightauto=@weightauto WHERE id=@id",
@@ -564,42 +558,42 @@ namespace FruitandVegetablePOSproject.Forms
         /// <summary>
         /// Returns 0 when no unit has this name, and 0 is then saved as the unit id.
         /// </summary>
-        private int FindBaseUnitId(string Unitstr)
+        private int FindBaseUnitId(string unitName)
         {
-            int x = 0;
+            int id = 0;
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select id from baseunit where base_unit=@base_unit",
                 new Dictionary<string, object>
                 {
-                    {"@base_unit", Unitstr.ToString()}
+                    {"@base_unit", unitName}
                 }
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                x = Convert.ToInt32(dt.Rows[0]["id"].ToString());
+                id = Convert.ToInt32(dt.Rows[0]["id"].ToString());
             }
-            return x;
+            return id;
         }
 
         /// <summary>
         /// Returns 0 when no category has this name. Products saved with 0 drop out of the joined
         /// grid query.
         /// </summary>
-        private int FindCategoryId(string Catstr)
+        private int FindCategoryId(string categoryName)
         {
-            int x = 0;
+            int id = 0;
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select id from category where category_name=@category_name",
                 new Dictionary<string, object>
                 {
-                    {"@category_name", Catstr.ToString()}
+                    {"@category_name", categoryName}
                 }
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                x = Convert.ToInt32(dt.Rows[0]["id"].ToString());
+                id = Convert.ToInt32(dt.Rows[0]["id"].ToString());
             }
-            return x;
+            return id;
         }
 
         /// <summary>
@@ -607,7 +601,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private string FindBaseUnit(int UnitId)
         {
-            string str = "";
+            string unit = "";
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select base_unit from baseunit where id=@id",
                 new Dictionary<string, object>
@@ -617,14 +611,14 @@ namespace FruitandVegetablePOSproject.Forms
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                str = dt.Rows[0]["base_unit"].ToString();
+                unit = dt.Rows[0]["base_unit"].ToString();
             }
-            return str;
+            return unit;
         }
 
         private string FindCategory(int CatId)
         {
-            string str = "";
+            string category = "";
             DataTable dt = DatabaseProvider.ExecuteSelectQuery(
                 "select category_name from category where id=@id",
                 new Dictionary<string, object>
@@ -634,9 +628,9 @@ namespace FruitandVegetablePOSproject.Forms
             );
             if (dt != null && dt.Rows.Count > 0)
             {
-                str = dt.Rows[0]["category_name"].ToString();
+                category = dt.Rows[0]["category_name"].ToString();
             }
-            return str;
+            return category;
         }
 
         private void dgproduct_Click(object sender, EventArgs e)
@@ -691,12 +685,12 @@ namespace FruitandVegetablePOSproject.Forms
                         cmbcategory.Text = FindCategory(Convert.ToInt32(dt2.Rows[i]["categorytype"].ToString()));
 
                         // Any stored value other than "0" or "1" shows as manual.
-                        string amtstr = dt2.Rows[i]["weightauto"].ToString();
-                        if (amtstr == "0")
+                        string weightMode = dt2.Rows[i]["weightauto"].ToString();
+                        if (weightMode == "0")
                         {
                             rbnone.Checked = true;
                         }
-                        else if (amtstr == "1")
+                        else if (weightMode == "1")
                         {
                             rbauto.Checked = true;
                         }
@@ -853,10 +847,10 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // The stored prdimage is relative, for example "\Images\x.jpg"; its file
                         // name is looked up under the Images folder of the startup folder.
-                        picstr = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
+                        picturePath = Path.Combine(imagedir, "Images", dt.Rows[0]["prdimage"].ToString().Split('\\').Last());
                         // Copying into a new Bitmap gives the picture box its own pixels, apart
                         // from the image loaded from the file, which is then closed.
-                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(picstr))
+                        using (System.Drawing.Image img = System.Drawing.Image.FromFile(picturePath))
                         {
                             PictureBox1.Image = new System.Drawing.Bitmap(img);
                         }
@@ -1024,8 +1018,8 @@ namespace FruitandVegetablePOSproject.Forms
                             strcol[1] = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(strcol[1].ToLower());
                             strcol[2] = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(strcol[2].ToLower());
 
-                            flag1 = false;
-                            flag2 = false;
+                            nameExists = false;
+                            codeExists = false;
 
                             // Each duplicate name pair shows its own message box, and that row is
                             // skipped.
@@ -1035,7 +1029,7 @@ namespace FruitandVegetablePOSproject.Forms
                             txtitemcode.Text = strcol[0];
                             checkbarcode();
 
-                            if (!flag1 && !flag2)
+                            if (!nameExists && !codeExists)
                             {
                                 myid = DatabaseProvider.FindNextNo("product");
                                 baseid = FindBaseUnitId(strcol[7]);
