@@ -72,10 +72,10 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 this.imagedir = Application.StartupPath;
-                this.FillItemName(this.dc2);
-                this.txtitemname.AutoCompleteCustomSource = this.dc2;
-                this.FillItemCode(this.dc3);
-                this.txtitemcode.AutoCompleteCustomSource = this.dc3;
+                this.FillItemName(this.itemNames);
+                this.txtitemname.AutoCompleteCustomSource = this.itemNames;
+                this.FillItemCode(this.itemCodes);
+                this.txtitemcode.AutoCompleteCustomSource = this.itemCodes;
                 this.CreateCategoryPanel();
                 DataTable dtlCat = DatabaseProvider.Select("select category_name from category order by id");
                 if (dtlCat != null && dtlCat.Rows.Count > 0)
@@ -105,12 +105,12 @@ namespace FruitandVegetablePOSproject.Forms
                 Panel2.Hide();
                 this.imagedir = Application.StartupPath;
                 this.dgvPurchaseItems.Rows.Clear();
-                this.FillVendor(this.dc1);
-                this.txtvendname.AutoCompleteCustomSource = this.dc1;
-                this.FillItemName(this.dc2);
-                this.txtitemname.AutoCompleteCustomSource = this.dc2;
-                this.FillItemCode(this.dc3);
-                this.txtitemcode.AutoCompleteCustomSource = this.dc3;
+                this.FillVendor(this.vendorNames);
+                this.txtvendname.AutoCompleteCustomSource = this.vendorNames;
+                this.FillItemName(this.itemNames);
+                this.txtitemname.AutoCompleteCustomSource = this.itemNames;
+                this.FillItemCode(this.itemCodes);
+                this.txtitemcode.AutoCompleteCustomSource = this.itemCodes;
                 this.CreateCategoryPanel();
                 DataTable dtlCat = DatabaseProvider.Select("select category_name from category order by id");
                 if (dtlCat != null && dtlCat.Rows.Count > 0)
@@ -181,10 +181,10 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CustomPic_Click(object sender, EventArgs e)
         {
-            if (sender is PictureBox tb)
+            if (sender is PictureBox pic)
             {
-                int intCode = Convert.ToInt32(tb.Name);
-                DataTable dtl = DatabaseProvider.Select($"select * from product where id={intCode}");
+                int productId = Convert.ToInt32(pic.Name);
+                DataTable dtl = DatabaseProvider.Select($"select * from product where id={productId}");
                 if (dtl != null && dtl.Rows.Count > 0)
                 {
                     this.itmsrtname = dtl.Rows[0]["prdshortname"].ToString();
@@ -307,10 +307,10 @@ namespace FruitandVegetablePOSproject.Forms
                     // The purchase's rows are written in one transaction, so a failed step keeps none.
                     DatabaseProvider.BeginTransaction();
                     this.CheckVendor();
-                    myid = DatabaseProvider.FindNextNo("purchase");
+                    purchaseId = DatabaseProvider.FindNextNo("purchase");
                     vendid = FindVendId(txtvendname.Text.ToString());
                     string datestr = DateTime.Now.ToString("yyyy-MM-dd");
-                    DatabaseProvider.ExecuteReader($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {myid}, '{SqlText(txtinvoiceno.Text.ToString())}')");
+                    DatabaseProvider.ExecuteReader($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {purchaseId}, '{SqlText(txtinvoiceno.Text.ToString())}')");
                     for (int i = 0; i <= dgvPurchaseItems.Rows.Count - 2; i++)
                     {
                         itmcode = Convert.ToInt32(dgvPurchaseItems.Rows[i].Cells[0].Value.ToString());
@@ -325,9 +325,9 @@ namespace FruitandVegetablePOSproject.Forms
                         taxrate = float.Parse(dgvPurchaseItems.Rows[i].Cells[12].Value.ToString());
                         catname = this.FindCategoryName(catid);
                         mypurproductid = DatabaseProvider.FindNextNo("purchaseproduct");
-                        DatabaseProvider.ExecuteReader($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {myid}, {mypurproductid})");
+                        DatabaseProvider.ExecuteReader($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {purchaseId}, {mypurproductid})");
                         unitid = this.FindBaseUnitId(baseunitname);
-                        DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, myid.ToString(), "Plus");
+                        DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, purchaseId.ToString(), "Plus");
                     }
                     DatabaseProvider.EndTransaction(true);
                     this.ClearVendDetails();
@@ -369,8 +369,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             txtvendname.Clear();
             txtinvoiceno.Clear();
-            this.FillVendor(this.dc1);
-            this.txtvendname.AutoCompleteCustomSource = this.dc1;
+            this.FillVendor(this.vendorNames);
+            this.txtvendname.AutoCompleteCustomSource = this.vendorNames;
             txtitemcode.Clear();
             txtitemname.Clear();
         }
@@ -463,9 +463,9 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CategoryButton_Click(object sender, EventArgs e)
         {
-            if (sender is Button tb)
+            if (sender is Button button)
             {
-                string btnName = tb.Name;
+                string btnName = button.Name;
                 Global.f.MSCatName = btnName;
                 FillItems();
             }
@@ -506,33 +506,33 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     for (int i = 0; i <= dtl.Rows.Count - 1; i++)
                     {
-                        PictureBox tb = new PictureBox();
-                        tb.Click += new EventHandler(this.CustomPic_Click);
+                        PictureBox pic = new PictureBox();
+                        pic.Click += new EventHandler(this.CustomPic_Click);
                         if (Global.f.MyRStyleId == 1)
                         {
-                            tb.Width = 200;
-                            tb.Height = 200;
+                            pic.Width = 200;
+                            pic.Height = 200;
                         }
                         else if (Global.f.MyRStyleId == 2)
                         {
-                            tb.Width = 150;
-                            tb.Height = 150;
+                            pic.Width = 150;
+                            pic.Height = 150;
                         }
                         else if (Global.f.MyRStyleId == 3)
                         {
-                            tb.Width = 100;
-                            tb.Height = 100;
+                            pic.Width = 100;
+                            pic.Height = 100;
                         }
-                        tb.Top = tp;
-                        tb.Left = lft;
-                        tb.SizeMode = PictureBoxSizeMode.StretchImage;
-                        tb.BorderStyle = BorderStyle.FixedSingle;
+                        pic.Top = tp;
+                        pic.Left = lft;
+                        pic.SizeMode = PictureBoxSizeMode.StretchImage;
+                        pic.BorderStyle = BorderStyle.FixedSingle;
                         this.picstr = Path.Combine(imagedir, "Images", Path.GetFileName(dtl.Rows[i]["prdimage"].ToString().Replace('\\', '/')));
                         Image objImage = Image.FromFile(this.picstr);
 
                         Graphics gr = Graphics.FromImage(objImage);
                         string outString = dtl.Rows[i]["prdshortname"].ToString() + "\r\n" + string.Format("{0:0.00}", dtl.Rows[i]["prdretailprice"]) + " @ " + dtl.Rows[i]["base"].ToString() + " " + FindUnit(Convert.ToInt32(dtl.Rows[i]["baseunittype"].ToString()));
-                        tb.Name = dtl.Rows[i]["id"].ToString();
+                        pic.Name = dtl.Rows[i]["id"].ToString();
                         if (Global.f.MyRStyleId == 1 || Global.f.MyRStyleId == 2)
                         {
                             using (Font font = new Font("Tahoma", 14f))
@@ -542,11 +542,11 @@ namespace FruitandVegetablePOSproject.Forms
                             }
                         }
                         gr.Dispose();
-                        tb.Image = new Bitmap(objImage);
+                        pic.Image = new Bitmap(objImage);
                         objImage.Dispose();
 
                         cnt++;
-                        this.PanelItems.Controls.Add(tb);
+                        this.PanelItems.Controls.Add(pic);
                         if (Global.f.MyRStyleId == 1)
                         {
                             lft += 210;
@@ -602,7 +602,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     for (int i = 0; i <= dtl.Rows.Count - 1; i++)
                     {
-                        PictureBox tb = new PictureBox
+                        PictureBox pic = new PictureBox
                         {
                             Width = 100,
                             Height = 100,
@@ -611,20 +611,20 @@ namespace FruitandVegetablePOSproject.Forms
                             SizeMode = PictureBoxSizeMode.StretchImage,
                             BorderStyle = BorderStyle.FixedSingle
                         };
-                        tb.Click += new EventHandler(this.CustomPic_Click);
+                        pic.Click += new EventHandler(this.CustomPic_Click);
                         this.picstr = imagedir + dtl.Rows[i]["prdimage"].ToString();
                         using (Image objImage = Image.FromFile(this.picstr))
                         {
                             using (Graphics gr = Graphics.FromImage(objImage))
                             {
                                 string outString = dtl.Rows[i]["prdshortname"].ToString() + "\r\n" + string.Format("{0:0.00}", Convert.ToDecimal(dtl.Rows[i]["prdretailprice"].ToString())) + " @ " + dtl.Rows[i]["base"].ToString() + " " + FindUnit(Convert.ToInt32(dtl.Rows[i]["baseunittype"].ToString()));
-                                tb.Name = outString;
+                                pic.Name = outString;
                                 gr.DrawString(outString, new Font("Tahoma", 20f), new SolidBrush(Color.Blue), 5f, 140f);
                             }
-                            tb.Image = new Bitmap(objImage);
+                            pic.Image = new Bitmap(objImage);
                         }
                         cnt++;
-                        this.PanelItems.Controls.Add(tb);
+                        this.PanelItems.Controls.Add(pic);
                         left += 110;
                         if (left + 100 > 700)
                         {
@@ -740,12 +740,12 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 int fileCnt = 1;
                 string PDFName = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
-                string str = PDFName;
+                string baseName = PDFName;
 
                 FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{PDFName}.pdf");
                 while (fi.Exists)
                 {
-                    PDFName = $"{str}_{fileCnt}";
+                    PDFName = $"{baseName}_{fileCnt}";
                     ++fileCnt;
                     fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{PDFName}.pdf");
                 }
@@ -795,24 +795,24 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 int fileCnt = 1;
-                string str2 = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
-                string str = str2;
+                string pdfName = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
+                string baseName = pdfName;
 
-                FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{str2}.pdf");
+                FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{pdfName}.pdf");
                 while (fi.Exists)
                 {
-                    str2 = $"{str}_{fileCnt}";
+                    pdfName = $"{baseName}_{fileCnt}";
                     ++fileCnt;
-                    fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{str2}.pdf");
+                    fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{pdfName}.pdf");
                 }
-                str2 = $"{Application.StartupPath}\\Purchase\\{str2}.pdf";
+                pdfName = $"{Application.StartupPath}\\Purchase\\{pdfName}.pdf";
                 Document document = new Document(new Rectangle(142f, 71f), 1f, 1f, 1f, 1f);
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(str2, FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdfName, FileMode.Create));
                 new Barcode128().CodeType = Barcode.CODE128;
 
                 document.Open();
                 BaseFont baseFont = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
-                BaseFont bf = BaseFont.CreateFont($"{Application.StartupPath}\\Data\\IDAutomationHC39M.ttf", "Cp1252", true);
+                BaseFont barcodeFont = BaseFont.CreateFont($"{Application.StartupPath}\\Data\\IDAutomationHC39M.ttf", "Cp1252", true);
                 PdfPTable table = new PdfPTable(1);
                 float[] widths = new float[]
                 {
@@ -832,7 +832,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Border = 0
                     };
                     table.AddCell(cellproduct);
-                    cellproduct = new PdfPCell(new Phrase(dtl.Rows[0]["prdid"].ToString(), new iTextSharp.text.Font(bf, 8f)))
+                    cellproduct = new PdfPCell(new Phrase(dtl.Rows[0]["prdid"].ToString(), new iTextSharp.text.Font(barcodeFont, 8f)))
                     {
                         HorizontalAlignment = Element.ALIGN_CENTER,
                         Border = 0
@@ -841,7 +841,7 @@ namespace FruitandVegetablePOSproject.Forms
                     document.Add(table);
                 }
                 document.Close();
-                Process.Start(str2);
+                Process.Start(pdfName);
             }
             catch (Exception ex)
             {
@@ -1870,7 +1870,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private int mycatid;
 
-        private int myid;
+        private int purchaseId;
 
         private int mypurproductid;
 
@@ -2019,8 +2019,8 @@ namespace FruitandVegetablePOSproject.Forms
         private DataGridViewTextBoxColumn Column5;
         private DataGridViewTextBoxColumn Column2;
 
-        private AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
-        private AutoCompleteStringCollection dc2 = new AutoCompleteStringCollection();
-        private AutoCompleteStringCollection dc3 = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection vendorNames = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection itemNames = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection itemCodes = new AutoCompleteStringCollection();
     }
 }
