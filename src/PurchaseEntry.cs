@@ -465,8 +465,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             if (sender is Button button)
             {
-                string btnName = button.Name;
-                Global.f.MSCatName = btnName;
+                Global.f.MSCatName = button.Name;
                 FillItems();
             }
         }
@@ -770,11 +769,10 @@ namespace FruitandVegetablePOSproject.Forms
                     doc.Add(p1);
                     var cb = writer.DirectContent;
                     code128.Code = dtl.Rows[0]["prdid"].ToString();
-                    Barcode barcode = code128;
-                    barcode.BarHeight = 16f;
-                    barcode.Size = 8f;
-                    barcode.TextAlignment = Element.ALIGN_CENTER;
-                    doc.Add(barcode.CreateImageWithBarcode(cb, BaseColor.Black, BaseColor.Black));
+                    code128.BarHeight = 16f;
+                    code128.Size = 8f;
+                    code128.TextAlignment = Element.ALIGN_CENTER;
+                    doc.Add(code128.CreateImageWithBarcode(cb, BaseColor.Black, BaseColor.Black));
                     p1 = new Paragraph(dtl.Rows[0]["prdretailprice"].ToString(), new iTextSharp.text.Font(bf, 8f))
                     {
                         Alignment = Element.ALIGN_CENTER
@@ -808,7 +806,6 @@ namespace FruitandVegetablePOSproject.Forms
                 pdfName = $"{Application.StartupPath}\\Purchase\\{pdfName}.pdf";
                 Document document = new Document(new Rectangle(142f, 71f), 1f, 1f, 1f, 1f);
                 PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdfName, FileMode.Create));
-                new Barcode128().CodeType = Barcode.CODE128;
 
                 document.Open();
                 BaseFont baseFont = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
@@ -857,7 +854,6 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void cmdOk_Click(object sender, EventArgs e)
         {
-            DataSet ds = new DataSet();
             producttab objproduct = new producttab();
             DataTable dtl = objproduct.product;
             int txtCnt = 0;
