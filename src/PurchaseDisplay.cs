@@ -20,16 +20,16 @@ namespace FruitandVegetablePOSproject.Forms
 		private string searchstr;
 		private FileInfo info;
 		private int pos;
-		private int myid;
+		private int purchaseId;
 		private int tot;
 		private int no;
 		private int i;
 		private int j;
 		private int k;
 		private int l;
-		private System.Windows.Forms.AutoCompleteStringCollection dc1 = new System.Windows.Forms.AutoCompleteStringCollection();
-		private System.Windows.Forms.AutoCompleteStringCollection dc2 = new System.Windows.Forms.AutoCompleteStringCollection();
-		private System.Windows.Forms.AutoCompleteStringCollection dc3 = new System.Windows.Forms.AutoCompleteStringCollection();
+		private System.Windows.Forms.AutoCompleteStringCollection vendorNames = new System.Windows.Forms.AutoCompleteStringCollection();
+		private System.Windows.Forms.AutoCompleteStringCollection itemNames = new System.Windows.Forms.AutoCompleteStringCollection();
+		private System.Windows.Forms.AutoCompleteStringCollection itemCodes = new System.Windows.Forms.AutoCompleteStringCollection();
 		private System.ComponentModel.IContainer components;
 		internal Button cmdsearch;
 		internal Button cmdclear;
@@ -88,12 +88,12 @@ namespace FruitandVegetablePOSproject.Forms
 		}
 		private void PurchaseDisplay_Load(object sender, EventArgs e)
 		{
-                        FillVendor(this.dc1);
-			txtvendname.AutoCompleteCustomSource = this.dc1;
-			FillItemName(this.dc2);
-			this.txtitemname.AutoCompleteCustomSource = this.dc2;
-			this.FillItemCode(this.dc3);
-			this.txtitemcode.AutoCompleteCustomSource = this.dc3;
+                        FillVendor(this.vendorNames);
+			txtvendname.AutoCompleteCustomSource = this.vendorNames;
+			FillItemName(this.itemNames);
+			this.txtitemname.AutoCompleteCustomSource = this.itemNames;
+			this.FillItemCode(this.itemCodes);
+			this.txtitemcode.AutoCompleteCustomSource = this.itemCodes;
 			// Unfiltered list; the export uses this query until a search replaces it.
 			this.query = "select purchase.id as PurchaseId, purchase.pbill_id as InvoiceNo, purchase.ppayment_date as PurchaseDate, vendor.vend_namenew as VendorName, purchase.pgrand_total as PurchaseTotal from purchase, vendor where purchase.vendor=vendor.id order by purchase.id";
 			this.ShowGrid();
@@ -141,11 +141,11 @@ namespace FruitandVegetablePOSproject.Forms
 				this.pos = this.dgpurchase.CurrentCell.RowNumber;
 				// The DataGrid indexer is [row, column], so column 0 is PurchaseId. A null cell
 				// converts to 0, which loads purchase 0.
-				this.myid = Convert.ToInt32(this.dgpurchase[this.pos, 0]?.ToString());
+				this.purchaseId = Convert.ToInt32(this.dgpurchase[this.pos, 0]?.ToString());
 				DataTable dataTable = DatabaseProvider.Select(string.Concat(new object[]
 				{
 					"Select purchase as PurchaseId, pitmid as ItemCode, pitem_name as Itemname, pitem_qty as Quantity, pbaseunt as Unit, pitem_price as Price, pitem_ttl_price as TotalPrice from purchaseproduct where purchase=",
-					this.myid
+					this.purchaseId
 				}));
 				this.dgpurchaseproduct.DataSource = dataTable;
 				this.dgpurchaseproduct.Visible = true;
