@@ -24,11 +24,11 @@ namespace FruitandVegetablePOSproject.Forms
 		{
 			InitializeComponent();
 		}
-		AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
+		AutoCompleteStringCollection customerNames = new AutoCompleteStringCollection();
 		
 
-		AutoCompleteStringCollection dc2 = new AutoCompleteStringCollection();
-		AutoCompleteStringCollection dc3 = new AutoCompleteStringCollection();
+		AutoCompleteStringCollection itemNames = new AutoCompleteStringCollection();
+		AutoCompleteStringCollection itemCodes = new AutoCompleteStringCollection();
 		
 		/// <summary>
 		/// Adds every product short name to dc, in name order; a null result leaves dc unchanged.
@@ -75,14 +75,14 @@ namespace FruitandVegetablePOSproject.Forms
 			{
 				// A failed query is reported, not shown as an empty screen.
 				DatabaseProvider.ThrowErrors = true;
-				FillCustomer(dc1);
-				txtcustname.AutoCompleteCustomSource = dc1;
+				FillCustomer(customerNames);
+				txtcustname.AutoCompleteCustomSource = customerNames;
 
-				FillItemName(dc2);
-				txtitemname.AutoCompleteCustomSource = dc2;
+				FillItemName(itemNames);
+				txtitemname.AutoCompleteCustomSource = itemNames;
 
-				FillItemCode(dc3);
-				txtitemcode.AutoCompleteCustomSource = dc3;
+				FillItemCode(itemCodes);
+				txtitemcode.AutoCompleteCustomSource = itemCodes;
 			
 				// Unfiltered list of all sales by id; Clear sets the same query again.
 				query = "select Sale.id as Id,sale.payment_date as SDate,sale.cust_name as CustName,sale.sub_total as SubTotal,sale.grand_total as GrandTotal from sale order by sale.id";
@@ -145,8 +145,8 @@ namespace FruitandVegetablePOSproject.Forms
 					pos = dgsell.CurrentCell.RowNumber;
 					// Column 0 is the sale Id in both grid queries. This id is what Delete and
 					// Edit act on.
-					myid = Convert.ToInt32(dgsell[pos,0]?.ToString());
-					DataTable d=DatabaseProvider.Select("Select sale as Id,itemcode as ItemCode,item_name as Itemname,item_qty as Quantity,baseunitname as Unit,item_price as Price,item_ttl_price as TotalPrice from saleproduct where sale= " + myid);
+					saleId = Convert.ToInt32(dgsell[pos,0]?.ToString());
+					DataTable d=DatabaseProvider.Select("Select sale as Id,itemcode as ItemCode,item_name as Itemname,item_qty as Quantity,baseunitname as Unit,item_price as Price,item_ttl_price as TotalPrice from saleproduct where sale= " + saleId);
 					if (d != null)
 					{
 						dgsellproduct.DataSource=d;
@@ -227,18 +227,18 @@ namespace FruitandVegetablePOSproject.Forms
 
                 k = 2;
                 // Sheet1 reruns the current query, so it follows the last search or clear.
-                DataTable salepro = DatabaseProvider.Select(query);
-                if (salepro != null)
+                DataTable sales = DatabaseProvider.Select(query);
+                if (sales != null)
                 {
-                    for (int i = 0; i < salepro.Rows.Count; i++)
+                    for (int i = 0; i < sales.Rows.Count; i++)
                     {
                         rows.Add(new Dictionary<string, object>
                         {
-                            ["Sell ID"] = salepro.Rows[i][0].ToString(),
-                            ["Date"] = salepro.Rows[i][1].ToString(),
-                            ["Cust Name"] = salepro.Rows[i][2].ToString(),
-                            ["Sub Total"] = salepro.Rows[i][3].ToString(),
-                            ["Grand Total"] = salepro.Rows[i][4].ToString()
+                            ["Sell ID"] = sales.Rows[i][0].ToString(),
+                            ["Date"] = sales.Rows[i][1].ToString(),
+                            ["Cust Name"] = sales.Rows[i][2].ToString(),
+                            ["Sub Total"] = sales.Rows[i][3].ToString(),
+                            ["Grand Total"] = sales.Rows[i][4].ToString()
 
                         });
                         k += 1;
@@ -251,23 +251,23 @@ namespace FruitandVegetablePOSproject.Forms
 
                 // Sheet2 holds the lines of the sales currently listed in dgsell.
                 string subquery = "Select sale as Id,itemcode as ItemCode,item_name as Itemname,item_qty as Quantity,baseunitname as Unit,item_price as Price,item_ttl_price as TotalPrice from saleproduct where sale in (" + searchstr + ") order by id";
-                var rows1 = new List<Dictionary<string, object>>();
+                var lineRows = new List<Dictionary<string, object>>();
 
                 k = 2;
-                DataTable salepro1 = DatabaseProvider.Select(subquery);
-                if (salepro1 != null)
+                DataTable saleLines = DatabaseProvider.Select(subquery);
+                if (saleLines != null)
                 {
-                    for (int i = 0; i < salepro1.Rows.Count; i++)
+                    for (int i = 0; i < saleLines.Rows.Count; i++)
                     {
-                        rows1.Add(new Dictionary<string, object>
+                        lineRows.Add(new Dictionary<string, object>
                         {
-                            ["Sell ID"] = salepro1.Rows[i][0].ToString(),
-                            ["Item Code"] = salepro1.Rows[i][1].ToString(),
-                            ["Item Name"] = salepro1.Rows[i][2].ToString(),
-                            ["Quantity"] = salepro1.Rows[i][3].ToString(),
-                            ["Unit"] = salepro1.Rows[i][4].ToString(),
-                            ["Price"] = salepro1.Rows[i][5].ToString(),
-                            ["Total Price"] = salepro1.Rows[i][6].ToString()
+                            ["Sell ID"] = saleLines.Rows[i][0].ToString(),
+                            ["Item Code"] = saleLines.Rows[i][1].ToString(),
+                            ["Item Name"] = saleLines.Rows[i][2].ToString(),
+                            ["Quantity"] = saleLines.Rows[i][3].ToString(),
+                            ["Unit"] = saleLines.Rows[i][4].ToString(),
+                            ["Price"] = saleLines.Rows[i][5].ToString(),
+                            ["Total Price"] = saleLines.Rows[i][6].ToString()
 
                         });
                         k += 1;
@@ -277,7 +277,7 @@ namespace FruitandVegetablePOSproject.Forms
                 var sheets = new Dictionary<string, object>
                 {
                     ["Sheet1"] = rows,
-                    ["Sheet2"] = rows1
+                    ["Sheet2"] = lineRows
 
                 };
 
@@ -306,13 +306,13 @@ namespace FruitandVegetablePOSproject.Forms
 
             
         }
-        int FindBaseUnitId(string Unitstr)
+        int FindBaseUnitId(string unitName)
 		{
 			int baseunitid = 0;
 
 			DataTable dt2;
 			// Returns 0 when no base unit has this name; a null name is matched as empty.
-			dt2 = DatabaseProvider.Select("select id from baseunit where base_unit='" + (Unitstr ?? "").Replace("'", "''") + "'");
+			dt2 = DatabaseProvider.Select("select id from baseunit where base_unit='" + (unitName ?? "").Replace("'", "''") + "'");
 			if (dt2 != null)
 			{
 				if (dt2.Rows.Count > 0)
@@ -329,7 +329,7 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private string filename;
 		private int pos;
-		private int myid;
+		private int saleId;
 		private int tot;
 		private int no;
 		private FileInfo info;
@@ -337,7 +337,7 @@ namespace FruitandVegetablePOSproject.Forms
        
 		private void cmddelete_Click(object sender, EventArgs e)
 		{
-			if (MessageBox.Show("Are You Sure Want To Delete " + myid + " ?", "Delete Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==  DialogResult.Yes)
+			if (MessageBox.Show("Are You Sure Want To Delete " + saleId + " ?", "Delete Record", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==  DialogResult.Yes)
 			{
 				try
 				{
@@ -349,13 +349,13 @@ namespace FruitandVegetablePOSproject.Forms
 					int itemid;
 					string itemname;
 					float itemqty;
-					string Baseunitname;
-					int Baseunitid;
+					string baseUnitName;
+					int baseUnitId;
 					// Stock and ledger reversals are read from the sale and its lines, so they
 					// must run before the two deletes below; deleting first would leave no
 					// quantities or total to reverse. Each line is booked back as "Plus" under its
 					// own base unit.
-					dt = DatabaseProvider.Select("select * from saleproduct where sale=" + myid);
+					dt = DatabaseProvider.Select("select * from saleproduct where sale=" + saleId);
 					if (dt != null)
 					{
 						for (int i = 0; i < dt.Rows.Count; i++)
@@ -364,22 +364,22 @@ namespace FruitandVegetablePOSproject.Forms
 							itemname = dt.Rows[i]["item_name"].ToString();
 							// float.Parse uses the current culture's number format.
 							itemqty = float.Parse(dt.Rows[i]["item_qty"].ToString());
-							Baseunitname = dt.Rows[i]["baseunitname"].ToString();
-							Baseunitid = FindBaseUnitId(Baseunitname);
-							DatabaseProvider.CreateLedgerEntry(itemid, itemname, itemqty, "Sale--Delete", Baseunitid, myid.ToString(), "Plus");
+							baseUnitName = dt.Rows[i]["baseunitname"].ToString();
+							baseUnitId = FindBaseUnitId(baseUnitName);
+							DatabaseProvider.CreateLedgerEntry(itemid, itemname, itemqty, "Sale--Delete", baseUnitId, saleId.ToString(), "Plus");
 						}
 					}
 					// Second For CashLadger Entery
 					string name = "";
 					float grandtotal = 0;
-					DataTable dt2;
-					dt2 = DatabaseProvider.Select("select * from sale where id=" + myid);
-					if (dt2 != null)
+					DataTable saleRows;
+					saleRows = DatabaseProvider.Select("select * from sale where id=" + saleId);
+					if (saleRows != null)
 					{
-						for (int i = 0; i < dt2.Rows.Count; i++)
+						for (int i = 0; i < saleRows.Rows.Count; i++)
 						{
-							name = dt2.Rows[i]["cust_name"].ToString();
-							grandtotal = float.Parse(dt2.Rows[i]["grand_total"].ToString());
+							name = saleRows.Rows[i]["cust_name"].ToString();
+							grandtotal = float.Parse(saleRows.Rows[i]["grand_total"].ToString());
 						}
 					}
 					int custid;
@@ -402,20 +402,20 @@ namespace FruitandVegetablePOSproject.Forms
 					{
 						return;
 					}
-					DataTable dt4;
+					DataTable ledgerRows;
 					// The customer's ledger is reversed only if a 'Sell' entry exists for this
 					// customer and sale number.
-					dt4 = DatabaseProvider.Select("select * from cashladger where ladgercust_id=" + custid + " and ladger_type='Sell' and srauto_no=" + myid);
-					if (dt4 != null)
+					ledgerRows = DatabaseProvider.Select("select * from cashladger where ladgercust_id=" + custid + " and ladger_type='Sell' and srauto_no=" + saleId);
+					if (ledgerRows != null)
 					{
-						if (dt4.Rows.Count > 0)
+						if (ledgerRows.Rows.Count > 0)
 						{
-							DatabaseProvider.CreateCustLedgerEntry(custid, name, grandtotal, "Sell--Delete", myid.ToString(), "Plus", "");
+							DatabaseProvider.CreateCustLedgerEntry(custid, name, grandtotal, "Sell--Delete", saleId.ToString(), "Plus", "");
 						}
 					}
 					// Both deletes run only after both ledgers have been reversed.
-					DatabaseProvider.ExecuteReader("delete from sale where id=" + myid, null);
-					DatabaseProvider.ExecuteReader("delete from saleproduct where sale=" + myid, null);
+					DatabaseProvider.ExecuteReader("delete from sale where id=" + saleId, null);
+					DatabaseProvider.ExecuteReader("delete from saleproduct where sale=" + saleId, null);
 					DatabaseProvider.EndTransaction(true);
 					
 						MessageBox.Show("Record Deleted", "Delete Record");
@@ -434,7 +434,7 @@ namespace FruitandVegetablePOSproject.Forms
 		{
 			// The edit form reads the sale id from Global.f.GSellId, so it is set before the form
 			// is shown.
-			Global.f.GSellId = myid;
+			Global.f.GSellId = saleId;
 			if (Global.MSellEdit != null)
 			{
 				// An edit form that is still open is reused; a disposed or missing one is replaced
