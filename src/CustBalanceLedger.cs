@@ -79,10 +79,10 @@ namespace FruitandVegetablePOSproject.Forms
         {
             // The ledger panel stays hidden until a LEDGER button is clicked.
             Panel3.Hide();
-            CreateStockData();
+            ShowBalances();
         }
 
-        private void CreateStockData()
+        private void ShowBalances()
         {
             dgvstockmanage.Rows.Clear();
             var dt = DatabaseProvider.Select("select * from custbalance order by id");
@@ -451,14 +451,14 @@ namespace FruitandVegetablePOSproject.Forms
                 // which CreatePanel3 sets from the grid, and at least 80 for an empty ledger's
                 // header. Width is PrintPaperSize times 72, and iTextSharp works in points at 72
                 // to the inch. A value of 3 with 10 rows gives a 216 by 800 point page.
-                var t = 80 * Math.Max(totrow1, 1);
-                Document document = new Document(new Rectangle((float)(Global.f.PrintPaperSize * 72), t), 5, 5, 5, 5);
+                var pageHeight = 80 * Math.Max(totrow1, 1);
+                Document document = new Document(new Rectangle(Global.f.PrintPaperSize * 72, pageHeight), 5, 5, 5, 5);
                 // The stream is closed on leaving, also when a row fails, so no file stays locked.
                 using var stream = new FileStream(fname, FileMode.Create);
                 PdfWriter.GetInstance(document, stream);
                 document.Open();
 
-                var tmp = true;
+                var firstRow = true;
                 document.Add(new Paragraph("Customer Name : " + cust_name, new Font(bfTimes, 10)));
                 document.Add(new Paragraph("Customer Mobile : " + custmobile, new Font(bfTimes, 10)));
                 var para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
@@ -469,7 +469,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     // Runs only for the first row: the opening balance and its date come from that
                     // row's propen_bal.
-                    if (tmp)
+                    if (firstRow)
                     {
                         var openingBalState = System.Convert.ToDouble(ds.Rows[k]["propen_bal"].ToString());
                         // A positive balance prints with Cr, a negative one as its absolute value
@@ -480,11 +480,11 @@ namespace FruitandVegetablePOSproject.Forms
                         para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
                         para.Alignment = 1;
                         document.Add(para);
-                        tmp = false;
+                        firstRow = false;
                     }
                     var type = ds.Rows[k]["ladger_type"].ToString();
                     var date = ds.Rows[k]["ladger_date"].ToString();
-                    var oldPurchaseID = ds.Rows[k]["srauto_no"].ToString();
+                    var docNo = ds.Rows[k]["srauto_no"].ToString();
                     var remarks = ds.Rows[k]["remarks"].ToString();
                     var closeBalStatus = System.Convert.ToDouble(ds.Rows[k]["prclose_bal"].ToString());
                     // Same sign rule as the opening balance, applied to each row's prclose_bal.
@@ -496,13 +496,13 @@ namespace FruitandVegetablePOSproject.Forms
                         // A sale shows the amount in qty_minus; a receipt below shows the amount
                         // in qty_plus.
                         document.Add(new Paragraph($"Purchase of {System.Convert.ToDouble(ds.Rows[k]["qty_minus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Receipt")
                     {
                         document.Add(new Paragraph($"Payment of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Sell--Edit")
@@ -517,14 +517,14 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             document.Add(new Paragraph($"Purchase Edit of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
                         }
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Sell--Delete")
                     {
                         // A deleted sale gives its amount back in qty_plus.
                         document.Add(new Paragraph($"Purchase Delete of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
@@ -533,7 +533,6 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
                 document.Close();
-                document = null;
             }
             catch (Exception ex)
             {

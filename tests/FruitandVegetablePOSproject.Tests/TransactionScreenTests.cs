@@ -336,7 +336,7 @@ namespace FruitandVegetablePOSproject.Tests
                 // Ravi has a balance row but no ledger rows and no customer row; his statement
                 // after Asha's has a page of some height and does not carry her mobile.
                 DatabaseProvider.ExecuteReader("insert into custbalance values (0, 0, 'Ravi', 2, 2)");
-                TestSupport.Call(form, "CreateStockData");
+                TestSupport.Call(form, "ShowBalances");
                 TestSupport.Call(form, "dgvstockmanage_CellClick", balances, new DataGridViewCellEventArgs(3, 1));
                 Assert.Equal("", types());
                 before = Directory.GetFiles(Path.Combine(TestSupport.Dir, "Receipt"));
