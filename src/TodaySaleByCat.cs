@@ -20,7 +20,7 @@ namespace FruitandVegetablePOSproject.Forms
         }
         private string query, myrec, curstr, datestr, totquery;
         private int no, i, j, k, l;
-        string str;
+        string baseName;
 
         // Setting Variable for Excel file to be created
         string filename;
@@ -55,16 +55,16 @@ namespace FruitandVegetablePOSproject.Forms
                 // Day and month are not zero-padded, so 5 March 2025 gives
                 // "TodaySalesByCategories5-3-2025".
                 filename = "TodaySalesByCategories" + DateTime.Now.Day.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Year.ToString();
-                str = filename;
+                baseName = filename;
                 deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
 
                 // Probes for a free name so an earlier export is never overwritten: base, then
-                // base_1, base_2, and so on. The suffix is always added to the saved base in str,
+                // base_1, base_2, and so on. The suffix is always added to the saved baseName,
                 // so suffixes never pile up.
                 while (info.Exists)
                 {
-                    filename = str + "_" + no;
+                    filename = baseName + "_" + no;
                     no++;
                     info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 }

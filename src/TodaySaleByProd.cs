@@ -25,7 +25,7 @@ namespace FruitandVegetablePOSproject.Forms
         private int j;
         private int k;
         private int l;
-        private string str;
+        private string baseName;
         private string filename;
         private string deskpath;
         private FileInfo info;
@@ -58,14 +58,14 @@ namespace FruitandVegetablePOSproject.Forms
                 // Day and month are not zero-padded, so day 5 of month 3 gives
                 // "TodaySalesByProducts5-3-" followed by the year.
                 filename = "TodaySalesByProducts" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
-                str = filename;
+                baseName = filename;
                 deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
-                // The suffix is always appended to the unchanged base name in str. A second clash
+                // The suffix is always appended to the unchanged baseName. A second clash
                 // gives "_2", not "_1_2".
                 while (info.Exists)
                 {
-                    filename = str + "_" + no;
+                    filename = baseName + "_" + no;
                     no++;
                     info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 }
