@@ -12,21 +12,10 @@ namespace FruitandVegetablePOSproject.Forms
 	public class PurchaseDisplay : Form
 	{
 		private string query;
-		private string str;
-		private string filename;
-		private string deskpath;
-		private string imagedir;
-		private string subquery;
 		private string searchstr;
-		private FileInfo info;
 		private int pos;
 		private int purchaseId;
 		private int tot;
-		private int no;
-		private int i;
-		private int j;
-		private int k;
-		private int l;
 		private System.Windows.Forms.AutoCompleteStringCollection vendorNames = new System.Windows.Forms.AutoCompleteStringCollection();
 		private System.Windows.Forms.AutoCompleteStringCollection itemNames = new System.Windows.Forms.AutoCompleteStringCollection();
 		private System.Windows.Forms.AutoCompleteStringCollection itemCodes = new System.Windows.Forms.AutoCompleteStringCollection();

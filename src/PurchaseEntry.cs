@@ -1883,28 +1883,6 @@ namespace FruitandVegetablePOSproject.Forms
         private int i;
         private int j;
 
-        private int k;
-
-        private int p;
-
-        private int no;
-
-        private double totamt;
-
-        private double tax;
-
-        private string invname;
-
-        private string datestr;
-
-        private string str;
-
-        private string filename;
-
-        private string deskpath;
-
-        private FileInfo info;
-
         private string printicode;
 
         private int printqty;
