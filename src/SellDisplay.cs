@@ -67,7 +67,6 @@ namespace FruitandVegetablePOSproject.Forms
 			}
 		}
 		string query;
-		string subquery;
 		string searchstr;
 		private void SellDisplay_Load(object sender, System.EventArgs e)
 		{
@@ -225,7 +224,6 @@ namespace FruitandVegetablePOSproject.Forms
 
                 var rows = new List<Dictionary<string, object>>();
 
-                k = 2;
                 // Sheet1 reruns the current query, so it follows the last search or clear.
                 DataTable sales = DatabaseProvider.Select(query);
                 if (sales != null)
@@ -241,7 +239,6 @@ namespace FruitandVegetablePOSproject.Forms
                             ["Grand Total"] = sales.Rows[i][4].ToString()
 
                         });
-                        k += 1;
                     }
                 }
 
@@ -253,7 +250,6 @@ namespace FruitandVegetablePOSproject.Forms
                 string subquery = "Select sale as Id,itemcode as ItemCode,item_name as Itemname,item_qty as Quantity,baseunitname as Unit,item_price as Price,item_ttl_price as TotalPrice from saleproduct where sale in (" + searchstr + ") order by id";
                 var lineRows = new List<Dictionary<string, object>>();
 
-                k = 2;
                 DataTable saleLines = DatabaseProvider.Select(subquery);
                 if (saleLines != null)
                 {
@@ -270,7 +266,6 @@ namespace FruitandVegetablePOSproject.Forms
                             ["Total Price"] = saleLines.Rows[i][6].ToString()
 
                         });
-                        k += 1;
                     }
                 }
 
@@ -327,13 +322,9 @@ namespace FruitandVegetablePOSproject.Forms
         private IContainer components;
 		#endregion
 
-		private string filename;
 		private int pos;
 		private int saleId;
 		private int tot;
-		private int no;
-		private FileInfo info;
-		string deskpath;
        
 		private void cmddelete_Click(object sender, EventArgs e)
 		{
@@ -460,7 +451,6 @@ namespace FruitandVegetablePOSproject.Forms
 			// This form closes, so its list is rebuilt on the next open.
 			this.Close();
 		}
-		string str;
 		
 		#region " Windows Form Designer generated code "
 
@@ -497,12 +487,6 @@ namespace FruitandVegetablePOSproject.Forms
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.  
         //Do not modify it using the code editor.
-		private int i;
-		private int j;
-			private int k;
-		private int l;
-
-        private string imagedir;
         private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SellDisplay));
