@@ -21,19 +21,12 @@ namespace FruitandVegetablePOSproject.Forms
     public class CustBalanceLedger : Form
     {
         #region Variable Declaration
-        private int no = 0, i = 0, j = 0, k = 0, l = 0;
-        private string str;
-        private string filename;
-        private string deskpath;
+        private int j = 0;
         private string fname;
-        private FileInfo info;
         private string cust_name;
-        private string entrytype;
         private string custmobile;
         private int cust_id;
-        private int unitid;
         private int totrow = 0, totrow1 = 0;
-        private float cur_stock = 0;
         #endregion
 
         #region Controls

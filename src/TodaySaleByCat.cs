@@ -18,8 +18,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             InitializeComponent();
         }
-        private string query, myrec, curstr, datestr, totquery;
-        private int no, i, j, k, l;
+        private string query, curstr, datestr, totquery;
+        private int no, j;
         string baseName;
 
         // Setting Variable for Excel file to be created

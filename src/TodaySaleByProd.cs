@@ -16,15 +16,11 @@ namespace FruitandVegetablePOSproject.Forms
     public class TodaySaleByProd : Form
     {
         private string query;
-        private string myrec;
         private string curstr;
         private string datestr;
         private string totquery;
         private int no;
-        private int i;
         private int j;
-        private int k;
-        private int l;
         private string baseName;
         private string filename;
         private string deskpath;
