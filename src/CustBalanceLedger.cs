@@ -455,7 +455,7 @@ namespace FruitandVegetablePOSproject.Forms
                 document.Add(new Paragraph("Customer Name : " + cust_name, new Font(bfTimes, 10)));
                 document.Add(new Paragraph("Customer Mobile : " + custmobile, new Font(bfTimes, 10)));
                 var para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                para.Alignment = 1;
+                para.Alignment = Element.ALIGN_CENTER;
                 document.Add(para);
 
                 for (int k = 0; k < ds.Rows.Count; k++)
@@ -471,7 +471,7 @@ namespace FruitandVegetablePOSproject.Forms
                         var openingBalDescription = openingBalState > 0 ? $"Opening Balance : {openingBalState:N1} Cr on {ds.Rows[k]["ladger_date"].ToString()}" : (openingBalState < 0 ? $"Opening Balance : {Math.Abs(openingBalState):N1} Dr on {ds.Rows[k]["ladger_date"].ToString()}" : $"Opening Balance : {Math.Abs(openingBalState):N1} on {ds.Rows[k]["ladger_date"].ToString()}");
                         document.Add(new Paragraph(openingBalDescription, new Font(bfTimes, 10f)));
                         para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                        para.Alignment = 1;
+                        para.Alignment = Element.ALIGN_CENTER;
                         document.Add(para);
                         firstRow = false;
                     }
@@ -521,7 +521,7 @@ namespace FruitandVegetablePOSproject.Forms
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                    para.Alignment = 1;
+                    para.Alignment = Element.ALIGN_CENTER;
                     document.Add(para);
                 }
 
