@@ -147,14 +147,14 @@ namespace FruitandVegetablePOSproject.Forms
         private void CreatePanel3()
         {
             custmobile = "";
-            var dt1 = DatabaseProvider.Select($"select * from customer where id={cust_id}");
-            if (dt1 != null)
+            var customerRows = DatabaseProvider.Select($"select * from customer where id={cust_id}");
+            if (customerRows != null)
             {
-                for (int k = 0; k < dt1.Rows.Count; k++)
+                for (int k = 0; k < customerRows.Rows.Count; k++)
                 {
                     // With several matches the last row wins. With none, custmobile stays blank,
                     // not the previously opened customer's number.
-                    custmobile = dt1.Rows[k]["cust_mobilenew"].ToString();
+                    custmobile = customerRows.Rows[k]["cust_mobilenew"].ToString();
                 }
             }
 
@@ -223,11 +223,11 @@ namespace FruitandVegetablePOSproject.Forms
                 string baseName = string.Format("CashLedger{0:dd-MM-yyyy}", DateTime.Now);
                 string fileName = baseName;
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-                FileInfo f1 = new FileInfo(Path.Combine(desktop,fileName.TrimStart('\\') + ".xlsx"));
-                while (f1.Exists)
+                FileInfo file = new FileInfo(Path.Combine(desktop,fileName.TrimStart('\\') + ".xlsx"));
+                while (file.Exists)
                 {
                     fileName = baseName + "_" + (attempt++);
-                    f1 = new FileInfo(Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx"));
+                    file = new FileInfo(Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx"));
                 }
 
                 var filePath = Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx");
@@ -393,7 +393,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
         }
 
-        #region Create PDF Branch
+        #region Create PDF
         private void CreatePDF()
         {
             try
