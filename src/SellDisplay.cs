@@ -206,7 +206,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             try
             {
-                int p = 1;
+                int suffix = 1;
                 // Day and month are not zero-padded: 5 March 2024 gives "Sell_5-3-2024". If that
                 // file exists, _1, _2 and so on are tried until a free name is found.
                 string srfilename = "Sell_" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
@@ -215,8 +215,8 @@ namespace FruitandVegetablePOSproject.Forms
                 FileInfo info = new FileInfo(Path.Combine(deskpath, srfilename + ".xlsx"));
                 while (info.Exists)
                 {
-                    srfilename = firstfilename + "_" + p;
-                    p++;
+                    srfilename = firstfilename + "_" + suffix;
+                    suffix++;
                     info = new FileInfo(Path.Combine(deskpath, srfilename + ".xlsx"));
                 }
 
