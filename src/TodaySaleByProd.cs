@@ -179,29 +179,29 @@ namespace FruitandVegetablePOSproject.Forms
                     }
                 }
 
-                var dt2 = DatabaseProvider.Select(totquery);
-                if (dt2 != null)
+                var totDt = DatabaseProvider.Select(totquery);
+                if (totDt != null)
                 {
                     // An aggregate with no GROUP BY returns one row.
-                    for (int k = 0; k < dt2.Rows.Count; k++)
+                    for (int k = 0; k < totDt.Rows.Count; k++)
                     {
                         // SUM over no sales returns NULL, which reads as an empty string, so the
                         // label keeps its "0.00" default.
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][0].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][0].ToString()))
                         {
-                            lblsubtotal.Text = Convert.ToDecimal(dt2.Rows[k][0].ToString()).ToString("N2");
+                            lblsubtotal.Text = Convert.ToDecimal(totDt.Rows[k][0].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][1].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][1].ToString()))
                         {
-                            lbltaxtotal.Text = Convert.ToDecimal(dt2.Rows[k][1].ToString()).ToString("N2");
+                            lbltaxtotal.Text = Convert.ToDecimal(totDt.Rows[k][1].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][2].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][2].ToString()))
                         {
-                            lblgrandtotal.Text = Convert.ToDecimal(dt2.Rows[k][2].ToString()).ToString("N2");
+                            lblgrandtotal.Text = Convert.ToDecimal(totDt.Rows[k][2].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][3].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][3].ToString()))
                         {
-                            lbldisctotal.Text = Convert.ToDecimal(dt2.Rows[k][3].ToString()).ToString("N2");
+                            lbldisctotal.Text = Convert.ToDecimal(totDt.Rows[k][3].ToString()).ToString("N2");
                         }
                     }
                 }
