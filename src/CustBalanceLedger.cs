@@ -21,19 +21,12 @@ namespace FruitandVegetablePOSproject.Forms
     public class CustBalanceLedger : Form
     {
         #region Variable Declaration
-        private int no = 0, i = 0, j = 0, k = 0, l = 0;
-        private string str;
-        private string filename;
-        private string deskpath;
+        private int j = 0;
         private string fname;
-        private FileInfo info;
         private string cust_name;
-        private string entrytype;
         private string custmobile;
         private int cust_id;
-        private int unitid;
         private int totrow = 0, totrow1 = 0;
-        private float cur_stock = 0;
         #endregion
 
         #region Controls
@@ -79,10 +72,10 @@ namespace FruitandVegetablePOSproject.Forms
         {
             // The ledger panel stays hidden until a LEDGER button is clicked.
             Panel3.Hide();
-            CreateStockData();
+            ShowBalances();
         }
 
-        private void CreateStockData()
+        private void ShowBalances()
         {
             dgvstockmanage.Rows.Clear();
             var dt = DatabaseProvider.Select("select * from custbalance order by id");
@@ -154,14 +147,14 @@ namespace FruitandVegetablePOSproject.Forms
         private void CreatePanel3()
         {
             custmobile = "";
-            var dt1 = DatabaseProvider.Select($"select * from customer where id={cust_id}");
-            if (dt1 != null)
+            var customerRows = DatabaseProvider.Select($"select * from customer where id={cust_id}");
+            if (customerRows != null)
             {
-                for (int k = 0; k < dt1.Rows.Count; k++)
+                for (int k = 0; k < customerRows.Rows.Count; k++)
                 {
                     // With several matches the last row wins. With none, custmobile stays blank,
                     // not the previously opened customer's number.
-                    custmobile = dt1.Rows[k]["cust_mobilenew"].ToString();
+                    custmobile = customerRows.Rows[k]["cust_mobilenew"].ToString();
                 }
             }
 
@@ -230,11 +223,11 @@ namespace FruitandVegetablePOSproject.Forms
                 string baseName = string.Format("CashLedger{0:dd-MM-yyyy}", DateTime.Now);
                 string fileName = baseName;
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-                FileInfo f1 = new FileInfo(Path.Combine(desktop,fileName.TrimStart('\\') + ".xlsx"));
-                while (f1.Exists)
+                FileInfo file = new FileInfo(Path.Combine(desktop,fileName.TrimStart('\\') + ".xlsx"));
+                while (file.Exists)
                 {
                     fileName = baseName + "_" + (attempt++);
-                    f1 = new FileInfo(Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx"));
+                    file = new FileInfo(Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx"));
                 }
 
                 var filePath = Path.Combine(desktop, fileName.TrimStart('\\') + ".xlsx");
@@ -400,7 +393,7 @@ namespace FruitandVegetablePOSproject.Forms
             }
         }
 
-        #region Create PDF Branch
+        #region Create PDF
         private void CreatePDF()
         {
             try
@@ -451,25 +444,25 @@ namespace FruitandVegetablePOSproject.Forms
                 // which CreatePanel3 sets from the grid, and at least 80 for an empty ledger's
                 // header. Width is PrintPaperSize times 72, and iTextSharp works in points at 72
                 // to the inch. A value of 3 with 10 rows gives a 216 by 800 point page.
-                var t = 80 * Math.Max(totrow1, 1);
-                Document document = new Document(new Rectangle((float)(Global.f.PrintPaperSize * 72), t), 5, 5, 5, 5);
+                var pageHeight = 80 * Math.Max(totrow1, 1);
+                Document document = new Document(new Rectangle(Global.f.PrintPaperSize * 72, pageHeight), 5, 5, 5, 5);
                 // The stream is closed on leaving, also when a row fails, so no file stays locked.
                 using var stream = new FileStream(fname, FileMode.Create);
                 PdfWriter.GetInstance(document, stream);
                 document.Open();
 
-                var tmp = true;
+                var firstRow = true;
                 document.Add(new Paragraph("Customer Name : " + cust_name, new Font(bfTimes, 10)));
                 document.Add(new Paragraph("Customer Mobile : " + custmobile, new Font(bfTimes, 10)));
                 var para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                para.Alignment = 1;
+                para.Alignment = Element.ALIGN_CENTER;
                 document.Add(para);
 
                 for (int k = 0; k < ds.Rows.Count; k++)
                 {
                     // Runs only for the first row: the opening balance and its date come from that
                     // row's propen_bal.
-                    if (tmp)
+                    if (firstRow)
                     {
                         var openingBalState = System.Convert.ToDouble(ds.Rows[k]["propen_bal"].ToString());
                         // A positive balance prints with Cr, a negative one as its absolute value
@@ -478,13 +471,13 @@ namespace FruitandVegetablePOSproject.Forms
                         var openingBalDescription = openingBalState > 0 ? $"Opening Balance : {openingBalState:N1} Cr on {ds.Rows[k]["ladger_date"].ToString()}" : (openingBalState < 0 ? $"Opening Balance : {Math.Abs(openingBalState):N1} Dr on {ds.Rows[k]["ladger_date"].ToString()}" : $"Opening Balance : {Math.Abs(openingBalState):N1} on {ds.Rows[k]["ladger_date"].ToString()}");
                         document.Add(new Paragraph(openingBalDescription, new Font(bfTimes, 10f)));
                         para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                        para.Alignment = 1;
+                        para.Alignment = Element.ALIGN_CENTER;
                         document.Add(para);
-                        tmp = false;
+                        firstRow = false;
                     }
                     var type = ds.Rows[k]["ladger_type"].ToString();
                     var date = ds.Rows[k]["ladger_date"].ToString();
-                    var oldPurchaseID = ds.Rows[k]["srauto_no"].ToString();
+                    var docNo = ds.Rows[k]["srauto_no"].ToString();
                     var remarks = ds.Rows[k]["remarks"].ToString();
                     var closeBalStatus = System.Convert.ToDouble(ds.Rows[k]["prclose_bal"].ToString());
                     // Same sign rule as the opening balance, applied to each row's prclose_bal.
@@ -496,13 +489,13 @@ namespace FruitandVegetablePOSproject.Forms
                         // A sale shows the amount in qty_minus; a receipt below shows the amount
                         // in qty_plus.
                         document.Add(new Paragraph($"Purchase of {System.Convert.ToDouble(ds.Rows[k]["qty_minus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Receipt")
                     {
                         document.Add(new Paragraph($"Payment of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Sell--Edit")
@@ -517,23 +510,22 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             document.Add(new Paragraph($"Purchase Edit of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
                         }
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     else if (type == "Sell--Delete")
                     {
                         // A deleted sale gives its amount back in qty_plus.
                         document.Add(new Paragraph($"Purchase Delete of {System.Convert.ToDouble(ds.Rows[k]["qty_plus"].ToString()):N1} on {date}", new Font(bfTimes, 10)));
-                        document.Add(new Paragraph("Purchase Id : " + oldPurchaseID + " Remarks : " + remarks, new Font(bfTimes, 10)));
+                        document.Add(new Paragraph("Purchase Id : " + docNo + " Remarks : " + remarks, new Font(bfTimes, 10)));
                         document.Add(new Paragraph(closeBal, new Font(bfTimes, 10)));
                     }
                     para = new Paragraph("---------------------------------------------------------------------------------", new Font(bfTimes, 10));
-                    para.Alignment = 1;
+                    para.Alignment = Element.ALIGN_CENTER;
                     document.Add(para);
                 }
 
                 document.Close();
-                document = null;
             }
             catch (Exception ex)
             {

@@ -72,10 +72,10 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 this.imagedir = Application.StartupPath;
-                this.FillItemName(this.dc2);
-                this.txtitemname.AutoCompleteCustomSource = this.dc2;
-                this.FillItemCode(this.dc3);
-                this.txtitemcode.AutoCompleteCustomSource = this.dc3;
+                this.FillItemName(this.itemNames);
+                this.txtitemname.AutoCompleteCustomSource = this.itemNames;
+                this.FillItemCode(this.itemCodes);
+                this.txtitemcode.AutoCompleteCustomSource = this.itemCodes;
                 this.CreateCategoryPanel();
                 DataTable dtlCat = DatabaseProvider.Select("select category_name from category order by id");
                 if (dtlCat != null && dtlCat.Rows.Count > 0)
@@ -105,12 +105,12 @@ namespace FruitandVegetablePOSproject.Forms
                 Panel2.Hide();
                 this.imagedir = Application.StartupPath;
                 this.dgvPurchaseItems.Rows.Clear();
-                this.FillVendor(this.dc1);
-                this.txtvendname.AutoCompleteCustomSource = this.dc1;
-                this.FillItemName(this.dc2);
-                this.txtitemname.AutoCompleteCustomSource = this.dc2;
-                this.FillItemCode(this.dc3);
-                this.txtitemcode.AutoCompleteCustomSource = this.dc3;
+                this.FillVendor(this.vendorNames);
+                this.txtvendname.AutoCompleteCustomSource = this.vendorNames;
+                this.FillItemName(this.itemNames);
+                this.txtitemname.AutoCompleteCustomSource = this.itemNames;
+                this.FillItemCode(this.itemCodes);
+                this.txtitemcode.AutoCompleteCustomSource = this.itemCodes;
                 this.CreateCategoryPanel();
                 DataTable dtlCat = DatabaseProvider.Select("select category_name from category order by id");
                 if (dtlCat != null && dtlCat.Rows.Count > 0)
@@ -181,10 +181,10 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CustomPic_Click(object sender, EventArgs e)
         {
-            if (sender is PictureBox tb)
+            if (sender is PictureBox pic)
             {
-                int intCode = Convert.ToInt32(tb.Name);
-                DataTable dtl = DatabaseProvider.Select($"select * from product where id={intCode}");
+                int productId = Convert.ToInt32(pic.Name);
+                DataTable dtl = DatabaseProvider.Select($"select * from product where id={productId}");
                 if (dtl != null && dtl.Rows.Count > 0)
                 {
                     this.itmsrtname = dtl.Rows[0]["prdshortname"].ToString();
@@ -307,10 +307,10 @@ namespace FruitandVegetablePOSproject.Forms
                     // The purchase's rows are written in one transaction, so a failed step keeps none.
                     DatabaseProvider.BeginTransaction();
                     this.CheckVendor();
-                    myid = DatabaseProvider.FindNextNo("purchase");
+                    purchaseId = DatabaseProvider.FindNextNo("purchase");
                     vendid = FindVendId(txtvendname.Text.ToString());
                     string datestr = DateTime.Now.ToString("yyyy-MM-dd");
-                    DatabaseProvider.ExecuteNonQuery($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {myid}, '{SqlText(txtinvoiceno.Text.ToString())}')");
+                    DatabaseProvider.ExecuteNonQuery($"insert into purchase values ({vendid}, {Global.f.Rep(lbltotal.Text.ToString())}, '{datestr}', {purchaseId}, '{SqlText(txtinvoiceno.Text.ToString())}')");
                     for (int i = 0; i <= dgvPurchaseItems.Rows.Count - 2; i++)
                     {
                         itmcode = Convert.ToInt32(dgvPurchaseItems.Rows[i].Cells[0].Value.ToString());
@@ -325,9 +325,9 @@ namespace FruitandVegetablePOSproject.Forms
                         taxrate = float.Parse(dgvPurchaseItems.Rows[i].Cells[12].Value.ToString());
                         catname = this.FindCategoryName(catid);
                         mypurproductid = DatabaseProvider.FindNextNo("purchaseproduct");
-                        DatabaseProvider.ExecuteNonQuery($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {myid}, {mypurproductid})");
+                        DatabaseProvider.ExecuteNonQuery($"insert into purchaseproduct values ({catid}, {vendid}, '{SqlText(itmlngname)}', '{SqlText(itmsrtname)}', {uprice}, {qty}, {tprice}, {itmcode}, '{SqlText(baseunitname)}', {purchaseId}, {mypurproductid})");
                         unitid = this.FindBaseUnitId(baseunitname);
-                        DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, myid.ToString(), "Plus");
+                        DatabaseProvider.CreateLedgerEntry(itmcode, itmsrtname, qty, "Purchase", unitid, purchaseId.ToString(), "Plus");
                     }
                     DatabaseProvider.EndTransaction(true);
                     this.ClearVendDetails();
@@ -369,8 +369,8 @@ namespace FruitandVegetablePOSproject.Forms
         {
             txtvendname.Clear();
             txtinvoiceno.Clear();
-            this.FillVendor(this.dc1);
-            this.txtvendname.AutoCompleteCustomSource = this.dc1;
+            this.FillVendor(this.vendorNames);
+            this.txtvendname.AutoCompleteCustomSource = this.vendorNames;
             txtitemcode.Clear();
             txtitemname.Clear();
         }
@@ -463,10 +463,9 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void CategoryButton_Click(object sender, EventArgs e)
         {
-            if (sender is Button tb)
+            if (sender is Button button)
             {
-                string btnName = tb.Name;
-                Global.f.MSCatName = btnName;
+                Global.f.MSCatName = button.Name;
                 FillItems();
             }
         }
@@ -506,33 +505,33 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     for (int i = 0; i <= dtl.Rows.Count - 1; i++)
                     {
-                        PictureBox tb = new PictureBox();
-                        tb.Click += new EventHandler(this.CustomPic_Click);
+                        PictureBox pic = new PictureBox();
+                        pic.Click += new EventHandler(this.CustomPic_Click);
                         if (Global.f.MyRStyleId == 1)
                         {
-                            tb.Width = 200;
-                            tb.Height = 200;
+                            pic.Width = 200;
+                            pic.Height = 200;
                         }
                         else if (Global.f.MyRStyleId == 2)
                         {
-                            tb.Width = 150;
-                            tb.Height = 150;
+                            pic.Width = 150;
+                            pic.Height = 150;
                         }
                         else if (Global.f.MyRStyleId == 3)
                         {
-                            tb.Width = 100;
-                            tb.Height = 100;
+                            pic.Width = 100;
+                            pic.Height = 100;
                         }
-                        tb.Top = tp;
-                        tb.Left = lft;
-                        tb.SizeMode = PictureBoxSizeMode.StretchImage;
-                        tb.BorderStyle = BorderStyle.FixedSingle;
+                        pic.Top = tp;
+                        pic.Left = lft;
+                        pic.SizeMode = PictureBoxSizeMode.StretchImage;
+                        pic.BorderStyle = BorderStyle.FixedSingle;
                         this.picstr = Path.Combine(imagedir, "Images", Path.GetFileName(dtl.Rows[i]["prdimage"].ToString().Replace('\\', '/')));
                         Image objImage = Image.FromFile(this.picstr);
 
                         Graphics gr = Graphics.FromImage(objImage);
                         string outString = dtl.Rows[i]["prdshortname"].ToString() + "\r\n" + string.Format("{0:0.00}", dtl.Rows[i]["prdretailprice"]) + " @ " + dtl.Rows[i]["base"].ToString() + " " + FindUnit(Convert.ToInt32(dtl.Rows[i]["baseunittype"].ToString()));
-                        tb.Name = dtl.Rows[i]["id"].ToString();
+                        pic.Name = dtl.Rows[i]["id"].ToString();
                         if (Global.f.MyRStyleId == 1 || Global.f.MyRStyleId == 2)
                         {
                             using (Font font = new Font("Tahoma", 14f))
@@ -542,11 +541,11 @@ namespace FruitandVegetablePOSproject.Forms
                             }
                         }
                         gr.Dispose();
-                        tb.Image = new Bitmap(objImage);
+                        pic.Image = new Bitmap(objImage);
                         objImage.Dispose();
 
                         cnt++;
-                        this.PanelItems.Controls.Add(tb);
+                        this.PanelItems.Controls.Add(pic);
                         if (Global.f.MyRStyleId == 1)
                         {
                             lft += 210;
@@ -602,7 +601,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     for (int i = 0; i <= dtl.Rows.Count - 1; i++)
                     {
-                        PictureBox tb = new PictureBox
+                        PictureBox pic = new PictureBox
                         {
                             Width = 100,
                             Height = 100,
@@ -611,20 +610,20 @@ namespace FruitandVegetablePOSproject.Forms
                             SizeMode = PictureBoxSizeMode.StretchImage,
                             BorderStyle = BorderStyle.FixedSingle
                         };
-                        tb.Click += new EventHandler(this.CustomPic_Click);
+                        pic.Click += new EventHandler(this.CustomPic_Click);
                         this.picstr = imagedir + dtl.Rows[i]["prdimage"].ToString();
                         using (Image objImage = Image.FromFile(this.picstr))
                         {
                             using (Graphics gr = Graphics.FromImage(objImage))
                             {
                                 string outString = dtl.Rows[i]["prdshortname"].ToString() + "\r\n" + string.Format("{0:0.00}", Convert.ToDecimal(dtl.Rows[i]["prdretailprice"].ToString())) + " @ " + dtl.Rows[i]["base"].ToString() + " " + FindUnit(Convert.ToInt32(dtl.Rows[i]["baseunittype"].ToString()));
-                                tb.Name = outString;
+                                pic.Name = outString;
                                 gr.DrawString(outString, new Font("Tahoma", 20f), new SolidBrush(Color.Blue), 5f, 140f);
                             }
-                            tb.Image = new Bitmap(objImage);
+                            pic.Image = new Bitmap(objImage);
                         }
                         cnt++;
-                        this.PanelItems.Controls.Add(tb);
+                        this.PanelItems.Controls.Add(pic);
                         left += 110;
                         if (left + 100 > 700)
                         {
@@ -740,12 +739,12 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 int fileCnt = 1;
                 string PDFName = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
-                string str = PDFName;
+                string baseName = PDFName;
 
                 FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{PDFName}.pdf");
                 while (fi.Exists)
                 {
-                    PDFName = $"{str}_{fileCnt}";
+                    PDFName = $"{baseName}_{fileCnt}";
                     ++fileCnt;
                     fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{PDFName}.pdf");
                 }
@@ -770,11 +769,10 @@ namespace FruitandVegetablePOSproject.Forms
                     doc.Add(p1);
                     var cb = writer.DirectContent;
                     code128.Code = dtl.Rows[0]["prdid"].ToString();
-                    Barcode barcode = code128;
-                    barcode.BarHeight = 16f;
-                    barcode.Size = 8f;
-                    barcode.TextAlignment = Element.ALIGN_CENTER;
-                    doc.Add(barcode.CreateImageWithBarcode(cb, BaseColor.Black, BaseColor.Black));
+                    code128.BarHeight = 16f;
+                    code128.Size = 8f;
+                    code128.TextAlignment = Element.ALIGN_CENTER;
+                    doc.Add(code128.CreateImageWithBarcode(cb, BaseColor.Black, BaseColor.Black));
                     p1 = new Paragraph(dtl.Rows[0]["prdretailprice"].ToString(), new iTextSharp.text.Font(bf, 8f))
                     {
                         Alignment = Element.ALIGN_CENTER
@@ -795,24 +793,23 @@ namespace FruitandVegetablePOSproject.Forms
             try
             {
                 int fileCnt = 1;
-                string str2 = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
-                string str = str2;
+                string pdfName = $"5by2dot5_{DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year}_";
+                string baseName = pdfName;
 
-                FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{str2}.pdf");
+                FileInfo fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{pdfName}.pdf");
                 while (fi.Exists)
                 {
-                    str2 = $"{str}_{fileCnt}";
+                    pdfName = $"{baseName}_{fileCnt}";
                     ++fileCnt;
-                    fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{str2}.pdf");
+                    fi = new FileInfo($"{Application.StartupPath}\\Purchase\\{pdfName}.pdf");
                 }
-                str2 = $"{Application.StartupPath}\\Purchase\\{str2}.pdf";
+                pdfName = $"{Application.StartupPath}\\Purchase\\{pdfName}.pdf";
                 Document document = new Document(new Rectangle(142f, 71f), 1f, 1f, 1f, 1f);
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(str2, FileMode.Create));
-                new Barcode128().CodeType = Barcode.CODE128;
+                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdfName, FileMode.Create));
 
                 document.Open();
                 BaseFont baseFont = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
-                BaseFont bf = BaseFont.CreateFont($"{Application.StartupPath}\\Data\\IDAutomationHC39M.ttf", "Cp1252", true);
+                BaseFont barcodeFont = BaseFont.CreateFont($"{Application.StartupPath}\\Data\\IDAutomationHC39M.ttf", "Cp1252", true);
                 PdfPTable table = new PdfPTable(1);
                 float[] widths = new float[]
                 {
@@ -832,7 +829,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Border = 0
                     };
                     table.AddCell(cellproduct);
-                    cellproduct = new PdfPCell(new Phrase(dtl.Rows[0]["prdid"].ToString(), new iTextSharp.text.Font(bf, 8f)))
+                    cellproduct = new PdfPCell(new Phrase(dtl.Rows[0]["prdid"].ToString(), new iTextSharp.text.Font(barcodeFont, 8f)))
                     {
                         HorizontalAlignment = Element.ALIGN_CENTER,
                         Border = 0
@@ -841,7 +838,7 @@ namespace FruitandVegetablePOSproject.Forms
                     document.Add(table);
                 }
                 document.Close();
-                Process.Start(str2);
+                Process.Start(pdfName);
             }
             catch (Exception ex)
             {
@@ -857,7 +854,6 @@ namespace FruitandVegetablePOSproject.Forms
 
         private void cmdOk_Click(object sender, EventArgs e)
         {
-            DataSet ds = new DataSet();
             producttab objproduct = new producttab();
             DataTable dtl = objproduct.product;
             int txtCnt = 0;
@@ -1870,7 +1866,7 @@ namespace FruitandVegetablePOSproject.Forms
 
         private int mycatid;
 
-        private int myid;
+        private int purchaseId;
 
         private int mypurproductid;
 
@@ -1886,28 +1882,6 @@ namespace FruitandVegetablePOSproject.Forms
 
         private int i;
         private int j;
-
-        private int k;
-
-        private int p;
-
-        private int no;
-
-        private double totamt;
-
-        private double tax;
-
-        private string invname;
-
-        private string datestr;
-
-        private string str;
-
-        private string filename;
-
-        private string deskpath;
-
-        private FileInfo info;
 
         private string printicode;
 
@@ -2019,8 +1993,8 @@ namespace FruitandVegetablePOSproject.Forms
         private DataGridViewTextBoxColumn Column5;
         private DataGridViewTextBoxColumn Column2;
 
-        private AutoCompleteStringCollection dc1 = new AutoCompleteStringCollection();
-        private AutoCompleteStringCollection dc2 = new AutoCompleteStringCollection();
-        private AutoCompleteStringCollection dc3 = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection vendorNames = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection itemNames = new AutoCompleteStringCollection();
+        private AutoCompleteStringCollection itemCodes = new AutoCompleteStringCollection();
     }
 }

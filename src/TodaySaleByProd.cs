@@ -16,16 +16,12 @@ namespace FruitandVegetablePOSproject.Forms
     public class TodaySaleByProd : Form
     {
         private string query;
-        private string myrec;
         private string curstr;
         private string datestr;
         private string totquery;
         private int no;
-        private int i;
         private int j;
-        private int k;
-        private int l;
-        private string str;
+        private string baseName;
         private string filename;
         private string deskpath;
         private FileInfo info;
@@ -58,14 +54,14 @@ namespace FruitandVegetablePOSproject.Forms
                 // Day and month are not zero-padded, so day 5 of month 3 gives
                 // "TodaySalesByProducts5-3-" followed by the year.
                 filename = "TodaySalesByProducts" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
-                str = filename;
+                baseName = filename;
                 deskpath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                 info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
-                // The suffix is always appended to the unchanged base name in str. A second clash
+                // The suffix is always appended to the unchanged baseName. A second clash
                 // gives "_2", not "_1_2".
                 while (info.Exists)
                 {
-                    filename = str + "_" + no;
+                    filename = baseName + "_" + no;
                     no++;
                     info = new FileInfo(Path.Combine(deskpath, filename + ".xlsx"));
                 }
@@ -183,29 +179,29 @@ namespace FruitandVegetablePOSproject.Forms
                     }
                 }
 
-                var dt2 = DatabaseProvider.Select(totquery);
-                if (dt2 != null)
+                var totDt = DatabaseProvider.Select(totquery);
+                if (totDt != null)
                 {
                     // An aggregate with no GROUP BY returns one row.
-                    for (int k = 0; k < dt2.Rows.Count; k++)
+                    for (int k = 0; k < totDt.Rows.Count; k++)
                     {
                         // SUM over no sales returns NULL, which reads as an empty string, so the
                         // label keeps its "0.00" default.
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][0].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][0].ToString()))
                         {
-                            lblsubtotal.Text = Convert.ToDecimal(dt2.Rows[k][0].ToString()).ToString("N2");
+                            lblsubtotal.Text = Convert.ToDecimal(totDt.Rows[k][0].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][1].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][1].ToString()))
                         {
-                            lbltaxtotal.Text = Convert.ToDecimal(dt2.Rows[k][1].ToString()).ToString("N2");
+                            lbltaxtotal.Text = Convert.ToDecimal(totDt.Rows[k][1].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][2].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][2].ToString()))
                         {
-                            lblgrandtotal.Text = Convert.ToDecimal(dt2.Rows[k][2].ToString()).ToString("N2");
+                            lblgrandtotal.Text = Convert.ToDecimal(totDt.Rows[k][2].ToString()).ToString("N2");
                         }
-                        if (!string.IsNullOrWhiteSpace(dt2.Rows[k][3].ToString()))
+                        if (!string.IsNullOrWhiteSpace(totDt.Rows[k][3].ToString()))
                         {
-                            lbldisctotal.Text = Convert.ToDecimal(dt2.Rows[k][3].ToString()).ToString("N2");
+                            lbldisctotal.Text = Convert.ToDecimal(totDt.Rows[k][3].ToString()).ToString("N2");
                         }
                     }
                 }
