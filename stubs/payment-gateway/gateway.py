@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the UPI payment gateways the till calls (SellEntry.5-10.cs), on one loopback
+"""Stand-in for the UPI payment gateways the till calls (SellEntry.Payment.cs, SellEntry.Upi*.cs), on one loopback
 HTTP server:
   - the local gateway API: /qr, /invoicestatus, /pgstatus (the till calls http://localhost:8052);
   - the PG API under the payment row's apiurl: PG_generateQR, PG_statuscheck;

@@ -167,7 +167,7 @@ namespace FruitandVegetablePOSproject.Tests
                 {
                     TestSupport.Call(form, "cmdsave_Click");
                 }
-                // The query the till's tiles use (SellEntry.2.cs:927).
+                // The query the till's tiles use (FillItems in SellEntry.SaleAndItemTiles.cs).
                 var tiles = TestSupport.Rows("SELECT * FROM product WHERE categorytype = 1 ORDER BY seqid");
                 Assert.Equal(new[] { "Cherry", "Apple", "Banana" }, tiles.Rows.Cast<DataRow>().Select(r => r["prdshortname"].ToString()));
                 Assert.Equal("4", TestSupport.Value("select seqid from product where id = 4"));
