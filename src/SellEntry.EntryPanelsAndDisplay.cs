@@ -92,11 +92,10 @@ namespace FruitandVegetablePOSproject.Forms
 						// grid's placeholder row is always counted.
 						if (dgvSellItems.Rows.Count > 1 && !itmexist)
 						{
-							float mainrate = Convert.ToSingle(mainprice);
 							// The item discount is the gap between the list price and the selling
 							// rate across the quantity. For example, mainprice 50, uprice 45 and
 							// qty 2 give 10.
-							float itmdiscount = (qty * mainrate) - (uprice * qty);
+							float itmdiscount = (qty * mainprice) - (uprice * qty);
 							float itmtax = 0;
 							if (taxrate != 0)
 							{

@@ -219,7 +219,7 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 Paragraph p = new Paragraph(dt1.Rows[0]["store_name"].ToString(), new Font(fz, 10f));
                 p.Alignment = 1;
-                pdfDoc.Add(p); ;
+                pdfDoc.Add(p);
                 p = new Paragraph(dt1.Rows[0]["street1"].ToString() + " " + dt1.Rows[0]["street2"].ToString() + " " + dt1.Rows[0]["suburb"].ToString() + " " + dt1.Rows[0]["city"].ToString() + " " + dt1.Rows[0]["state"].ToString(), new Font(f4, 10f));
                 p.Alignment = 1;
                 pdfDoc.Add(p);
@@ -253,7 +253,7 @@ namespace FruitandVegetablePOSproject.Forms
                     // culture, or the whole PDF step fails.
                     p = new Paragraph("Date : " + Convert.ToDateTime(dt2.Rows[0]["payment_date"].ToString()).ToShortDateString(), new Font(f4, 10f));
                     p.Alignment = 0;
-                    pdfDoc.Add(p); ;
+                    pdfDoc.Add(p);
                     p = new Paragraph("---------------------------------------", new Font(f4, 10f));
                     p.Alignment = 1;
                     pdfDoc.Add(p);

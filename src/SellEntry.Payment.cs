@@ -29,7 +29,7 @@ namespace FruitandVegetablePOSproject.Forms
                 {
                     Panelbhimupi.Show();
                     string timestamp;
-                    timestamp = DateTime.Now.ToString("yyyyMMdd_HHmmss") + "";
+                    timestamp = DateTime.Now.ToString("yyyyMMdd_HHmmss");
                     string invno = DatabaseProvider.FindNextNo("sale").ToString();
                     // The sale id joins the next sale number and a timestamp, e.g. "105_" plus
                     // "yyyyMMdd_HHmmss". It goes to the gateway as the order or transaction id,
@@ -53,7 +53,7 @@ namespace FruitandVegetablePOSproject.Forms
                         cmdpanelbhimupicheck.Visible = false;
                         cmdpanelbhimpg.Visible = true;
 
-                        URL1 = "http://localhost:8052/qr?amount=" + lbltotal.Text.ToString() + "&invoiceid=" + bhimsaleid + "";
+                        URL1 = "http://localhost:8052/qr?amount=" + lbltotal.Text.ToString() + "&invoiceid=" + bhimsaleid;
 
                         WebReq1 = (HttpWebRequest)WebRequest.Create(URL1);
                         WebReq1.Timeout = 30000;

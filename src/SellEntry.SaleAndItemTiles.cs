@@ -55,7 +55,7 @@ namespace FruitandVegetablePOSproject.Forms
                     dgvSellItems.CellValueChanged += dgvSellItems_CellValueChanged;
 
                     // Calculate the discount amount
-                    float mrp = (float)Convert.ToSingle(dgvSellItems.Rows[i].Cells[13].Value.ToString());
+                    float mrp = Convert.ToSingle(dgvSellItems.Rows[i].Cells[13].Value.ToString());
                     // The per-line discount is the saving against the main price in cell 13. For
                     // example, with an mrp of 50, a price of 45 and a quantity of 2, it is 100 −
                     // 90 = 10.00. It goes negative if the selling price is above mrp.
@@ -66,7 +66,7 @@ namespace FruitandVegetablePOSproject.Forms
                     subtot = subtot + tmallprice;
 
                     // Calculate the tax amount
-                    float taxpercentage = (float)Convert.ToSingle(dgvSellItems.Rows[i].Cells[12].Value.ToString());
+                    float taxpercentage = Convert.ToSingle(dgvSellItems.Rows[i].Cells[12].Value.ToString());
 
                     // A zero rate stores 0 rather than computing, so cell 15 always holds a number
                     // for SaveInvoice to parse.
@@ -614,7 +614,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void Checkcustomer()
         {
-            if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString().ToString()))
+            if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString()))
             {
                 txtcustname.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(txtcustname.Text.ToString().ToLower());
 
@@ -627,7 +627,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // new customer.
                 if (results == null)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     // The insert is positional; the column order must match the customer table.
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
@@ -641,7 +641,7 @@ namespace FruitandVegetablePOSproject.Forms
                 }
                 else if (results.Rows.Count <= 0)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
@@ -655,7 +655,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else
                     mycustid = Convert.ToInt32(results.Rows[0]["id"].ToString());
             }
-            else if (!string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString().ToString()))
+            else if (!string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString()))
             {
                 // Query the database to check if the customer already exists
                 string checkstr = "SELECT * FROM customer WHERE cust_mobilenew = @mobile";
@@ -665,7 +665,7 @@ namespace FruitandVegetablePOSproject.Forms
                     });
                 if (results == null)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
@@ -678,7 +678,7 @@ namespace FruitandVegetablePOSproject.Forms
                 }
                 else if (results.Rows.Count <= 0)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {

@@ -193,35 +193,33 @@ namespace FruitandVegetablePOSproject.Forms
                     dynamic jsonDe = JsonConvert.DeserializeObject(mydata);
                     var isres = jsonDe.isresponse.ToString();
                     var data = JsonConvert.DeserializeObject(jsonDe.data.ToString());
-                    var success = data;
                     if (isres.Contains("true"))
                     {
-                        dynamic chkstatch = success;
-                        var txnstatus = chkstatch.txnstatus.ToString();
+                        var txnstatus = data.txnstatus.ToString();
                         if (txnstatus.Contains("success"))
                         {
                             try
                             {
                                 string saleid = bhimsaleid.Split('_')[0].ToString();
-                                ShowSuccess(saleid, chkstatch.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                                ShowSuccess(saleid, data.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                             }
                             catch { }
 
                             msg = "BHIM UPI";
                             msg += "\r\nTransactionID:";
-                            msg += chkstatch.transactionid;
+                            msg += data.transactionid;
                             msg += "\r\nBankRRN:";
-                            msg += chkstatch.bankrrn;
+                            msg += data.bankrrn;
                             msg += "\r\nPayerMobNo:";
-                            msg += chkstatch.payermobilenumber;
+                            msg += data.payermobilenumber;
                             msg += "\r\nPayerVPA:";
-                            msg += chkstatch.payervpa;
+                            msg += data.payervpa;
                             msg += "\r\nPayerName:";
-                            msg += chkstatch.payername;
+                            msg += data.payername;
                             msg += "\r\nAmount:";
                             msg += jsonDe.amount;
                             msg += "\r\nCreatedDate:";
-                            msg += chkstatch.createddate;
+                            msg += data.createddate;
 
                             remark = msg;
                             lblreply.Text = "Payment Received";
