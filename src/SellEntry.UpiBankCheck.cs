@@ -34,10 +34,10 @@ namespace FruitandVegetablePOSproject.Forms
                     using var reader = new StreamReader(request.GetResponse().GetResponseStream());
                     string output = reader.ReadToEnd().Trim();
                     reader.Close();
-                    dynamic jpbem = JsonConvert.DeserializeObject(output);
+                    dynamic reply = JsonConvert.DeserializeObject(output);
                     // The transaction_data field holds JSON as a string, so it is parsed a second
                     // time to reach its fields.
-                    dynamic jobject = JsonConvert.DeserializeObject(jpbem["transaction_data"].ToString());
+                    dynamic jobject = JsonConvert.DeserializeObject(reply["transaction_data"].ToString());
                     string transstatus = jobject["transaction_status"].ToString();
                     // The test uses Contains, so it is case-sensitive and also matches any longer
                     // status text that includes "success".
@@ -47,7 +47,7 @@ namespace FruitandVegetablePOSproject.Forms
                         // number. If this notification throws, the error is swallowed so the sale
                         // is still saved.
                         try
-                        { string sm = bhimsaleid.Split('_')[0].ToString(); ShowSuccess(sm, jobject["bank_ref_id"].ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
+                        { string saleid = bhimsaleid.Split('_')[0].ToString(); ShowSuccess(saleid, jobject["bank_ref_id"].ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
                         // remark is built before SaveInvoice so the payer and bank details are
                         // stored with the invoice.
                         remark = "BHIM UPI" + Environment.NewLine + "OrderID:" + jobject["order_id"].ToString();
@@ -71,7 +71,7 @@ namespace FruitandVegetablePOSproject.Forms
                     else if (transstatus.Contains("failed"))
                     {
                         try
-                        { string sm = bhimsaleid.Split('_')[0].ToString(); ShowFail(sm, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
+                        { string saleid = bhimsaleid.Split('_')[0].ToString(); ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
                         lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();
@@ -89,13 +89,13 @@ namespace FruitandVegetablePOSproject.Forms
                     using var reader = new StreamReader(request.GetResponse().GetResponseStream());
                     string output = reader.ReadToEnd().Trim();
                     reader.Close();
-                    dynamic jpbem = JsonConvert.DeserializeObject(output);
-                    string isresponse = jpbem["isresponse"].ToString();
+                    dynamic reply = JsonConvert.DeserializeObject(output);
+                    string isresponse = reply["isresponse"].ToString();
                     // isresponse "true" only means the lookup found the transaction. The payment
                     // result is read from txnstatus.
                     if (isresponse.Contains("true"))
                     {
-                        partjsonstr = jpbem["data"].ToString();
+                        partjsonstr = reply["data"].ToString();
                         // data holds JSON as a string, so it is parsed separately, once isresponse
                         // is true; a reply whose isresponse is false may carry no data.
                         dynamic jobject = JsonConvert.DeserializeObject(partjsonstr);
@@ -103,14 +103,14 @@ namespace FruitandVegetablePOSproject.Forms
                         if (transstatus.Contains("success"))
                         {
                             try
-                            { string sm = bhimsaleid.Split('_')[0].ToString(); ShowSuccess(sm, jobject["bankrrn"].ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
+                            { string saleid = bhimsaleid.Split('_')[0].ToString(); ShowSuccess(saleid, jobject["bankrrn"].ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
                             remark = "BHIM UPI" + Environment.NewLine + "TransactionID:" + jobject["transactionid"].ToString();
                             remark += Environment.NewLine + "BankRRN:" + jobject["bankrrn"].ToString();
                             remark += Environment.NewLine + "PayerMobNo:" + jobject["payermobilenumber"].ToString();
                             remark += Environment.NewLine + "PayerVPA:" + jobject["payervpa"].ToString();
                             remark += Environment.NewLine + "PayerName:" + jobject["payername"].ToString();
                             // This gateway reports the amount at the top level, not inside data.
-                            remark += Environment.NewLine + "Amount:" + jpbem["amount"].ToString();
+                            remark += Environment.NewLine + "Amount:" + reply["amount"].ToString();
                             remark += Environment.NewLine + "CreatedDate:" + jobject["createddate"].ToString();
 
                             lblreply.Text = "Payment Received";
@@ -126,8 +126,8 @@ namespace FruitandVegetablePOSproject.Forms
                         {
                             try
                             {
-                                string sm = bhimsaleid.Split('_')[0].ToString();
-                                ShowFail(sm, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
+                                string saleid = bhimsaleid.Split('_')[0].ToString();
+                                ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy"));
                             }
                             catch { }
                             lblreply.Text = "Payment Failed";
@@ -141,7 +141,7 @@ namespace FruitandVegetablePOSproject.Forms
                     else if (isresponse.Contains("false"))
                     {
                         try
-                        { string sm = bhimsaleid.Split('_')[0].ToString(); ShowFail(sm, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
+                        { string saleid = bhimsaleid.Split('_')[0].ToString(); ShowFail(saleid, "", lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy")); } catch { }
                         lblreply.Text = "Payment Failed";
                         Timer2.Enabled = false;
                         Panelbhimupi.Hide();

@@ -48,34 +48,34 @@ namespace FruitandVegetablePOSproject.Forms
                     mydata = mydata.Trim();
 
 
-                    dynamic config = JsonConvert.DeserializeObject(mydata);
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
 
-                    string respnsemessage = config.ResponseMsg.ToString();
+                    string respnsemessage = reply.ResponseMsg.ToString();
 
                     if (respnsemessage.Contains("success"))
                     {
                         try
                         {
                             string saleid = bhimsaleid.Split('_')[0].ToString();
-                            ShowSuccess(saleid, config.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                            ShowSuccess(saleid, reply.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                         }
                         catch { }
 
                         msg = "BHIM UPI";
                         msg += "\r\nOrderID:";
-                        msg += config.OrderId;
+                        msg += reply.OrderId;
                         msg += "\r\nBankRRN:";
-                        msg += config.BankRRN;
+                        msg += reply.BankRRN;
                         msg += "\r\nPayerMobNo:";
-                        msg += config.PayerMobileNumber;
+                        msg += reply.PayerMobileNumber;
                         msg += "\r\nPayerVPA:";
-                        msg += config.PayerVPA;
+                        msg += reply.PayerVPA;
                         msg += "\r\nPayerName:";
-                        msg += config.PayerName;
+                        msg += reply.PayerName;
                         msg += "\r\nPayerEmail:";
-                        msg += config.PayerEmail;
+                        msg += reply.PayerEmail;
                         msg += "\r\nTransactionDate:";
-                        msg += config.TransactionComDate;
+                        msg += reply.TransactionComDate;
 
                         remark = msg;
                         lblreply.Text = "Payment Received";
@@ -117,9 +117,9 @@ namespace FruitandVegetablePOSproject.Forms
                     reader.Close();
                     mydata = mydata.Trim();
 
-                    dynamic config = JsonConvert.DeserializeObject(mydata);
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
 
-                    var Transdata = config.transaction_data.ToString();
+                    var Transdata = reply.transaction_data.ToString();
                     dynamic transaction = JsonConvert.DeserializeObject(Transdata);
 
                     var respnsecode = transaction.transaction_status.ToString();
@@ -190,9 +190,9 @@ namespace FruitandVegetablePOSproject.Forms
                     response.Close();
 
                     mydata = mydata.Trim();
-                    dynamic jsonDe = JsonConvert.DeserializeObject(mydata);
-                    var isres = jsonDe.isresponse.ToString();
-                    var data = JsonConvert.DeserializeObject(jsonDe.data.ToString());
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
+                    var isres = reply.isresponse.ToString();
+                    var data = JsonConvert.DeserializeObject(reply.data.ToString());
                     if (isres.Contains("true"))
                     {
                         var txnstatus = data.txnstatus.ToString();
@@ -217,7 +217,7 @@ namespace FruitandVegetablePOSproject.Forms
                             msg += "\r\nPayerName:";
                             msg += data.payername;
                             msg += "\r\nAmount:";
-                            msg += jsonDe.amount;
+                            msg += reply.amount;
                             msg += "\r\nCreatedDate:";
                             msg += data.createddate;
 

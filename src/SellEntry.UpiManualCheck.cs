@@ -114,10 +114,10 @@ namespace FruitandVegetablePOSproject.Forms
                     answer1 = sr1.ReadToEnd();
                     sr1.Close();
                     answer1 = answer1.Trim();
-                    dynamic data1 = JsonConvert.DeserializeObject(answer1);
+                    dynamic reply = JsonConvert.DeserializeObject(answer1);
                     // The transaction_data field is itself a JSON string, so it is parsed a second
                     // time to reach the status fields.
-                    dynamic data = JsonConvert.DeserializeObject(data1.transaction_data.ToString());
+                    dynamic data = JsonConvert.DeserializeObject(reply.transaction_data.ToString());
 
                     string msg = data.transaction_status.ToString();
                     if (msg.Contains("success"))
@@ -176,17 +176,17 @@ namespace FruitandVegetablePOSproject.Forms
                     answer1 = sr1.ReadToEnd();
                     sr1.Close();
                     answer1 = answer1.Trim();
-                    dynamic data1 = JsonConvert.DeserializeObject(answer1);
-                    string ansbal = data1.isresponse.ToString();
+                    dynamic reply = JsonConvert.DeserializeObject(answer1);
+                    string isResponse = reply.isresponse.ToString();
 
-                    if (ansbal.Contains("true"))
+                    if (isResponse.Contains("true"))
                     {
                         // The data field is turned back into text and parsed again as its own JSON
                         // object, only here, as a reply whose isresponse is false may carry none.
-                        partjsonstr = data1.data.ToString();
+                        partjsonstr = reply.data.ToString();
                         dynamic data = JsonConvert.DeserializeObject(partjsonstr);
-                        string msgstr = data.txnstatus.ToString();
-                        if (msgstr.Contains("success"))
+                        string txnStatus = data.txnstatus.ToString();
+                        if (txnStatus.Contains("success"))
                         {
                             try
                             {
@@ -202,7 +202,7 @@ namespace FruitandVegetablePOSproject.Forms
                             remark += "\r\nPayerName:" + data.payername.ToString();
                             // The amount is taken from the outer reply, not from the nested data
                             // object that supplies the other fields.
-                            remark += "\r\nAmount:" + data1.amount.ToString();
+                            remark += "\r\nAmount:" + reply.amount.ToString();
                             remark += "\r\nCreatedDate:" + data.createddate.ToString() ;
                             lblreply.Text = "Payment Received";
                             Timer2.Enabled = false;
@@ -213,7 +213,7 @@ namespace FruitandVegetablePOSproject.Forms
                             cmdp6viewpdf.Visible = true;
                             Panel6.Show();
                         }
-                        else if (msgstr.Contains("fail"))
+                        else if (txnStatus.Contains("fail"))
                         {
                             try
                             {
@@ -229,7 +229,7 @@ namespace FruitandVegetablePOSproject.Forms
                             Panel6.Show();
                         }
                     }
-                    else if (ansbal.Contains("false"))
+                    else if (isResponse.Contains("false"))
                     {
                         try
                         {
