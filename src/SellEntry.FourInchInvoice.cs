@@ -14,94 +14,94 @@ public partial class SellEntry : Form
 {
     private void PDF_Papersize4(string fname)
     {
-        int num;
+        int itemCount;
         // The count is used only to size the page; the item rows are read again below.
-        DataTable dataTable = DatabaseProvider.Select("SELECT COUNT(*) FROM saleproduct WHERE sale=" + myid);
-        if (dataTable != null)
+        DataTable countTable = DatabaseProvider.Select("SELECT COUNT(*) FROM saleproduct WHERE sale=" + myid);
+        if (countTable != null)
         {
-            if (dataTable.Rows.Count > 0)
+            if (countTable.Rows.Count > 0)
             {
-                num = Convert.ToInt32(dataTable.Rows[0][0].ToString());
+                itemCount = Convert.ToInt32(countTable.Rows[0][0].ToString());
             }
             else
             {
-                num = 0;
+                itemCount = 0;
             }
         }
         else
         {
-            num = 0;
+            itemCount = 0;
         }
-        int num2;
+        int pageHeight;
         // The page height in points grows with the item count. Up to 2 items it is 450. Otherwise
         // it is 400 + 20 per item, so 3 items give 460 and 10 items give 600.
-        if (num <= 2)
+        if (itemCount <= 2)
         {
-            num2 = 150 + 300;
+            pageHeight = 150 + 300;
         }
         else
         {
-            num2 = 250 + 150 + 20 * num;
+            pageHeight = 250 + 150 + 20 * itemCount;
         }
         BaseFont baseFont = BaseFont.CreateFont(BaseFont.TIMES_BOLD, "Cp1252", BaseFont.NOT_EMBEDDED);
         BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_ROMAN, "Cp1252", BaseFont.NOT_EMBEDDED);
         // PrintPaperSize is in inches and 72 converts it to points, so a width of 3 gives a
         // 216-point page. Margins are 5 points on each side.
-        Document document = new Document(new Rectangle(Global.f.PrintPaperSize * 72, num2), 5f, 5f, 5f, 5f);
+        Document document = new Document(new Rectangle(Global.f.PrintPaperSize * 72, pageHeight), 5f, 5f, 5f, 5f);
         // FileMode.Create replaces any existing file at fname. The file is released when the
         // method ends, also when the layout below throws.
         using FileStream stream = new FileStream(fname, FileMode.Create);
         PdfWriter.GetInstance(document, stream);
         document.Open();
-        DataTable dataTable2 = DatabaseProvider.Select("SELECT * FROM appsetting");
+        DataTable settingsTable = DatabaseProvider.Select("SELECT * FROM appsetting");
         // Store settings and the sale row are both needed. If either is missing, no content is
         // added before the document is closed.
-        if (dataTable2 != null && dataTable2.Rows.Count > 0)
+        if (settingsTable != null && settingsTable.Rows.Count > 0)
         {
-            Paragraph element = new Paragraph(dataTable2.Rows[0]["store_name"].ToString(), new Font(baseFont, 10f))
+            Paragraph element = new Paragraph(settingsTable.Rows[0]["store_name"].ToString(), new Font(baseFont, 10f))
             {
                 Alignment = 1
             };
             document.Add(element);
-            element = new Paragraph(dataTable2.Rows[0]["street1"].ToString() + " " + dataTable2.Rows[0]["street2"].ToString() + " " + dataTable2.Rows[0]["suburb"].ToString() + " " + dataTable2.Rows[0]["city"].ToString() + " " + dataTable2.Rows[0]["state"].ToString(), new Font(bf, 10f))
+            element = new Paragraph(settingsTable.Rows[0]["street1"].ToString() + " " + settingsTable.Rows[0]["street2"].ToString() + " " + settingsTable.Rows[0]["suburb"].ToString() + " " + settingsTable.Rows[0]["city"].ToString() + " " + settingsTable.Rows[0]["state"].ToString(), new Font(bf, 10f))
             {
                 Alignment = 1
             };
             document.Add(element);
-            DataTable dataTable3 = DatabaseProvider.Select("SELECT * FROM sale WHERE id=" + myid);
-            if (dataTable3 != null && dataTable3.Rows.Count > 0)
+            DataTable saleTable = DatabaseProvider.Select("SELECT * FROM sale WHERE id=" + myid);
+            if (saleTable != null && saleTable.Rows.Count > 0)
             {
-                if (!string.IsNullOrWhiteSpace(dataTable3.Rows[0]["cust_name"].ToString()))
+                if (!string.IsNullOrWhiteSpace(saleTable.Rows[0]["cust_name"].ToString()))
                 {
-                    element = new Paragraph("Customer Name : " + dataTable3.Rows[0]["cust_name"].ToString(), new Font(bf, 10f))
+                    element = new Paragraph("Customer Name : " + saleTable.Rows[0]["cust_name"].ToString(), new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
                 }
-                if (!string.IsNullOrWhiteSpace(dataTable3.Rows[0]["cust_mobile"].ToString()))
+                if (!string.IsNullOrWhiteSpace(saleTable.Rows[0]["cust_mobile"].ToString()))
                 {
-                    element = new Paragraph("Mobile : " + dataTable3.Rows[0]["cust_mobile"].ToString(), new Font(bf, 10f))
+                    element = new Paragraph("Mobile : " + saleTable.Rows[0]["cust_mobile"].ToString(), new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
                 }
-                if (!string.IsNullOrWhiteSpace(dataTable3.Rows[0]["custAddress"].ToString()))
+                if (!string.IsNullOrWhiteSpace(saleTable.Rows[0]["custAddress"].ToString()))
                 {
-                    element = new Paragraph("Address : " + dataTable3.Rows[0]["custAddress"], new Font(bf, 10f))
+                    element = new Paragraph("Address : " + saleTable.Rows[0]["custAddress"], new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
                 }
-                element = new Paragraph("Invoice ID : " + dataTable3.Rows[0]["bill_id"].ToString(), new Font(bf, 10f))
+                element = new Paragraph("Invoice ID : " + saleTable.Rows[0]["bill_id"].ToString(), new Font(bf, 10f))
                 {
                     Alignment = 0
                 };
                 document.Add(element);
                 // The date is round-tripped through a string and parsed with the current culture.
-                element = new Paragraph("Date : " + Convert.ToDateTime(dataTable3.Rows[0]["payment_date"].ToString()).ToShortDateString(), new Font(bf, 10f))
+                element = new Paragraph("Date : " + Convert.ToDateTime(saleTable.Rows[0]["payment_date"].ToString()).ToShortDateString(), new Font(bf, 10f))
                 {
                     Alignment = 0
                 };
@@ -157,12 +157,12 @@ public partial class SellEntry : Form
                 pdfPTable.WidthPercentage = 100f;
                 pdfPTable.TotalWidth = Global.f.PrintPaperSize * 72 - 10;
                 pdfPTable.LockedWidth = true;
-                DataTable dataTable4 = DatabaseProvider.Select("SELECT * FROM saleproduct WHERE sale=" + myid + " ORDER BY id");
-                if (dataTable4 != null)
+                DataTable itemsTable = DatabaseProvider.Select("SELECT * FROM saleproduct WHERE sale=" + myid + " ORDER BY id");
+                if (itemsTable != null)
                 {
-                    for (int i = 0; i < dataTable4.Rows.Count; i++)
+                    for (int i = 0; i < itemsTable.Rows.Count; i++)
                     {
-                        cell = new PdfPCell(new Phrase(dataTable4.Rows[i]["item_name"].ToString() + " " + dataTable4.Rows[i]["extrainfo"].ToString(), new Font(bf, 10f)))
+                        cell = new PdfPCell(new Phrase(itemsTable.Rows[i]["item_name"].ToString() + " " + itemsTable.Rows[i]["extrainfo"].ToString(), new Font(bf, 10f)))
                         {
                             HorizontalAlignment = 1,
                             Border = 0
@@ -170,19 +170,19 @@ public partial class SellEntry : Form
                         pdfPTable.AddCell(cell);
                         // Quantity, price and total go through the same string-to-double parse. An
                         // empty column value throws and ends the receipt.
-                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00} {1}", Convert.ToDouble(dataTable4.Rows[i]["item_qty"].ToString()), dataTable4.Rows[i]["baseunitname"].ToString()), new Font(bf, 10f)))
+                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00} {1}", Convert.ToDouble(itemsTable.Rows[i]["item_qty"].ToString()), itemsTable.Rows[i]["baseunitname"].ToString()), new Font(bf, 10f)))
                         {
                             HorizontalAlignment = 1,
                             Border = 0
                         };
                         pdfPTable.AddCell(cell);
-                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00}", Convert.ToDouble(dataTable4.Rows[i]["item_price"].ToString())), new Font(bf, 10f)))
+                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00}", Convert.ToDouble(itemsTable.Rows[i]["item_price"].ToString())), new Font(bf, 10f)))
                         {
                             HorizontalAlignment = 1,
                             Border = 0
                         };
                         pdfPTable.AddCell(cell);
-                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00}", Convert.ToDouble(dataTable4.Rows[i]["item_ttl_price"].ToString())), new Font(bf, 10f)))
+                        cell = new PdfPCell(new Phrase(string.Format("{0:0.00}", Convert.ToDouble(itemsTable.Rows[i]["item_ttl_price"].ToString())), new Font(bf, 10f)))
                         {
                             HorizontalAlignment = 1,
                             Border = 0
@@ -203,50 +203,50 @@ public partial class SellEntry : Form
                 pdfPTable.WidthPercentage = 100f;
                 pdfPTable.TotalWidth = Global.f.PrintPaperSize * 72 - 10;
                 pdfPTable.LockedWidth = true;
-                AddSummaryRow(pdfPTable, "", "Sub Total", dataTable3.Rows[0]["sub_total"].ToString(), bf);
-                AddSummaryRow(pdfPTable, "", "Tax", dataTable3.Rows[0]["tax_total"].ToString(), bf);
-                AddSummaryRow(pdfPTable, "", "Discount", dataTable3.Rows[0]["discount_total"].ToString(), bf);
-                AddSummaryRow(pdfPTable, "", "Delivery Charge", dataTable3.Rows[0]["deliverycharge"].ToString(), bf);
-                AddSummaryRow(pdfPTable, "", "Total", dataTable3.Rows[0]["grand_total"].ToString(), bf);
+                AddSummaryRow(pdfPTable, "", "Sub Total", saleTable.Rows[0]["sub_total"].ToString(), bf);
+                AddSummaryRow(pdfPTable, "", "Tax", saleTable.Rows[0]["tax_total"].ToString(), bf);
+                AddSummaryRow(pdfPTable, "", "Discount", saleTable.Rows[0]["discount_total"].ToString(), bf);
+                AddSummaryRow(pdfPTable, "", "Delivery Charge", saleTable.Rows[0]["deliverycharge"].ToString(), bf);
+                AddSummaryRow(pdfPTable, "", "Total", saleTable.Rows[0]["grand_total"].ToString(), bf);
                 document.Add(pdfPTable);
                 element = new Paragraph(new string('-', 80), new Font(bf, 10f))
                 {
                     Alignment = 1
                 };
                 document.Add(element);
-                element = new Paragraph("Payment : " + dataTable3.Rows[0]["remarks"].ToString(), new Font(bf, 10f))
+                element = new Paragraph("Payment : " + saleTable.Rows[0]["remarks"].ToString(), new Font(bf, 10f))
                 {
                     Alignment = 0
                 };
                 document.Add(element);
                 // Terms, tagline and thanks line come from the settings row and print only when
                 // present. The blank paragraphs between them are always added.
-                if (!string.IsNullOrWhiteSpace(dataTable2.Rows[0]["termscondition"].ToString()))
+                if (!string.IsNullOrWhiteSpace(settingsTable.Rows[0]["termscondition"].ToString()))
                 {
                     element = new Paragraph("TERMS & CONDITIONS", new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
-                    element = new Paragraph(dataTable2.Rows[0]["termscondition"].ToString(), new Font(bf, 10f))
+                    element = new Paragraph(settingsTable.Rows[0]["termscondition"].ToString(), new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
                 }
                 document.Add(new Paragraph(" "));
-                if (!string.IsNullOrWhiteSpace(dataTable2.Rows[0]["bottomtagline"].ToString()))
+                if (!string.IsNullOrWhiteSpace(settingsTable.Rows[0]["bottomtagline"].ToString()))
                 {
-                    element = new Paragraph(dataTable2.Rows[0]["bottomtagline"].ToString(), new Font(bf, 10f))
+                    element = new Paragraph(settingsTable.Rows[0]["bottomtagline"].ToString(), new Font(bf, 10f))
                     {
                         Alignment = 0
                     };
                     document.Add(element);
                 }
                 document.Add(new Paragraph(" "));
-                if (!string.IsNullOrWhiteSpace(dataTable2.Rows[0]["thanksline"].ToString()))
+                if (!string.IsNullOrWhiteSpace(settingsTable.Rows[0]["thanksline"].ToString()))
                 {
-                    element = new Paragraph(dataTable2.Rows[0]["thanksline"].ToString(), new Font(bf, 10f))
+                    element = new Paragraph(settingsTable.Rows[0]["thanksline"].ToString(), new Font(bf, 10f))
                     {
                         Alignment = 1
                     };
@@ -299,19 +299,19 @@ public partial class SellEntry : Form
             // below include this edit.
             CalculateTotal();
             // The bill id sent is whatever FindNextNo returns for "sale", not myid.
-            string text = DatabaseProvider.FindNextNo("sale").ToString();
+            string billId = DatabaseProvider.FindNextNo("sale").ToString();
             // Each token is delimited by angle brackets, so "<tax>" never matches inside
             // "<taxrate>" and "<total>" never matches inside "<grandtotal>", which leaves the
             // replacement order free. URL-encoding also turns "$" into %24, so Regex.Replace never
             // reads a value as a group reference. A null cell value throws here, the catch below
             // ends the handler, and no request is sent.
-            HttpWebRequest obj = (HttpWebRequest)WebRequest.Create(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Global.f.trayUrl + "singleitem?itemname=<itemname>&itemcode=<itemcode>&qty=<qty>&price=<price>&total=<total>&grandtotal=<grandtotal>&discount=<discount>&totaldiscount=<totaldiscount>&img=<img>&tax=<tax>&taxrate=<taxrate>&billid=<billid>&subtotal=<subtotal>&totaltax=<totaltax>&baseunit=<baseunit>", "<itemname>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[0].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<img>", "", RegexOptions.IgnoreCase), "<itemcode>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[7].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<qty>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[2].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<price>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[1].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<total>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[3].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<discount>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[14].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<tax>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[15].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<baseunit>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[11].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<taxrate>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[12].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<billid>", HttpUtility.UrlEncode(text.ToString()), RegexOptions.IgnoreCase), "<subtotal>", HttpUtility.UrlEncode(lblsubtotal.Text.ToString()), RegexOptions.IgnoreCase), "<grandtotal>", HttpUtility.UrlEncode(lbltotal.Text.ToString()), RegexOptions.IgnoreCase), "<totaldiscount>", HttpUtility.UrlEncode(lbldiscount.Text.ToString()), RegexOptions.IgnoreCase), "<totaltax>", HttpUtility.UrlEncode(lbltax.Text.ToString()), RegexOptions.IgnoreCase));
-            obj.Method = "GET";
-            obj.Accept = "application/json";
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Global.f.trayUrl + "singleitem?itemname=<itemname>&itemcode=<itemcode>&qty=<qty>&price=<price>&total=<total>&grandtotal=<grandtotal>&discount=<discount>&totaldiscount=<totaldiscount>&img=<img>&tax=<tax>&taxrate=<taxrate>&billid=<billid>&subtotal=<subtotal>&totaltax=<totaltax>&baseunit=<baseunit>", "<itemname>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[0].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<img>", "", RegexOptions.IgnoreCase), "<itemcode>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[7].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<qty>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[2].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<price>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[1].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<total>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[3].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<discount>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[14].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<tax>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[15].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<baseunit>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[11].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<taxrate>", HttpUtility.UrlEncode(dgvSellItems.Rows[e.RowIndex].Cells[12].Value.ToString().Trim()), RegexOptions.IgnoreCase), "<billid>", HttpUtility.UrlEncode(billId), RegexOptions.IgnoreCase), "<subtotal>", HttpUtility.UrlEncode(lblsubtotal.Text.ToString()), RegexOptions.IgnoreCase), "<grandtotal>", HttpUtility.UrlEncode(lbltotal.Text.ToString()), RegexOptions.IgnoreCase), "<totaldiscount>", HttpUtility.UrlEncode(lbldiscount.Text.ToString()), RegexOptions.IgnoreCase), "<totaltax>", HttpUtility.UrlEncode(lbltax.Text.ToString()), RegexOptions.IgnoreCase));
+            request.Method = "GET";
+            request.Accept = "application/json";
             // The response body is read and discarded. Connection failures and HTTP error statuses
             // raise WebException, which the catch absorbs, so editing the grid is unaffected by
             // the display service.
-            using (HttpWebResponse httpWebResponse = (HttpWebResponse)obj.GetResponse())
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)request.GetResponse())
             {
                 using StreamReader streamReader = new StreamReader(httpWebResponse.GetResponseStream());
                 streamReader.ReadToEnd();
