@@ -25,14 +25,14 @@ namespace FruitandVegetablePOSproject.Forms
                 // padding. Every receipt for one sale on one day starts from the same name, so
                 // uniqueness comes from the suffix loop below.
                 fname = "Sale Invoice_" + myid + "_" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year;
-                string s2 = fname;
+                string baseName = fname;
                 FileInfo f = new FileInfo(Path.Combine(Application.StartupPath, "Invoice", fname + ".pdf"));
                 // Loop until a free name turns up. The first clash adds "_1", then "_2" and so on,
-                // always built from the base name in s2, so an earlier receipt for the same sale
+                // always built from baseName, so an earlier receipt for the same sale
                 // on the same day is never overwritten.
                 while (f.Exists)
                 {
-                    fname = s2 + "_" + i;
+                    fname = baseName + "_" + i;
                     i++;
                     f = new FileInfo(Path.Combine(Application.StartupPath, "Invoice", fname + ".pdf"));
                 }
@@ -174,7 +174,7 @@ namespace FruitandVegetablePOSproject.Forms
         {
             BaseFont fz = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
             BaseFont f4 = BaseFont.CreateFont("Times-Roman", "Cp1252", false);
-            int s;
+            int itemCount;
             // The item count sets the page height, because iTextSharp does not grow a page to fit
             // its content. A failed or empty query counts as zero items.
             DataTable dt = DatabaseProvider.Select("SELECT COUNT(*) FROM saleproduct WHERE sale=" + myid);
@@ -182,31 +182,31 @@ namespace FruitandVegetablePOSproject.Forms
             {
                 if (dt.Rows.Count > 0)
                 {
-                    s = Convert.ToInt32(dt.Rows[0][0].ToString());
+                    itemCount = Convert.ToInt32(dt.Rows[0][0].ToString());
                 }
                 else
                 {
-                    s = 0;
+                    itemCount = 0;
                 }
             }
             else
             {
-                s = 0;
+                itemCount = 0;
             }
-            int p_h;
+            int pageHeight;
             // With up to two items the height is a fixed 530 points. Five items give 500 + 38 × 5
             // = 690 points. Allow about 38 points per line, or longer receipts will spill onto a
             // second page.
-            if (s <= 2)
+            if (itemCount <= 2)
             {
-                p_h = 400 + 130;
+                pageHeight = 400 + 130;
             }
             else
             {
-                p_h = 500 + 38 * s;
+                pageHeight = 500 + 38 * itemCount;
             }
             // PrintPaperSize doubles as the width in inches, at 72 points per inch.
-            Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, p_h);
+            Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, pageHeight);
             Document pdfDoc = new Document(pageSize, 5f, 5f, 5f, 5f);
             // The file is released when the method ends, also when the layout below throws.
             using FileStream stream = new FileStream(fname, FileMode.Create);
@@ -269,9 +269,9 @@ namespace FruitandVegetablePOSproject.Forms
                     // The header row sits in its own table so the dashed rule can go between it
                     // and the items. It must keep the same widths as the item table for the
                     // columns to line up. Font style 1 is bold.
-                    foreach (string s3 in new string[] { "Item", "Qty", "Rate", "Total" })
+                    foreach (string heading in new string[] { "Item", "Qty", "Rate", "Total" })
                     {
-                        PdfPCell celle = new PdfPCell(new Phrase(s3, new Font(fz, 10f, 1)));
+                        PdfPCell celle = new PdfPCell(new Phrase(heading, new Font(fz, 10f, 1)));
                         celle.HorizontalAlignment = 1;
                         celle.Border = 0;
                         table.AddCell(celle);
@@ -490,28 +490,28 @@ namespace FruitandVegetablePOSproject.Forms
         {
             BaseFont fz = BaseFont.CreateFont("Times-Bold", "Cp1252", false);
             BaseFont f4 = BaseFont.CreateFont("Times-Roman", "Cp1252", false);
-            int s;
+            int itemCount;
             DataTable dt = DatabaseProvider.Select("select count(*) from saleproduct where sale=" + myid);
             if (dt != null)
             {
                 if (dt.Rows.Count > 0)
                 {
-                    s = Convert.ToInt32(dt.Rows[0][0].ToString());
+                    itemCount = Convert.ToInt32(dt.Rows[0][0].ToString());
                 }
                 else
                 {
-                    s = 0;
+                    itemCount = 0;
                 }
             }
             else
             {
-                s = 0;
+                itemCount = 0;
             }
             // With up to two items the height is 470 points. Five items give 420 + 30 × 5 = 570
             // points. This layout allows 30 points per item line.
-            int p_h = (s <= 2) ? 400 + 70 : 420 + 30 * s;
+            int pageHeight = (itemCount <= 2) ? 400 + 70 : 420 + 30 * itemCount;
 
-            Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, p_h);
+            Rectangle pageSize = new Rectangle(Global.f.PrintPaperSize * 72, pageHeight);
             Document pdfDoc = new Document(pageSize, 5f, 5f, 5f, 5f);
             // The file is released when the method ends, also when the layout below throws.
             using FileStream stream = new FileStream(fname, FileMode.Create);
