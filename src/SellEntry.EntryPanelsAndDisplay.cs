@@ -213,10 +213,10 @@ namespace FruitandVegetablePOSproject.Forms
 			// A blank or non-numeric price adds nothing and the panel stays open.
 			if (!float.TryParse(txtprice.Text.ToString(), out uprice)) return;
 			Panel5.Hide();
-			float w = 0f;
-			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out w) && w != 0f))
+			float weight = 0f;
+			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out weight) && weight != 0f))
 			{
-				qty = weighttype == "0" ? baseValue : w;
+				qty = weighttype == "0" ? baseValue : weight;
 				CheckSaleItemEntry();
 			}
 			else

@@ -866,7 +866,7 @@ namespace FruitandVegetablePOSproject.Forms
                 for (int nr2 = 0; nr2 < result.Rows.Count; nr2++)
                 {
                     // Create a new Button for the category
-                    Button custompic = new Button
+                    Button categoryButton = new Button
                     {
                         BackColor = Color.DarkBlue,
                         ForeColor = Color.White,
@@ -881,14 +881,14 @@ namespace FruitandVegetablePOSproject.Forms
 
                     // The button is also added to the form, but adding it to PanelCategory below
                     // reparents it, so it ends up in the panel.
-                    Controls.Add(custompic);
+                    Controls.Add(categoryButton);
 
                     // Add a click event handler for the button
-                    custompic.Click += new EventHandler(CategoryButton_Click);
+                    categoryButton.Click += new EventHandler(CategoryButton_Click);
 
                     // The button Name holds the category name, which CategoryButton_Click stores
                     // and FillItems looks up by.
-                    PanelCategory.Controls.Add(custompic);
+                    PanelCategory.Controls.Add(categoryButton);
 
                     // Adjust the position for the next button
                     tp += 60;
@@ -1114,14 +1114,14 @@ namespace FruitandVegetablePOSproject.Forms
                     for (int nr = 0; nr < result1.Rows.Count; nr++)
                     {
                         // Create a picture box for each product
-                        PictureBox bb = new PictureBox();
-                        bb.Click += new EventHandler(CustomPic_Click);
-                        bb.Width = 200;
-                        bb.Height = 200;
-                        bb.Top = tp;
-                        bb.Left = lft;
-                        bb.SizeMode = PictureBoxSizeMode.CenterImage;
-                        bb.BorderStyle = BorderStyle.FixedSingle;
+                        PictureBox custompic = new PictureBox();
+                        custompic.Click += new EventHandler(CustomPic_Click);
+                        custompic.Width = 200;
+                        custompic.Height = 200;
+                        custompic.Top = tp;
+                        custompic.Left = lft;
+                        custompic.SizeMode = PictureBoxSizeMode.CenterImage;
+                        custompic.BorderStyle = BorderStyle.FixedSingle;
 
                         string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
 
@@ -1141,16 +1141,16 @@ namespace FruitandVegetablePOSproject.Forms
                             string itemdisp = $"{result1.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(result1.Rows[nr]["prdretailprice"].ToString()):0.00} @ {result1.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(result1.Rows[nr]["baseunittype"].ToString()))}";
 
 
-                            bb.Name = itemdisp;
+                            custompic.Name = itemdisp;
                             // The label is drawn at y = 165 in image pixels, near the bottom of a
                             // 200-pixel tile only when the image is about that size, since
                             // CenterImage does not scale.
                             mygraph.DrawString(itemdisp, new Font("Tahoma", 14), new SolidBrush(Color.Blue), 5f, 165f);
                         }
 
-                        bb.Image = new Bitmap(imgsrc);
+                        custompic.Image = new Bitmap(imgsrc);
                         imgsrc.Dispose();
-                        PanelItems.Controls.Add(bb);
+                        PanelItems.Controls.Add(custompic);
 
                         xmb = xmb + 1;
 

@@ -808,14 +808,14 @@ namespace FruitandVegetablePOSproject.Forms
 				{
 					pictureBox = (PictureBox)sender;
 				}
-				int result = 0;
+				int productId = 0;
 				if (pictureBox != null)
 				{
-					int.TryParse(pictureBox.Name, out result);
+					int.TryParse(pictureBox.Name, out productId);
 				}
 				// Quantity is reset so a value left over from the previous item is never reused.
 				qty = 0f;
-				DataTable dataTable = DatabaseProvider.Select("select * from product where id=" + result);
+				DataTable dataTable = DatabaseProvider.Select("select * from product where id=" + productId);
 				// If no product matches, the fields from the previously tapped product stay set
 				// and the branches below act on them.
 				if (dataTable != null && dataTable.Rows.Count > 0)
@@ -856,9 +856,9 @@ namespace FruitandVegetablePOSproject.Forms
 					// Weight type "1" uses the scale reading in txtautoweight when it parses and
 					// is non-zero. Otherwise it falls back to the manual weight panel, the same as
 					// type "2".
-					if (float.TryParse(txtautoweight.Text.ToString(), out var result2) && result2 != 0f)
+					if (float.TryParse(txtautoweight.Text.ToString(), out var weight) && weight != 0f)
 					{
-						qty = result2;
+						qty = weight;
 						CheckSaleItemEntry();
 						return;
 					}
