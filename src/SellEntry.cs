@@ -36,8 +36,6 @@ namespace FruitandVegetablePOSproject.Forms
 
 		private string imagedir;
 
-		private string picstr;
-
 		private int tp;
 
 		private int lft;
@@ -45,8 +43,6 @@ namespace FruitandVegetablePOSproject.Forms
 		private int i;
 
 		private int j;
-
-		private int k;
 
 		private double subtot;
 
@@ -61,8 +57,6 @@ namespace FruitandVegetablePOSproject.Forms
 		private string invname;
 
 		private string datestr;
-
-		private float custbal;
 
 		private string qrstr;
         private string remark;
