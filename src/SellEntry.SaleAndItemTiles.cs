@@ -45,13 +45,13 @@ namespace FruitandVegetablePOSproject.Forms
                     float quantity = Convert.ToSingle(dgvSellItems.Rows[i].Cells[2].Value.ToString());
 
                     // Calculate the total price for the item
-                    float tmallprice = uprice * quantity;
+                    float lineTotal = uprice * quantity;
                     // The line total is uprice times quantity. For example, 45.00 × 2 gives
                     // "90.00". Cell 3 is stored as text and read back later by SaveInvoice and the
                     // tray payload. This write is not an edit of the line: with the handler
                     // attached, one-item mode re-entered CalculateTotal and doubled the totals.
                     dgvSellItems.CellValueChanged -= dgvSellItems_CellValueChanged;
-                    dgvSellItems.Rows[i].Cells[3].Value = tmallprice.ToString("F2");
+                    dgvSellItems.Rows[i].Cells[3].Value = lineTotal.ToString("F2");
                     dgvSellItems.CellValueChanged += dgvSellItems_CellValueChanged;
 
                     // Calculate the discount amount
@@ -59,11 +59,11 @@ namespace FruitandVegetablePOSproject.Forms
                     // The per-line discount is the saving against the main price in cell 13. For
                     // example, with an mrp of 50, a price of 45 and a quantity of 2, it is 100 −
                     // 90 = 10.00. It goes negative if the selling price is above mrp.
-                    float disprice = (quantity * mrp - tmallprice);
+                    float disprice = (quantity * mrp - lineTotal);
                     dgvSellItems.Rows[i].Cells[14].Value = disprice.ToString("F2");
                     // The subtotal sums the selling-price totals, not the mrp totals, so the
                     // per-line discount is never subtracted again here.
-                    subtot = subtot + tmallprice;
+                    subtot = subtot + lineTotal;
 
                     // Calculate the tax amount
                     float taxpercentage = Convert.ToSingle(dgvSellItems.Rows[i].Cells[12].Value.ToString());
@@ -74,7 +74,7 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // Tax is a percentage of the line total. For example, 5% of 90.00 gives
                         // 4.5.
-                        float taxamount = taxpercentage * tmallprice / 100;
+                        float taxamount = taxpercentage * lineTotal / 100;
                         dgvSellItems.Rows[i].Cells[15].Value = taxamount;
                         // Tax is summed unrounded; only the label shows two decimals.
                         taxtot = taxtot + taxamount;
@@ -183,12 +183,12 @@ namespace FruitandVegetablePOSproject.Forms
                             tax = Convert.ToDouble(lbltax.Text.ToString()),
                             totalAmount = Convert.ToDouble(lbltotal.Text.ToString()),
                         };
-                        List<TraySubmitItemItemModel> objList1 = new List<TraySubmitItemItemModel>();
+                        List<TraySubmitItemItemModel> trayItems = new List<TraySubmitItemItemModel>();
 
                         // The same last-row exclusion as in the totals loop is used here.
                         for (int itmindex = 0; itmindex < dgvSellItems.Rows.Count - 1; itmindex++)
                         {
-                            objList1.Add(new TraySubmitItemItemModel()
+                            trayItems.Add(new TraySubmitItemItemModel()
                             {
                                 itemName = dgvSellItems.Rows[itmindex].Cells[0].Value.ToString(),
                                 pricePerUnit = Convert.ToDouble(dgvSellItems.Rows[itmindex].Cells[1].Value.ToString()),
@@ -197,7 +197,7 @@ namespace FruitandVegetablePOSproject.Forms
                             });
                         }
 
-                        trayItemObj.items = objList1.ToArray();
+                        trayItemObj.items = trayItems.ToArray();
 
                         // TLS 1.2 is forced process-wide, and only for https URLs.
                         if (Global.f.trayUrl.ToLower().Contains("https://"))
@@ -267,9 +267,9 @@ namespace FruitandVegetablePOSproject.Forms
                             totalAmount = Convert.ToDouble(lbltotal.Text.ToString()),
                         };
                         // The list is left empty on purpose so the payload carries zero items.
-                        List<TraySubmitItemItemModel> objList1 = new List<TraySubmitItemItemModel>();
+                        List<TraySubmitItemItemModel> trayItems = new List<TraySubmitItemItemModel>();
 
-                        trayItemObj.items = objList1.ToArray();
+                        trayItemObj.items = trayItems.ToArray();
 
                         if (Global.f.trayUrl.ToLower().Contains("https://"))
                         {
@@ -970,10 +970,10 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
                 // Retrieve products based on the category
-                DataTable result1 = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY seqid", mycatid));
-                if (result1 != null)
+                DataTable products = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY seqid", mycatid));
+                if (products != null)
                 {
-                    for (int nr = 0; nr < result1.Rows.Count; nr++)
+                    for (int nr = 0; nr < products.Rows.Count; nr++)
                     {
                         // Create a picture box for each product
                         PictureBox custompic = new PictureBox();
@@ -1001,7 +1001,7 @@ namespace FruitandVegetablePOSproject.Forms
                         custompic.BorderStyle = BorderStyle.FixedSingle;
 
                         // assigning image to the PictureBox
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
+                        string imagePath = Path.Combine(imagedir, products.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
                         Image imgsrc;
                         try
                         {
@@ -1019,12 +1019,12 @@ namespace FruitandVegetablePOSproject.Forms
                         Graphics mygraph = Graphics.FromImage(imgsrc);
                         // The label reads as the short name, then "price @ base unit". For
                         // example, "Apple\r\n120.00 @ 1 kg".
-                        string itemdisp = $"{result1.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(result1.Rows[nr]["prdretailprice"].ToString()):0.00} @ {result1.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(result1.Rows[nr]["baseunittype"].ToString()))}";
+                        string itemdisp = $"{products.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(products.Rows[nr]["prdretailprice"].ToString()):0.00} @ {products.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(products.Rows[nr]["baseunittype"].ToString()))}";
 
 
                         // The tile Name holds the product id, unlike the listbox path, which
                         // stores the display text.
-                        custompic.Name = result1.Rows[nr]["id"].ToString();
+                        custompic.Name = products.Rows[nr]["id"].ToString();
 
                         // Only the two larger styles draw the label; style 3 shows the bare image.
                         if (Global.f.MyRStyleId == 1 || Global.f.MyRStyleId == 2)
@@ -1108,10 +1108,10 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
                 // Retrieve products based on the category
-                DataTable result1 = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY Seqid", mycatid));
-                if (result1 != null)
+                DataTable products = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY Seqid", mycatid));
+                if (products != null)
                 {
-                    for (int nr = 0; nr < result1.Rows.Count; nr++)
+                    for (int nr = 0; nr < products.Rows.Count; nr++)
                     {
                         // Create a picture box for each product
                         PictureBox custompic = new PictureBox();
@@ -1123,7 +1123,7 @@ namespace FruitandVegetablePOSproject.Forms
                         custompic.SizeMode = PictureBoxSizeMode.CenterImage;
                         custompic.BorderStyle = BorderStyle.FixedSingle;
 
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
+                        string imagePath = Path.Combine(imagedir, products.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
 
                         Image imgsrc;
                         try
@@ -1138,7 +1138,7 @@ namespace FruitandVegetablePOSproject.Forms
 
                         using (Graphics mygraph = Graphics.FromImage(imgsrc))
                         {
-                            string itemdisp = $"{result1.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(result1.Rows[nr]["prdretailprice"].ToString()):0.00} @ {result1.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(result1.Rows[nr]["baseunittype"].ToString()))}";
+                            string itemdisp = $"{products.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(products.Rows[nr]["prdretailprice"].ToString()):0.00} @ {products.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(products.Rows[nr]["baseunittype"].ToString()))}";
 
 
                             custompic.Name = itemdisp;
