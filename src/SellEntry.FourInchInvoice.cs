@@ -291,7 +291,7 @@ public partial class SellEntry : Form
         {
             // This handler only acts on edits to column 3 with more than one grid row, and only
             // with the tray display active, set to single-item mode and given a URL.
-            if (dgvSellItems.Rows.Count <= 1 || e.ColumnIndex != 3 || !Global.f.trayActive || !Global.f.trayOneItem || string.IsNullOrWhiteSpace(Global.f.trayUrl) || dgvSellItems.Rows.Count <= 1)
+            if (dgvSellItems.Rows.Count <= 1 || e.ColumnIndex != 3 || !Global.f.trayActive || !Global.f.trayOneItem || string.IsNullOrWhiteSpace(Global.f.trayUrl))
             {
                 return;
             }

@@ -325,7 +325,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Check if discount percentage is selected
                 if (rbp3per.Checked == true)
                 {
-                    if (!string.IsNullOrEmpty(txtp3discount.Text) && !string.IsNullOrEmpty(txtp3discount.Text))
+                    if (!string.IsNullOrEmpty(txtp3discount.Text))
                     {
                         // The percentage discount applies to the subtotal before tax and delivery.
                         // For example, 10% of 200.00 gives 20.00.
@@ -340,7 +340,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (rbp3amt.Checked == true)
                 {
                     // Check if discount amount is selected
-                    if (!string.IsNullOrEmpty(txtp3discount.Text) && !string.IsNullOrEmpty(txtp3discount.Text))
+                    if (!string.IsNullOrEmpty(txtp3discount.Text))
                     {
                         // The flat-amount discount is taken as entered, and it is not capped at
                         // the subtotal.
