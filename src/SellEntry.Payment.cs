@@ -66,17 +66,17 @@ namespace FruitandVegetablePOSproject.Forms
                         sr1.Close();
                         // Dynamic access below throws if ResponseMsg is absent, or QrString on a
                         // success reply, and that also ends in the catch.
-                        dynamic msg = JsonConvert.DeserializeObject(answer1);
+                        dynamic reply = JsonConvert.DeserializeObject(answer1);
                         qrcode = true;
 
                         string detail;
-                        detail = msg.ResponseMsg.ToString();
+                        detail = reply.ResponseMsg.ToString();
 
                         // On any reply without "success" its message is shown, the timer stays off
                         // and the panel is hidden.
                         if (detail.Contains("success"))
                         {
-                            qrstr = msg.QrString.ToString().Replace("\"", "");
+                            qrstr = reply.QrString.ToString().Replace("\"", "");
                             ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                             // Ampersands are doubled because a Label treats a single & as a
                             // mnemonic prefix and would hide it.
@@ -170,21 +170,21 @@ namespace FruitandVegetablePOSproject.Forms
                         sr1 = new StreamReader(st1);
                         answer1 = sr1.ReadToEnd().Trim();
                         sr1.Close();
-                        dynamic msg = JsonConvert.DeserializeObject(answer1);
+                        dynamic reply = JsonConvert.DeserializeObject(answer1);
                         qrcode = true;
 
                         string detail;
-                        detail = msg.message.ToString();
+                        detail = reply.message.ToString();
 
-                        string status = msg.status.ToString();
+                        string status = reply.status.ToString();
                         // The status is compared as text, so both True and "true" are accepted.
                         if (status.ToLower().Contains("true"))
                         {
                             // transaction_data is turned back into JSON text and parsed again to
                             // reach upi_intent.
-                            partjsonstr = msg.transaction_data.ToString();
-                            dynamic msg2 = JsonConvert.DeserializeObject(partjsonstr);
-                            qrstr = msg2.upi_intent.ToString().Replace("\"", "");
+                            partjsonstr = reply.transaction_data.ToString();
+                            dynamic transaction = JsonConvert.DeserializeObject(partjsonstr);
+                            qrstr = transaction.upi_intent.ToString().Replace("\"", "");
                             ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                             lblreply.Text = "QR Code Generated..\n" + qrstr.Replace("&", "&&");
                             Label23.Text = "Waiting for Payment...";
@@ -231,17 +231,17 @@ namespace FruitandVegetablePOSproject.Forms
                         sr1 = new StreamReader(st1);
                         answer1 = sr1.ReadToEnd().Trim();
                         sr1.Close();
-                        dynamic msg = JsonConvert.DeserializeObject(answer1);
+                        dynamic reply = JsonConvert.DeserializeObject(answer1);
                         qrcode = true;
 
                         string detail;
-                        detail = msg.isresponse.ToString();
+                        detail = reply.isresponse.ToString();
 
                         if (detail.ToLower().Contains("true"))
                         {
-                            partjsonstr = msg.data.ToString();
-                            dynamic msg2 = JsonConvert.DeserializeObject(partjsonstr);
-                            qrstr = msg2.upilink.ToString().Replace("\"", "");
+                            partjsonstr = reply.data.ToString();
+                            dynamic data = JsonConvert.DeserializeObject(partjsonstr);
+                            qrstr = data.upilink.ToString().Replace("\"", "");
                             ShowQr(qrstr, lbltotal.Text.ToString(), invno);
                             lblreply.Text = "QR Code Generated..\n" + qrstr.Replace("&", "&&");
                             Label23.Text = "Waiting for Payment...";

@@ -50,9 +50,9 @@ namespace FruitandVegetablePOSproject.Forms
 
                     dynamic reply = JsonConvert.DeserializeObject(mydata);
 
-                    string respnsemessage = reply.ResponseMsg.ToString();
+                    string status = reply.ResponseMsg.ToString();
 
-                    if (respnsemessage.Contains("success"))
+                    if (status.Contains("success"))
                     {
                         try
                         {
@@ -87,7 +87,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Panel6.Show();
                     }
 
-                    else if (respnsemessage.Contains("failed"))
+                    else if (status.Contains("failed"))
                     {
                         try
                         {
@@ -122,9 +122,9 @@ namespace FruitandVegetablePOSproject.Forms
                     var Transdata = reply.transaction_data.ToString();
                     dynamic transaction = JsonConvert.DeserializeObject(Transdata);
 
-                    var respnsecode = transaction.transaction_status.ToString();
+                    var status = transaction.transaction_status.ToString();
 
-                    if (respnsecode.Contains("success"))
+                    if (status.Contains("success"))
                     {
                         try
                         {
@@ -161,7 +161,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Panel6.Show();
                     }
 
-                    else if (respnsecode.Contains("failed"))
+                    else if (status.Contains("failed"))
                     {
                         try
                         {
