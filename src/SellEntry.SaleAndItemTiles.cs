@@ -45,28 +45,28 @@ namespace FruitandVegetablePOSproject.Forms
                     float quantity = Convert.ToSingle(dgvSellItems.Rows[i].Cells[2].Value.ToString());
 
                     // Calculate the total price for the item
-                    float tmallprice = uprice * quantity;
+                    float lineTotal = uprice * quantity;
                     // The line total is uprice times quantity. For example, 45.00 × 2 gives
                     // "90.00". Cell 3 is stored as text and read back later by SaveInvoice and the
                     // tray payload. This write is not an edit of the line: with the handler
                     // attached, one-item mode re-entered CalculateTotal and doubled the totals.
                     dgvSellItems.CellValueChanged -= dgvSellItems_CellValueChanged;
-                    dgvSellItems.Rows[i].Cells[3].Value = tmallprice.ToString("F2");
+                    dgvSellItems.Rows[i].Cells[3].Value = lineTotal.ToString("F2");
                     dgvSellItems.CellValueChanged += dgvSellItems_CellValueChanged;
 
                     // Calculate the discount amount
-                    float mrp = (float)Convert.ToSingle(dgvSellItems.Rows[i].Cells[13].Value.ToString());
+                    float mrp = Convert.ToSingle(dgvSellItems.Rows[i].Cells[13].Value.ToString());
                     // The per-line discount is the saving against the main price in cell 13. For
                     // example, with an mrp of 50, a price of 45 and a quantity of 2, it is 100 −
                     // 90 = 10.00. It goes negative if the selling price is above mrp.
-                    float disprice = (quantity * mrp - tmallprice);
+                    float disprice = (quantity * mrp - lineTotal);
                     dgvSellItems.Rows[i].Cells[14].Value = disprice.ToString("F2");
                     // The subtotal sums the selling-price totals, not the mrp totals, so the
                     // per-line discount is never subtracted again here.
-                    subtot = subtot + tmallprice;
+                    subtot = subtot + lineTotal;
 
                     // Calculate the tax amount
-                    float taxpercentage = (float)Convert.ToSingle(dgvSellItems.Rows[i].Cells[12].Value.ToString());
+                    float taxpercentage = Convert.ToSingle(dgvSellItems.Rows[i].Cells[12].Value.ToString());
 
                     // A zero rate stores 0 rather than computing, so cell 15 always holds a number
                     // for SaveInvoice to parse.
@@ -74,7 +74,7 @@ namespace FruitandVegetablePOSproject.Forms
                     {
                         // Tax is a percentage of the line total. For example, 5% of 90.00 gives
                         // 4.5.
-                        float taxamount = taxpercentage * tmallprice / 100;
+                        float taxamount = taxpercentage * lineTotal / 100;
                         dgvSellItems.Rows[i].Cells[15].Value = taxamount;
                         // Tax is summed unrounded; only the label shows two decimals.
                         taxtot = taxtot + taxamount;
@@ -183,12 +183,12 @@ namespace FruitandVegetablePOSproject.Forms
                             tax = Convert.ToDouble(lbltax.Text.ToString()),
                             totalAmount = Convert.ToDouble(lbltotal.Text.ToString()),
                         };
-                        List<TraySubmitItemItemModel> objList1 = new List<TraySubmitItemItemModel>();
+                        List<TraySubmitItemItemModel> trayItems = new List<TraySubmitItemItemModel>();
 
                         // The same last-row exclusion as in the totals loop is used here.
                         for (int itmindex = 0; itmindex < dgvSellItems.Rows.Count - 1; itmindex++)
                         {
-                            objList1.Add(new TraySubmitItemItemModel()
+                            trayItems.Add(new TraySubmitItemItemModel()
                             {
                                 itemName = dgvSellItems.Rows[itmindex].Cells[0].Value.ToString(),
                                 pricePerUnit = Convert.ToDouble(dgvSellItems.Rows[itmindex].Cells[1].Value.ToString()),
@@ -197,7 +197,7 @@ namespace FruitandVegetablePOSproject.Forms
                             });
                         }
 
-                        trayItemObj.items = objList1.ToArray();
+                        trayItemObj.items = trayItems.ToArray();
 
                         // TLS 1.2 is forced process-wide, and only for https URLs.
                         if (Global.f.trayUrl.ToLower().Contains("https://"))
@@ -267,9 +267,9 @@ namespace FruitandVegetablePOSproject.Forms
                             totalAmount = Convert.ToDouble(lbltotal.Text.ToString()),
                         };
                         // The list is left empty on purpose so the payload carries zero items.
-                        List<TraySubmitItemItemModel> objList1 = new List<TraySubmitItemItemModel>();
+                        List<TraySubmitItemItemModel> trayItems = new List<TraySubmitItemItemModel>();
 
-                        trayItemObj.items = objList1.ToArray();
+                        trayItemObj.items = trayItems.ToArray();
 
                         if (Global.f.trayUrl.ToLower().Contains("https://"))
                         {
@@ -325,7 +325,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // Check if discount percentage is selected
                 if (rbp3per.Checked == true)
                 {
-                    if (!string.IsNullOrEmpty(txtp3discount.Text) && !string.IsNullOrEmpty(txtp3discount.Text))
+                    if (!string.IsNullOrEmpty(txtp3discount.Text))
                     {
                         // The percentage discount applies to the subtotal before tax and delivery.
                         // For example, 10% of 200.00 gives 20.00.
@@ -340,7 +340,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else if (rbp3amt.Checked == true)
                 {
                     // Check if discount amount is selected
-                    if (!string.IsNullOrEmpty(txtp3discount.Text) && !string.IsNullOrEmpty(txtp3discount.Text))
+                    if (!string.IsNullOrEmpty(txtp3discount.Text))
                     {
                         // The flat-amount discount is taken as entered, and it is not capped at
                         // the subtotal.
@@ -614,7 +614,7 @@ namespace FruitandVegetablePOSproject.Forms
         /// </summary>
         private void Checkcustomer()
         {
-            if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString().ToString()))
+            if (!string.IsNullOrWhiteSpace(txtcustname.Text.ToString()))
             {
                 txtcustname.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(txtcustname.Text.ToString().ToLower());
 
@@ -627,7 +627,7 @@ namespace FruitandVegetablePOSproject.Forms
                 // new customer.
                 if (results == null)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     // The insert is positional; the column order must match the customer table.
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
@@ -641,7 +641,7 @@ namespace FruitandVegetablePOSproject.Forms
                 }
                 else if (results.Rows.Count <= 0)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
@@ -655,7 +655,7 @@ namespace FruitandVegetablePOSproject.Forms
                 else
                     mycustid = Convert.ToInt32(results.Rows[0]["id"].ToString());
             }
-            else if (!string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString().ToString()))
+            else if (!string.IsNullOrWhiteSpace(txtcustmobile.Text.ToString()))
             {
                 // Query the database to check if the customer already exists
                 string checkstr = "SELECT * FROM customer WHERE cust_mobilenew = @mobile";
@@ -665,7 +665,7 @@ namespace FruitandVegetablePOSproject.Forms
                     });
                 if (results == null)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
@@ -678,7 +678,7 @@ namespace FruitandVegetablePOSproject.Forms
                 }
                 else if (results.Rows.Count <= 0)
                 {
-                    mycustid = (int)DatabaseProvider.FindNextNo("customer");
+                    mycustid = DatabaseProvider.FindNextNo("customer");
                     string insertquery = "INSERT INTO customer VALUES (@name, @mobile, @area, '', '', @pincode, '', 'No', @custid)";
                     DatabaseProvider.ExecuteSelectQuery(insertquery, new Dictionary<string, object>
                     {
@@ -866,7 +866,7 @@ namespace FruitandVegetablePOSproject.Forms
                 for (int nr2 = 0; nr2 < result.Rows.Count; nr2++)
                 {
                     // Create a new Button for the category
-                    Button custompic = new Button
+                    Button categoryButton = new Button
                     {
                         BackColor = Color.DarkBlue,
                         ForeColor = Color.White,
@@ -881,14 +881,14 @@ namespace FruitandVegetablePOSproject.Forms
 
                     // The button is also added to the form, but adding it to PanelCategory below
                     // reparents it, so it ends up in the panel.
-                    Controls.Add(custompic);
+                    Controls.Add(categoryButton);
 
                     // Add a click event handler for the button
-                    custompic.Click += new EventHandler(CategoryButton_Click);
+                    categoryButton.Click += new EventHandler(CategoryButton_Click);
 
                     // The button Name holds the category name, which CategoryButton_Click stores
                     // and FillItems looks up by.
-                    PanelCategory.Controls.Add(custompic);
+                    PanelCategory.Controls.Add(categoryButton);
 
                     // Adjust the position for the next button
                     tp += 60;
@@ -970,10 +970,10 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
                 // Retrieve products based on the category
-                DataTable result1 = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY seqid", mycatid));
-                if (result1 != null)
+                DataTable products = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY seqid", mycatid));
+                if (products != null)
                 {
-                    for (int nr = 0; nr < result1.Rows.Count; nr++)
+                    for (int nr = 0; nr < products.Rows.Count; nr++)
                     {
                         // Create a picture box for each product
                         PictureBox custompic = new PictureBox();
@@ -1001,7 +1001,7 @@ namespace FruitandVegetablePOSproject.Forms
                         custompic.BorderStyle = BorderStyle.FixedSingle;
 
                         // assigning image to the PictureBox
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
+                        string imagePath = Path.Combine(imagedir, products.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
                         Image imgsrc;
                         try
                         {
@@ -1019,12 +1019,12 @@ namespace FruitandVegetablePOSproject.Forms
                         Graphics mygraph = Graphics.FromImage(imgsrc);
                         // The label reads as the short name, then "price @ base unit". For
                         // example, "Apple\r\n120.00 @ 1 kg".
-                        string itemdisp = $"{result1.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(result1.Rows[nr]["prdretailprice"].ToString()):0.00} @ {result1.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(result1.Rows[nr]["baseunittype"].ToString()))}";
+                        string itemdisp = $"{products.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(products.Rows[nr]["prdretailprice"].ToString()):0.00} @ {products.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(products.Rows[nr]["baseunittype"].ToString()))}";
 
 
                         // The tile Name holds the product id, unlike the listbox path, which
                         // stores the display text.
-                        custompic.Name = result1.Rows[nr]["id"].ToString();
+                        custompic.Name = products.Rows[nr]["id"].ToString();
 
                         // Only the two larger styles draw the label; style 3 shows the bare image.
                         if (Global.f.MyRStyleId == 1 || Global.f.MyRStyleId == 2)
@@ -1108,22 +1108,22 @@ namespace FruitandVegetablePOSproject.Forms
                 }
 
                 // Retrieve products based on the category
-                DataTable result1 = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY Seqid", mycatid));
-                if (result1 != null)
+                DataTable products = DatabaseProvider.Select(string.Format("SELECT * FROM product WHERE categorytype = {0} ORDER BY Seqid", mycatid));
+                if (products != null)
                 {
-                    for (int nr = 0; nr < result1.Rows.Count; nr++)
+                    for (int nr = 0; nr < products.Rows.Count; nr++)
                     {
                         // Create a picture box for each product
-                        PictureBox bb = new PictureBox();
-                        bb.Click += new EventHandler(CustomPic_Click);
-                        bb.Width = 200;
-                        bb.Height = 200;
-                        bb.Top = tp;
-                        bb.Left = lft;
-                        bb.SizeMode = PictureBoxSizeMode.CenterImage;
-                        bb.BorderStyle = BorderStyle.FixedSingle;
+                        PictureBox custompic = new PictureBox();
+                        custompic.Click += new EventHandler(CustomPic_Click);
+                        custompic.Width = 200;
+                        custompic.Height = 200;
+                        custompic.Top = tp;
+                        custompic.Left = lft;
+                        custompic.SizeMode = PictureBoxSizeMode.CenterImage;
+                        custompic.BorderStyle = BorderStyle.FixedSingle;
 
-                        string imagePath = Path.Combine(imagedir, result1.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
+                        string imagePath = Path.Combine(imagedir, products.Rows[nr]["prdimage"].ToString().TrimStart('\\').Replace('\\', Path.DirectorySeparatorChar));
 
                         Image imgsrc;
                         try
@@ -1138,19 +1138,19 @@ namespace FruitandVegetablePOSproject.Forms
 
                         using (Graphics mygraph = Graphics.FromImage(imgsrc))
                         {
-                            string itemdisp = $"{result1.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(result1.Rows[nr]["prdretailprice"].ToString()):0.00} @ {result1.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(result1.Rows[nr]["baseunittype"].ToString()))}";
+                            string itemdisp = $"{products.Rows[nr]["prdshortname"]}\r\n{Convert.ToDecimal(products.Rows[nr]["prdretailprice"].ToString()):0.00} @ {products.Rows[nr]["base"]} {FindUnit(Convert.ToInt32(products.Rows[nr]["baseunittype"].ToString()))}";
 
 
-                            bb.Name = itemdisp;
+                            custompic.Name = itemdisp;
                             // The label is drawn at y = 165 in image pixels, near the bottom of a
                             // 200-pixel tile only when the image is about that size, since
                             // CenterImage does not scale.
                             mygraph.DrawString(itemdisp, new Font("Tahoma", 14), new SolidBrush(Color.Blue), 5f, 165f);
                         }
 
-                        bb.Image = new Bitmap(imgsrc);
+                        custompic.Image = new Bitmap(imgsrc);
                         imgsrc.Dispose();
-                        PanelItems.Controls.Add(bb);
+                        PanelItems.Controls.Add(custompic);
 
                         xmb = xmb + 1;
 

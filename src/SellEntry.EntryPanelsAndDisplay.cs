@@ -92,11 +92,10 @@ namespace FruitandVegetablePOSproject.Forms
 						// grid's placeholder row is always counted.
 						if (dgvSellItems.Rows.Count > 1 && !itmexist)
 						{
-							float mainrate = Convert.ToSingle(mainprice);
 							// The item discount is the gap between the list price and the selling
 							// rate across the quantity. For example, mainprice 50, uprice 45 and
 							// qty 2 give 10.
-							float itmdiscount = (qty * mainrate) - (uprice * qty);
+							float itmdiscount = (qty * mainprice) - (uprice * qty);
 							float itmtax = 0;
 							if (taxrate != 0)
 							{
@@ -214,10 +213,10 @@ namespace FruitandVegetablePOSproject.Forms
 			// A blank or non-numeric price adds nothing and the panel stays open.
 			if (!float.TryParse(txtprice.Text.ToString(), out uprice)) return;
 			Panel5.Hide();
-			float w = 0f;
-			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out w) && w != 0f))
+			float weight = 0f;
+			if (weighttype == "0" || (weighttype == "1" && float.TryParse(txtautoweight.Text.ToString(), out weight) && weight != 0f))
 			{
-				qty = weighttype == "0" ? baseValue : w;
+				qty = weighttype == "0" ? baseValue : weight;
 				CheckSaleItemEntry();
 			}
 			else

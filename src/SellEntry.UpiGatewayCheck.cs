@@ -48,34 +48,34 @@ namespace FruitandVegetablePOSproject.Forms
                     mydata = mydata.Trim();
 
 
-                    dynamic config = JsonConvert.DeserializeObject(mydata);
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
 
-                    string respnsemessage = config.ResponseMsg.ToString();
+                    string status = reply.ResponseMsg.ToString();
 
-                    if (respnsemessage.Contains("success"))
+                    if (status.Contains("success"))
                     {
                         try
                         {
                             string saleid = bhimsaleid.Split('_')[0].ToString();
-                            ShowSuccess(saleid, config.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                            ShowSuccess(saleid, reply.BankRRN.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                         }
                         catch { }
 
                         msg = "BHIM UPI";
                         msg += "\r\nOrderID:";
-                        msg += config.OrderId;
+                        msg += reply.OrderId;
                         msg += "\r\nBankRRN:";
-                        msg += config.BankRRN;
+                        msg += reply.BankRRN;
                         msg += "\r\nPayerMobNo:";
-                        msg += config.PayerMobileNumber;
+                        msg += reply.PayerMobileNumber;
                         msg += "\r\nPayerVPA:";
-                        msg += config.PayerVPA;
+                        msg += reply.PayerVPA;
                         msg += "\r\nPayerName:";
-                        msg += config.PayerName;
+                        msg += reply.PayerName;
                         msg += "\r\nPayerEmail:";
-                        msg += config.PayerEmail;
+                        msg += reply.PayerEmail;
                         msg += "\r\nTransactionDate:";
-                        msg += config.TransactionComDate;
+                        msg += reply.TransactionComDate;
 
                         remark = msg;
                         lblreply.Text = "Payment Received";
@@ -87,7 +87,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Panel6.Show();
                     }
 
-                    else if (respnsemessage.Contains("failed"))
+                    else if (status.Contains("failed"))
                     {
                         try
                         {
@@ -117,14 +117,14 @@ namespace FruitandVegetablePOSproject.Forms
                     reader.Close();
                     mydata = mydata.Trim();
 
-                    dynamic config = JsonConvert.DeserializeObject(mydata);
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
 
-                    var Transdata = config.transaction_data.ToString();
+                    var Transdata = reply.transaction_data.ToString();
                     dynamic transaction = JsonConvert.DeserializeObject(Transdata);
 
-                    var respnsecode = transaction.transaction_status.ToString();
+                    var status = transaction.transaction_status.ToString();
 
-                    if (respnsecode.Contains("success"))
+                    if (status.Contains("success"))
                     {
                         try
                         {
@@ -161,7 +161,7 @@ namespace FruitandVegetablePOSproject.Forms
                         Panel6.Show();
                     }
 
-                    else if (respnsecode.Contains("failed"))
+                    else if (status.Contains("failed"))
                     {
                         try
                         {
@@ -190,38 +190,36 @@ namespace FruitandVegetablePOSproject.Forms
                     response.Close();
 
                     mydata = mydata.Trim();
-                    dynamic jsonDe = JsonConvert.DeserializeObject(mydata);
-                    var isres = jsonDe.isresponse.ToString();
-                    var data = JsonConvert.DeserializeObject(jsonDe.data.ToString());
-                    var success = data;
+                    dynamic reply = JsonConvert.DeserializeObject(mydata);
+                    var isres = reply.isresponse.ToString();
+                    var data = JsonConvert.DeserializeObject(reply.data.ToString());
                     if (isres.Contains("true"))
                     {
-                        dynamic chkstatch = success;
-                        var txnstatus = chkstatch.txnstatus.ToString();
+                        var txnstatus = data.txnstatus.ToString();
                         if (txnstatus.Contains("success"))
                         {
                             try
                             {
                                 string saleid = bhimsaleid.Split('_')[0].ToString();
-                                ShowSuccess(saleid, chkstatch.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
+                                ShowSuccess(saleid, data.bankrrn.ToString(), lbltotal.Text.ToString(), DateTime.Now.ToString("MM-dd-yyyy") );
                             }
                             catch { }
 
                             msg = "BHIM UPI";
                             msg += "\r\nTransactionID:";
-                            msg += chkstatch.transactionid;
+                            msg += data.transactionid;
                             msg += "\r\nBankRRN:";
-                            msg += chkstatch.bankrrn;
+                            msg += data.bankrrn;
                             msg += "\r\nPayerMobNo:";
-                            msg += chkstatch.payermobilenumber;
+                            msg += data.payermobilenumber;
                             msg += "\r\nPayerVPA:";
-                            msg += chkstatch.payervpa;
+                            msg += data.payervpa;
                             msg += "\r\nPayerName:";
-                            msg += chkstatch.payername;
+                            msg += data.payername;
                             msg += "\r\nAmount:";
-                            msg += jsonDe.amount;
+                            msg += reply.amount;
                             msg += "\r\nCreatedDate:";
-                            msg += chkstatch.createddate;
+                            msg += data.createddate;
 
                             remark = msg;
                             lblreply.Text = "Payment Received";
